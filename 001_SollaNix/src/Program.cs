@@ -1,0 +1,48 @@
+using SollaNix.Formularios;
+using SollaNix.Services.Interfaces;
+using SollaNix.Services.WebApi;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SollaNix
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Must run before any window is created, or the DPI mode is ignored.
+            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // Registers the legacy code-page encodings, which .NET 5 does not include by default,
+            // so code asking for them by number does not throw.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+
+            ServiceCollection services = new();
+            ConfigureServices(services);
+
+            using ServiceProvider serviceProvider = services.BuildServiceProvider();
+            // Principal is scoped but resolved from the root provider, so it lives as long as the
+            // provider that the using disposes after Run returns.
+            var form1 = serviceProvider.GetRequiredService<Principal>();
+            Application.Run(form1);
+        }
+        private static void ConfigureServices(ServiceCollection services)
+        {
+            services.AddScoped<Principal>();
+            services.AddScoped<IClientesServices, ClientesServices>();
+
+            // Transient: each request builds a new Facturar form.
+            services.AddTransient<Facturar>();
+        }
+    }
+}
