@@ -18,14 +18,8 @@ namespace SollaNix
         [STAThread]
         static void Main()
         {
-            // Must run before any window is created, or the DPI mode is ignored.
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-
-            // Registers the legacy code-page encodings, which .NET 5 does not include by default,
-            // so code asking for them by number does not throw.
-            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
             ServiceCollection services = new();
             ConfigureServices(services);

@@ -157,7 +157,6 @@ namespace SollaNix.Formularios
             this.txtPassword.MaxLength = 70;
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
-            this.txtPassword.PlaceholderText = "Pasword";
             this.txtPassword.Size = new System.Drawing.Size(254, 22);
             this.txtPassword.TabIndex = 59;
             this.txtPassword.UseSystemPasswordChar = true;
@@ -282,7 +281,6 @@ namespace SollaNix.Formularios
             this.txtNombre.Location = new System.Drawing.Point(96, 56);
             this.txtNombre.MaxLength = 100;
             this.txtNombre.Name = "txtNombre";
-            this.txtNombre.PlaceholderText = "Nombre";
             this.txtNombre.Size = new System.Drawing.Size(296, 22);
             this.txtNombre.TabIndex = 56;
             this.txtNombre.WordWrap = false;
@@ -304,7 +302,6 @@ namespace SollaNix.Formularios
             this.txtCodigo.Location = new System.Drawing.Point(52, 56);
             this.txtCodigo.MaxLength = 4;
             this.txtCodigo.Name = "txtCodigo";
-            this.txtCodigo.PlaceholderText = "9999";
             this.txtCodigo.Size = new System.Drawing.Size(38, 22);
             this.txtCodigo.TabIndex = 55;
             this.txtCodigo.TextChanged += new System.EventHandler(this.txtCodigo_TextChanged);
@@ -329,7 +326,6 @@ namespace SollaNix.Formularios
             this.txtConfirmarPassword.MaxLength = 70;
             this.txtConfirmarPassword.Name = "txtConfirmarPassword";
             this.txtConfirmarPassword.PasswordChar = '*';
-            this.txtConfirmarPassword.PlaceholderText = "Pasword";
             this.txtConfirmarPassword.Size = new System.Drawing.Size(254, 22);
             this.txtConfirmarPassword.TabIndex = 74;
             this.txtConfirmarPassword.UseSystemPasswordChar = true;

@@ -306,7 +306,6 @@ namespace SollaNix.Formularios
             txtNombre.Location = new System.Drawing.Point(107, 54);
             txtNombre.MaxLength = 70;
             txtNombre.Name = "txtNombre";
-            txtNombre.PlaceholderText = "Nombre";
             txtNombre.Size = new System.Drawing.Size(254, 20);
             txtNombre.TabIndex = 2;
             // 
@@ -330,7 +329,6 @@ namespace SollaNix.Formularios
             txtCodigo.Location = new System.Drawing.Point(20, 54);
             txtCodigo.MaxLength = 3;
             txtCodigo.Name = "txtCodigo";
-            txtCodigo.PlaceholderText = "Codigo";
             txtCodigo.Size = new System.Drawing.Size(40, 20);
             txtCodigo.TabIndex = 1;
             // 

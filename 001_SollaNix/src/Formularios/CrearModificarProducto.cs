@@ -494,7 +494,6 @@ namespace SollaNix.Formularios
             this.txtPrecio.Location = new Point(12, 209);
             this.txtPrecio.MaxLength = 70;
             this.txtPrecio.Name = "txtPrecio";
-            this.txtPrecio.PlaceholderText = "Precio";
             this.txtPrecio.Size = new Size(148, 22);
             this.txtPrecio.TabIndex = 39;
             this.txtPrecio.UseSystemPasswordChar = true;
@@ -622,7 +621,6 @@ namespace SollaNix.Formularios
             this.txtNombre.Location = new Point(12, 101);
             this.txtNombre.MaxLength = 100;
             this.txtNombre.Name = "txtNombre";
-            this.txtNombre.PlaceholderText = "Articulo";
             this.txtNombre.Size = new Size(296, 22);
             this.txtNombre.TabIndex = 36;
             this.txtNombre.WordWrap = false;

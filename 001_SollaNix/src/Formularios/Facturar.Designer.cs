@@ -221,7 +221,6 @@ namespace SollaNix.Formularios
             this.txtNroDocumento.Location = new System.Drawing.Point(12, 235);
             this.txtNroDocumento.MaxLength = 15;
             this.txtNroDocumento.Name = "txtNroDocumento";
-            this.txtNroDocumento.PlaceholderText = "Dato Obligatorio ";
             this.txtNroDocumento.Size = new System.Drawing.Size(102, 20);
             this.txtNroDocumento.TabIndex = 32;
             this.txtNroDocumento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNroDocumento_KeyPress);
@@ -272,7 +271,6 @@ namespace SollaNix.Formularios
             this.txtRazonSocial.Location = new System.Drawing.Point(12, 277);
             this.txtRazonSocial.MaxLength = 100;
             this.txtRazonSocial.Name = "txtRazonSocial";
-            this.txtRazonSocial.PlaceholderText = "Dato Obligatorio ";
             this.txtRazonSocial.Size = new System.Drawing.Size(457, 20);
             this.txtRazonSocial.TabIndex = 35;
             this.txtRazonSocial.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNroDocumento_KeyPress);
@@ -297,7 +295,6 @@ namespace SollaNix.Formularios
             this.txtEmail.Location = new System.Drawing.Point(475, 277);
             this.txtEmail.MaxLength = 70;
             this.txtEmail.Name = "txtEmail";
-            this.txtEmail.PlaceholderText = "xxxxx@xxxxxx.xxx";
             this.txtEmail.Size = new System.Drawing.Size(263, 20);
             this.txtEmail.TabIndex = 37;
             this.txtEmail.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNroDocumento_KeyPress);
@@ -633,7 +630,6 @@ namespace SollaNix.Formularios
             this.txtTotal.Margin = new System.Windows.Forms.Padding(5);
             this.txtTotal.MaxLength = 12;
             this.txtTotal.Name = "txtTotal";
-            this.txtTotal.PlaceholderText = "0.00";
             this.txtTotal.ReadOnly = true;
             this.txtTotal.Size = new System.Drawing.Size(92, 20);
             this.txtTotal.TabIndex = 49;
@@ -708,7 +704,6 @@ namespace SollaNix.Formularios
             this.txtNombreCliente.Location = new System.Drawing.Point(80, 20);
             this.txtNombreCliente.MaxLength = 100;
             this.txtNombreCliente.Name = "txtNombreCliente";
-            this.txtNombreCliente.PlaceholderText = "Nombre";
             this.txtNombreCliente.ReadOnly = true;
             this.txtNombreCliente.Size = new System.Drawing.Size(362, 22);
             this.txtNombreCliente.TabIndex = 71;
@@ -721,7 +716,6 @@ namespace SollaNix.Formularios
             this.txtCodigoCliente.Location = new System.Drawing.Point(36, 20);
             this.txtCodigoCliente.MaxLength = 4;
             this.txtCodigoCliente.Name = "txtCodigoCliente";
-            this.txtCodigoCliente.PlaceholderText = "9999";
             this.txtCodigoCliente.Size = new System.Drawing.Size(38, 22);
             this.txtCodigoCliente.TabIndex = 70;
             this.txtCodigoCliente.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNroDocumento_KeyPress);

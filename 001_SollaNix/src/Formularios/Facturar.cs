@@ -1129,7 +1129,6 @@ namespace SollaNix.Formularios
         private void DarFormatoControlUsuario()
         {
             txtCotizacionOficial.Text = "6.96";
-            txtCotizacionOficial.PlaceholderText = "0.00";
             if (Principal.WCOI == 112)
             {
                 rbtTransacionBancaria.Visible = true;

@@ -599,7 +599,6 @@ namespace SollaNix.Formularios
             var fecha = await _ConfigRepositorio.GetFechaServidorAsync(true);
             dtpFecha.Value = fecha.FechaHora;
             txtCotizacionOficial.Text = "6.96";
-            txtCotizacionOficial.PlaceholderText = "0.00";
             return true;
         }
         //Este metodo cambia el tipo de documento de identidad de acuerdo al radio button seleccionado
@@ -1356,7 +1355,6 @@ namespace SollaNix.Formularios
             this.txtTotal.Margin = new Padding(5);
             this.txtTotal.MaxLength = 12;
             this.txtTotal.Name = "txtTotal";
-            this.txtTotal.PlaceholderText = "0.00";
             this.txtTotal.ReadOnly = true;
             this.txtTotal.Size = new Size(92, 20);
             this.txtTotal.TabIndex = 64;
@@ -1617,7 +1615,6 @@ namespace SollaNix.Formularios
             this.txtEmail.Location = new Point(475, 225);
             this.txtEmail.MaxLength = 70;
             this.txtEmail.Name = "txtEmail";
-            this.txtEmail.PlaceholderText = "xxxxx@xxxxxx.xxx";
             this.txtEmail.Size = new Size(263, 20);
             this.txtEmail.TabIndex = 57;
             this.txtEmail.KeyPress += new KeyPressEventHandler(this.txtNroDocumento_KeyPress);
@@ -1642,7 +1639,6 @@ namespace SollaNix.Formularios
             this.txtRazonSocial.Location = new Point(12, 225);
             this.txtRazonSocial.MaxLength = 100;
             this.txtRazonSocial.Name = "txtRazonSocial";
-            this.txtRazonSocial.PlaceholderText = "Dato Obligatorio ";
             this.txtRazonSocial.Size = new Size(457, 20);
             this.txtRazonSocial.TabIndex = 55;
             this.txtRazonSocial.KeyPress += new KeyPressEventHandler(this.txtNroDocumento_KeyPress);
@@ -1666,7 +1662,6 @@ namespace SollaNix.Formularios
             this.txtNroDocumento.Location = new Point(12, 180);
             this.txtNroDocumento.MaxLength = 15;
             this.txtNroDocumento.Name = "txtNroDocumento";
-            this.txtNroDocumento.PlaceholderText = "Dato Obligatorio ";
             this.txtNroDocumento.Size = new Size(102, 20);
             this.txtNroDocumento.TabIndex = 52;
             this.txtNroDocumento.KeyPress += new KeyPressEventHandler(this.txtNroDocumento_KeyPress);

@@ -308,7 +308,6 @@ namespace SollaNix.Formularios
             txtBusqueda.Margin = new Padding(1);
             txtBusqueda.MaxLength = 20;
             txtBusqueda.Name = "txtBusqueda";
-            txtBusqueda.PlaceholderText = "Nombre";
             txtBusqueda.Size = new Size(248, 22);
             txtBusqueda.TabIndex = 30;
             txtBusqueda.TextChanged +=  txtBuscar_TextChanged;

@@ -141,7 +141,6 @@ namespace SollaNix.Formularios
             this.txtBusquedaProductoSin.Margin = new System.Windows.Forms.Padding(1);
             this.txtBusquedaProductoSin.MaxLength = 20;
             this.txtBusquedaProductoSin.Name = "txtBusquedaProductoSin";
-            this.txtBusquedaProductoSin.PlaceholderText = "Descripcion";
             this.txtBusquedaProductoSin.Size = new System.Drawing.Size(248, 22);
             this.txtBusquedaProductoSin.TabIndex = 56;
             this.txtBusquedaProductoSin.TextChanged += new System.EventHandler(this.txtBusquedaProductoSin_TextChanged);
@@ -178,7 +177,6 @@ namespace SollaNix.Formularios
             this.txtProductosSoltenix.Margin = new System.Windows.Forms.Padding(1);
             this.txtProductosSoltenix.MaxLength = 20;
             this.txtProductosSoltenix.Name = "txtProductosSoltenix";
-            this.txtProductosSoltenix.PlaceholderText = "Descripcion";
             this.txtProductosSoltenix.Size = new System.Drawing.Size(248, 22);
             this.txtProductosSoltenix.TabIndex = 59;
             this.txtProductosSoltenix.TextChanged += new System.EventHandler(this.txtProductosSoltenix_TextChanged);

@@ -68,7 +68,6 @@ namespace SollaNix.Formularios
             this.txtPassword.Margin = new System.Windows.Forms.Padding(1);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
-            this.txtPassword.PlaceholderText = "Password";
             this.txtPassword.Size = new System.Drawing.Size(220, 15);
             this.txtPassword.TabIndex = 1;
             this.txtPassword.UseSystemPasswordChar = true;
@@ -82,7 +81,6 @@ namespace SollaNix.Formularios
             this.txtUsuario.Margin = new System.Windows.Forms.Padding(1);
             this.txtUsuario.MaxLength = 20;
             this.txtUsuario.Name = "txtUsuario";
-            this.txtUsuario.PlaceholderText = "Usuario";
             this.txtUsuario.Size = new System.Drawing.Size(176, 15);
             this.txtUsuario.TabIndex = 0;
             this.txtUsuario.WordWrap = false;

@@ -12,7 +12,6 @@ using Models;
 using Newtonsoft.Json;
 using SollaNix.Repositorio;
 using System.Linq;
-using ModelsHerramientas;
 using System.IO;
 using System.Reflection;
 using System.Diagnostics;

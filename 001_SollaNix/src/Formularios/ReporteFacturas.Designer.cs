@@ -408,7 +408,6 @@ namespace SollaNix.Formularios
             this.txtMontoTotal.Location = new System.Drawing.Point(753, 645);
             this.txtMontoTotal.MaxLength = 40;
             this.txtMontoTotal.Name = "txtMontoTotal";
-            this.txtMontoTotal.PlaceholderText = "0000.00";
             this.txtMontoTotal.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtMontoTotal.Size = new System.Drawing.Size(159, 22);
             this.txtMontoTotal.TabIndex = 75;
@@ -617,7 +616,6 @@ namespace SollaNix.Formularios
             this.txtMontoAnulado.Location = new System.Drawing.Point(445, 646);
             this.txtMontoAnulado.MaxLength = 40;
             this.txtMontoAnulado.Name = "txtMontoAnulado";
-            this.txtMontoAnulado.PlaceholderText = "0000.00";
             this.txtMontoAnulado.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtMontoAnulado.Size = new System.Drawing.Size(159, 22);
             this.txtMontoAnulado.TabIndex = 80;
@@ -642,7 +640,6 @@ namespace SollaNix.Formularios
             this.txtMontoValida.Location = new System.Drawing.Point(119, 646);
             this.txtMontoValida.MaxLength = 40;
             this.txtMontoValida.Name = "txtMontoValida";
-            this.txtMontoValida.PlaceholderText = "0000.00";
             this.txtMontoValida.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtMontoValida.Size = new System.Drawing.Size(159, 22);
             this.txtMontoValida.TabIndex = 82;

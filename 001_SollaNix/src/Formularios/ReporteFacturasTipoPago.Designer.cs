@@ -481,7 +481,6 @@ namespace SollaNix.Formularios
             txtMontoTotal.Location = new System.Drawing.Point(764, 645);
             txtMontoTotal.MaxLength = 40;
             txtMontoTotal.Name = "txtMontoTotal";
-            txtMontoTotal.PlaceholderText = "0000.00";
             txtMontoTotal.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             txtMontoTotal.Size = new System.Drawing.Size(90, 22);
             txtMontoTotal.TabIndex = 75;

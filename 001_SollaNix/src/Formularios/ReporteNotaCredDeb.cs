@@ -732,7 +732,6 @@ namespace SollaNix.Formularios
             this.txtMontoTotal.Location = new System.Drawing.Point(695, 645);
             this.txtMontoTotal.MaxLength = 40;
             this.txtMontoTotal.Name = "txtMontoTotal";
-            this.txtMontoTotal.PlaceholderText = "0000.00";
             this.txtMontoTotal.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtMontoTotal.Size = new System.Drawing.Size(159, 22);
             this.txtMontoTotal.TabIndex = 75;

@@ -7,8 +7,7 @@ using SollaNix.Services.Interfaces;
 using SollaNix.Services.WebApi;
 using SollaNix.Herramientas;
 using Models;
-using static Principal;
-using static Principal.FMain;
+using static SollaNix.Formularios.Principal;
 using static SollaNix.Herramientas.UtilFunciones;
 namespace SollaNix.Formularios
 {

@@ -243,7 +243,6 @@ namespace SollaNix.Formularios
             this.txtBusqueda.Margin = new System.Windows.Forms.Padding(1);
             this.txtBusqueda.MaxLength = 20;
             this.txtBusqueda.Name = "txtBusqueda";
-            this.txtBusqueda.PlaceholderText = "Nombre";
             this.txtBusqueda.Size = new System.Drawing.Size(248, 22);
             this.txtBusqueda.TabIndex = 24;
             this.txtBusqueda.TextChanged += new System.EventHandler(this.txtBusqueda_TextChanged);

@@ -1,4 +1,4 @@
-using SollaNix.Formularios.Principal;
+using static SollaNix.Formularios.Principal;
 using Models;
 using Newtonsoft.Json;
 using System;

@@ -59,7 +59,7 @@ namespace SollaNix.Repositorio
             {
                 // The first argument picks the kind of query: 1 all rows, 2 by system, 3 by code,
                 // 4 by branch.
-                ResultadoDto vResultado = _Sfe_CuisServices.Get(1);
+                ResultadoDto vResultado = _Sfe_CuisServices.Get(1, true);
 
                 if (vResultado.Success == 0)
                 {

@@ -636,7 +636,6 @@ namespace SollaNix.Formularios.Facturacion
             this.txtTotalOriginal.Margin = new System.Windows.Forms.Padding(5);
             this.txtTotalOriginal.MaxLength = 12;
             this.txtTotalOriginal.Name = "txtTotalOriginal";
-            this.txtTotalOriginal.PlaceholderText = "0.00";
             this.txtTotalOriginal.ReadOnly = true;
             this.txtTotalOriginal.Size = new System.Drawing.Size(92, 20);
             this.txtTotalOriginal.TabIndex = 55;
@@ -654,7 +653,6 @@ namespace SollaNix.Formularios.Facturacion
             this.txtMontoDevuelto.Margin = new System.Windows.Forms.Padding(5);
             this.txtMontoDevuelto.MaxLength = 12;
             this.txtMontoDevuelto.Name = "txtMontoDevuelto";
-            this.txtMontoDevuelto.PlaceholderText = "0.00";
             this.txtMontoDevuelto.ReadOnly = true;
             this.txtMontoDevuelto.Size = new System.Drawing.Size(92, 20);
             this.txtMontoDevuelto.TabIndex = 56;

@@ -384,7 +384,6 @@ namespace SollaNix.Formularios.Sfe
             this.txtProductosSoltenix.Margin = new System.Windows.Forms.Padding(1);
             this.txtProductosSoltenix.MaxLength = 20;
             this.txtProductosSoltenix.Name = "txtProductosSoltenix";
-            this.txtProductosSoltenix.PlaceholderText = "Descripcion";
             this.txtProductosSoltenix.Size = new System.Drawing.Size(248, 22);
             this.txtProductosSoltenix.TabIndex = 104;
             this.txtProductosSoltenix.TextChanged += new System.EventHandler(this.txtProductosSoltenix_TextChanged);

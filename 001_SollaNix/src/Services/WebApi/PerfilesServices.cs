@@ -4,7 +4,7 @@ using SollaNix.Services.Interfaces;
 using Models;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using SollaNix.Formularios.Principal;
+using static SollaNix.Formularios.Principal;
 using System.Net.Http;
 
 namespace SollaNix.Services.WebApi

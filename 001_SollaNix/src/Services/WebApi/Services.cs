@@ -4,7 +4,7 @@ using Herramientas;
 using SollaNix.Herramientas;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using SollaNix.Formularios.Principal;
+using static SollaNix.Formularios.Principal;
 using Models;
 using SollaNix.Services.Interfaces;
 

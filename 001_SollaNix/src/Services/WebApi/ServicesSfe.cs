@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using SollaNix.Herramientas;
 using Newtonsoft.Json;
-using SollaNix.Formularios.Principal;
+using static SollaNix.Formularios.Principal;
 using Models;
 using SollaNix.Services.Interfaces;
 

@@ -1,6 +1,5 @@
 using SollaNix.Herramientas;
 using SollaNix.Services.Interfaces;
-using SoltenixPruebaSin.Utilitario;
 using Models;
 using System;
 using System.Net.Http;

@@ -1,6 +1,5 @@
 using SollaNix.Herramientas;
 using SollaNix.Services.Interfaces;
-using SoltenixLibrary.Utilitario;
 using Models;
 using Newtonsoft.Json;
 using System;

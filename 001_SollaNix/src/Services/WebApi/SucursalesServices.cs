@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using SollaNix.Formularios.Principal;
+using static SollaNix.Formularios.Principal;
 using SollaNix.Herramientas;
 using SollaNix.Services.Interfaces;
 using Models;

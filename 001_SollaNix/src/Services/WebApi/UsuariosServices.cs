@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using SollaNix.Formularios.Principal;
+using static SollaNix.Formularios.Principal;
 
 namespace SollaNix.Services.WebApi
 {

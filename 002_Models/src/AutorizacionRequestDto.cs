@@ -1,0 +1,9 @@
+namespace Models
+{
+    /// <summary>
+    /// Gateway authentication request. The program never fills it.
+    /// </summary>
+    public class AutorizacionRequestDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models
+{
+    /// <summary>
+    /// Gateway authentication answer. The program never reads it.
+    /// </summary>
+    public class AutorizacionResponseDto
+    {
+    }
+}

@@ -1,0 +1,20 @@
+namespace Models
+{
+    /// <summary>
+    /// Line of the invoice sent to the gateway.
+    /// </summary>
+    public class FacturaStandardDetalleDto
+    {
+        public string actividadEconomica { get; set; }
+        public decimal cantidad { get; set; }
+        public string codigoProducto { get; set; }
+        public int codigoProductoSin { get; set; }
+        public string descripcion { get; set; }
+        public decimal? montoDescuento { get; set; }
+        public string numeroImei { get; set; }
+        public string numeroSerie { get; set; }
+        public decimal precioUnitario { get; set; }
+        public decimal subTotal { get; set; }
+        public int unidadMedida { get; set; }
+    }
+}

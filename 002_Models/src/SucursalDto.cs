@@ -1,0 +1,9 @@
+namespace Models
+{
+    /// <summary>
+    /// Branch for insert and update. Not used by the program.
+    /// </summary>
+    public class SucursalDto
+    {
+    }
+}

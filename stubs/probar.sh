@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# README's test command: builds everything, starts the stand-ins and runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+source stubs/servicios.sh
+dotnet build SollaNix.sln
+iniciar_impresora
+iniciar_servidor
+trap detener_servidor EXIT
+xvfb-run -a dotnet test tests/SollaNix.Tests/SollaNix.Tests.csproj --no-build

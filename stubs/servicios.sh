@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Stand-in environment for SollaNix on Linux: starts what the program needs from stubs/.
+# Sourced by stubs/iniciar.sh (start the program) and stubs/probar.sh (run the tests).
+#  - the CUPS PDF printer as default printer (printed pages land as PDFs in $HOME/PDF),
+#  - the server replacement (main Web API, e-invoicing gateway and SMTP server) from stubs/Servidor,
+#  - stubs/bin on PATH (stand-ins for Windows commands the program runs, such as `sc`).
+raiz="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
+export MONO_IOMAP=all
+export PATH="$raiz/stubs/bin:$PATH"
+
+iniciar_impresora() {
+  command -v cupsd >/dev/null || return 0
+  if ! lpstat -r >/dev/null 2>&1; then
+    (cupsd >/dev/null 2>&1 || true)
+    for _ in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+  fi
+  if ! lpstat -p PDF >/dev/null 2>&1; then
+    lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd || true
+  fi
+  lpadmin -d PDF || true
+}
+
+iniciar_servidor() {
+  local exe="$raiz/stubs/Servidor/bin/Debug/net48/Servidor.exe"
+  [ -f "$exe" ] || return 0
+  [ -f "$raiz/stubs/Servidor/certificado.sh" ] && bash "$raiz/stubs/Servidor/certificado.sh"
+  if ! (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
+    (cd "$(dirname "$exe")" && nohup mono "$exe" >"${TMPDIR:-/tmp}/sollanix-servidor.log" 2>&1 &)
+    for _ in $(seq 1 40); do (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null && break; sleep 0.5; done
+  fi
+}
+
+detener_servidor() {
+  pkill -f "mono .*Servidor.exe" 2>/dev/null || true
+}
