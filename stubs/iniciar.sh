@@ -7,5 +7,6 @@ source stubs/servicios.sh
 dotnet build SollaNix.sln >/dev/null
 iniciar_impresora
 iniciar_servidor
-exe=001_SollaNix/bin/Debug/net48/SollaNix.exe
-if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi
+cd 001_SollaNix/bin/Debug/net48
+preparar_rutas_windows "$PWD"
+if [ -n "${DISPLAY:-}" ]; then mono SollaNix.exe; else xvfb-run -a mono SollaNix.exe; fi

@@ -8,6 +8,14 @@ raiz="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 export MONO_IOMAP=all
 export PATH="$raiz/stubs/bin:$PATH"
 
+# The program writes to Windows paths such as c:\xmlpos\codigoqr.jpg and c:\xmlPos\modifica.sql.
+# Under MONO_IOMAP=all Mono turns the backslashes into folders below the working folder, but keeps
+# the case and the drive: both spellings must exist there.
+preparar_rutas_windows() {
+  mkdir -p "$1/c:/xmlpos"
+  [ -e "$1/c:/xmlPos" ] || ln -s xmlpos "$1/c:/xmlPos"
+}
+
 iniciar_impresora() {
   command -v cupsd >/dev/null || return 0
   if ! lpstat -r >/dev/null 2>&1; then

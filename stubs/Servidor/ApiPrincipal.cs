@@ -36,6 +36,7 @@ namespace Servidor
             // The API works on its own copy; the gateway's part of the seed is left to the gateway.
             _datos = (JObject)Normalizar(semilla.DeepClone());
             _datos.Remove("Pasarela");
+            FechasRelativas(_datos);
             RegistrarUsuarios();
             RegistrarConfig();
             RegistrarMaestros();
@@ -241,6 +242,19 @@ namespace Servidor
             }
             if (t is JArray a) return new JArray(a.Select(Normalizar));
             return t.DeepClone();
+        }
+
+        /// <summary>Seed dates written "@hoy", "@hoy+N" or "@hoy-N" (days) become the server's date at start.</summary>
+        private static void FechasRelativas(JToken t)
+        {
+            foreach (var v in ((JContainer)t).DescendantsAndSelf().OfType<JValue>().Where(v => v.Type == JTokenType.String).ToList())
+            {
+                var txt = (string)v.Value;
+                if (!txt.StartsWith("@hoy", StringComparison.OrdinalIgnoreCase)) continue;
+                var dias = txt.Length > 4 && int.TryParse(txt.Substring(4), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var n) ? n : 0;
+                var d = DateTime.Today.AddDays(dias);
+                v.Value = dias > 0 ? Iso(d.AddHours(23).AddMinutes(59)) : Iso(d.AddHours(8));
+            }
         }
 
         private static JObject O(JToken t) => t as JObject ?? new JObject();

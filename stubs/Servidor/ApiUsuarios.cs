@@ -155,6 +155,12 @@ namespace Servidor
             return Uno("UsuarioDto", VistaUsuario(u));
         }
 
+        /// <summary>
+        /// The password as the program's Seguridad.Encrypt gives it (Login sends it so; the user form sends
+        /// it plain). PLACEHOLDER until Herramientas/Seguridad.cs exists: the text unchanged.
+        /// </summary>
+        private static string Cifrar(string clave) => clave;
+
         private static string NombrePersonal(JObject x) =>
             string.Join(" ", new[] { S(x, "Nombre"), S(x, "Paterno"), S(x, "Materno") }.Where(s => s != ""));
         #endregion

@@ -28,7 +28,7 @@ namespace Servidor
             var carpetaCorreo = Environment.GetEnvironmentVariable("SOLLANIX_CARPETA_CORREO");
             if (string.IsNullOrEmpty(carpetaCorreo)) carpetaCorreo = Path.Combine(carpeta, "correo");
 
-            var semilla = JObject.Parse(File.ReadAllText(rutaSemilla, Encoding.UTF8));
+            var semilla = (JObject)Json.Leer(File.ReadAllText(rutaSemilla, Encoding.UTF8));
             var api = new ApiPrincipal(semilla);
             var pasarela = new Pasarela(semilla["Pasarela"] as JObject ?? new JObject());
 

@@ -262,7 +262,7 @@ namespace iTextSharp.Interno
                 case "small": e.Tamano *= 0.83; break;
                 case "pre": case "code": case "tt": e.Familia = Fuentes.Mono; e.Pre = n.Etiqueta == "pre"; break;
             }
-            if (Titulos.TryGetValue(n.Etiqueta, out var escala)) { e.Tamano = 12 * escala; e.Negrita = true; }
+            if (Titulos.TryGetValue(n.Etiqueta, out var escala)) { e.Tamano = padre.Tamano * escala; e.Negrita = true; }
             var alinear = n.Atr("align")?.Trim().ToLowerInvariant();
             if (alinear == "left" || alinear == "right" || alinear == "center") e.Alinear = alinear;
             var clases = (n.Atr("class") ?? "").Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);

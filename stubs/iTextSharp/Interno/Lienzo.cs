@@ -191,10 +191,11 @@ namespace iTextSharp.Interno
                 }
                 return;
             }
-            foreach (var m in System.Text.RegularExpressions.Regex.Matches(texto, @"\s+|\S+"))
+            // HTML white space (not &nbsp;) collapses to one space.
+            foreach (var m in System.Text.RegularExpressions.Regex.Matches(texto, @"[ \t\r\n\f]+|[^ \t\r\n\f]+"))
             {
                 var t = m.ToString();
-                if (char.IsWhiteSpace(t[0]))
+                if (" \t\r\n\f".IndexOf(t[0]) >= 0)
                 {
                     var ultima = _piezas.LastOrDefault();
                     if (ultima == null || ultima.Espacio || ultima.Salto) continue;

@@ -130,7 +130,7 @@ namespace iTextSharp.Interno
 
     internal static class Imagenes
     {
-        /// <summary>JPEG, PNG and BMP go to PDFsharp as they are; other formats are turned into PNG first.</summary>
+        /// <summary>What PDFsharp reads (JPEG, PNG) goes to it as it is; other formats are turned into PNG first.</summary>
         internal static XImage Cargar(byte[] datos)
         {
             try
