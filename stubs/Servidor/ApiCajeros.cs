@@ -1,6 +1,7 @@
 // Server replacement for SollaNix's main Web API (a stand-in written from the client's calls).
-// Cashiers: enabling (one desk a day per user; refused while an earlier desk is not closed),
-// closing, the queries of HabilitacionCajero, Login, Facturar and the reports.
+// Cashiers: enabling (one desk a day per user; refused while a desk of an earlier day is not closed)
+// and the queries of HabilitacionCajero, Login, Facturar and the reports. Desks are closed outside
+// this program (the seed holds a closed desk of yesterday and an open one of today).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +15,6 @@ namespace Servidor
         {
             R("GET api/Cajeros/{op}/{activo}/{*q}", ConsultaCajeros);
             R("POST api/Cajeros", HabilitarCajero);
-            R("PUT api/Cajeros", CerrarCajero);
         }
 
         private DateTime FechaCaja(JObject c) => F(c, "Fecha").Date;
@@ -38,11 +38,6 @@ namespace Servidor
         {
             switch (p.Op)
             {
-                case 3:
-                    {
-                        var fecha = Fecha(p.Q)?.Date ?? DateTime.Today;
-                        return Lista("CajeroHabilitadoDto", Filas("Cajeros").Where(c => FechaCaja(c) == fecha && (!p.Activo || !B(c, "Cerrado"))).Select(VistaCajero));
-                    }
                 case 4:
                     // Today's open desk of one user (Login, Facturar...), or every open desk of today.
                     return Lista("CajeroHabilitadoDto", CajasAbiertasHoy(p.Q).Select(VistaCajero),
@@ -50,9 +45,6 @@ namespace Servidor
                 case 5:
                     return Lista("AyudaBusquedaDto", Filas("Usuarios").Where(u => B(u, "Activo"))
                         .Select(u => new JObject { ["Codigo"] = S(u, "UsuarioId"), ["Nombre"] = S(u, "Nombre") }));
-                case 6:
-                    return Lista("CajeroHabilitadoDto", Filas("Cajeros").Where(c => Igual(S(c, "NroHabilitacionCajero"), p.Q)).Select(VistaCajero),
-                        "No existe la habilitacion " + p.Q);
                 case 7:
                     {
                         // Desks of earlier days still open. HabilitacionCajero blocks on any non-null list,
@@ -77,15 +69,6 @@ namespace Servidor
                         return Lista("CajeroHabilitadoDto", Filas("Cajeros").Where(c => FechaCaja(c) == fecha && (suc == "" || suc == "0" || Igual(S(c, "SucursalId"), suc)))
                             .Select(VistaCajero));
                     }
-                case 11:
-                    return Lista("CajeroHabilitadoDto", Filas("Cajeros").Where(c => Igual(S(c, "NroHabilitacionCajero"), p.Q)).Select(c =>
-                    {
-                        var v = VistaCajero(c);
-                        var ventas = Filas("Facturas").Where(f => I(f, "NroHabilitacionCajero") == I(c, "NroHabilitacionCajero") && !B(f, "Anulada")).ToList();
-                        v["MontoVendido"] = ventas.Sum(f => M(O(V(f, "Cabecera")), "MontoTotal"));
-                        v["CantidadFacturas"] = ventas.Count;
-                        return v;
-                    }));
                 default: return Error("Opcion no valida: " + p.Op);
             }
         }
@@ -111,18 +94,6 @@ namespace Servidor
             if (S(fila, "FechaHoraHabilitacion") == "") Poner(fila, "FechaHoraHabilitacion", Iso(DateTime.Now));
             T("Cajeros").Add(fila);
             return Uno("CajeroDto", fila);
-        }
-
-        private Respuesta CerrarCajero(Pet p)
-        {
-            var fila = Filas("Cajeros").FirstOrDefault(x => I(x, "NroHabilitacionCajero") == I(p.Obj, "NroHabilitacionCajero"));
-            if (fila == null) return Error("No existe la habilitacion " + S(p.Obj, "NroHabilitacionCajero"));
-            if (B(fila, "Cerrado")) return Error("La caja " + S(fila, "NroHabilitacionCajero") + " ya esta cerrada.");
-            foreach (var campo in new[] { "DeclaradoMonedaNacional", "DeclaradoMonedaExtranjera", "DeclaradoTarjeta", "DeclaradoGiftCard", "MontoGasto" })
-                if (V(p.Obj, campo) != null) Poner(fila, campo, M(p.Obj, campo));
-            Poner(fila, "Cerrado", true);
-            Poner(fila, "FechaHoraCierre", Iso(DateTime.Now));
-            return Uno("CajeroHabilitadoDto", VistaCajero(fila));
         }
     }
 }

@@ -14,8 +14,6 @@ namespace Servidor
             R("PUT api/Config/Version", GrabarVersion);
 
             R("GET api/Sucursales/Busqueda/{activo}/{*q}", p => RawLista("SucursalBusquedaDto", BuscarSucursales(p)), raw: true);
-            R("GET api/Sucursales/AyudaBusqueda/Todos/{activo}/{*q}", p => Lista("AyudaBusquedaDto",
-                BuscarSucursales(p).Select(s => new JObject { ["Codigo"] = S(s, "SucursalId"), ["Nombre"] = S(s, "Nombre") })));
             R("GET api/Sucursales/{op}/{activo}/{*q}", p =>
             {
                 switch (p.Op)
@@ -32,8 +30,6 @@ namespace Servidor
             var claves = Filas("Config").Where(c => !p.Activo || !(V(c, "Activo") != null && !B(c, "Activo")));
             switch (p.Op)
             {
-                case 1: return Lista("ConfigDto", Filas("Config").Where(c => Igual(S(c, "ConfigId"), p.Q)), "No existe la configuracion " + p.Q);
-                case 2: return Lista("ConfigDto", claves);
                 case 3: return Lista("ConfigListDto", claves.Select(c => new JObject { ["ConfigId"] = S(c, "ConfigId"), ["Valor"] = S(c, "Valor") }));
                 case 5:
                     var ahora = DateTime.Now;

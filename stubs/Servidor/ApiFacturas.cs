@@ -240,13 +240,11 @@ namespace Servidor
             switch (p.Op)
             {
                 case 1:
-                case 10:
                     return Lista("Sfe_FacturaEmitidaAnulacionDto", vigentes.Where(f => DiaDe(f) == dia && Igual(S(f, "NumeroFactura"), p.Parte(1))).Select(Emitida),
-                        p.Op == 1 ? "No existe la factura " + p.Parte(1) + " vigente del " + p.Parte(0) : null);
+                        "No existe la factura " + p.Parte(1) + " vigente del " + p.Parte(0));
                 case 2:
-                case 11:
                     return Lista("Sfe_FacturaEmitidaAnulacionDto", vigentes.Where(f => DiaDe(f) == dia && Igual(S(Cab(f), "numeroDocumento"), p.Parte(1))).Select(Emitida),
-                        p.Op == 2 ? "No existen facturas vigentes del documento " + p.Parte(1) + " del " + p.Parte(0) : null);
+                        "No existen facturas vigentes del documento " + p.Parte(1) + " del " + p.Parte(0));
                 case 4:
                     {
                         var f = PorId();
@@ -262,13 +260,10 @@ namespace Servidor
                         }));
                     }
                 case 5:
-                case 12:
                     {
                         var cajero = p.Parte(3);
-                        var filas = Filas("Facturas").Where(f => EnRango(f, p.Parte(0), p.Parte(1)) && DeSucursal(f, p.Parte(2))
-                            && (cajero == "" || cajero == "0" || Igual(S(f, "NroHabilitacionCajero"), cajero)));
-                        if (p.Op == 12) filas = filas.Where(f => Det(f).OfType<JObject>().Any(d => Filas("Productos").Any(x => B(x, "SustanciaControlada") && Igual(S(x, "StockProductoId"), S(d, "codigoProducto")))));
-                        return Lista(p.Op == 5 ? "ListaFacturaReporteDto" : "ListaFacturaReporteSustanciasControladasDto", filas.OrderBy(f => I(f, "NumeroFactura")).Select(FilaListado));
+                        return Lista("ListaFacturaReporteDto", Filas("Facturas").Where(f => EnRango(f, p.Parte(0), p.Parte(1)) && DeSucursal(f, p.Parte(2))
+                            && (cajero == "" || cajero == "0" || Igual(S(f, "NroHabilitacionCajero"), cajero))).OrderBy(f => I(f, "NumeroFactura")).Select(FilaListado));
                     }
                 case 6:
                     {
@@ -280,9 +275,6 @@ namespace Servidor
                         var f = PorId();
                         return f == null ? Error("No existe la factura " + p.Parte(1)) : Lista("Sfe_FacturaDetalleDto", Det(f).OfType<JObject>());
                     }
-                case 8:
-                    return Lista("VentaConsorcioSytatiaDto", vigentes.Where(f => EnRango(f, p.Parte(0), p.Parte(1)) && V(f, "VentaConsorcio") is JObject)
-                        .Select(f => (JObject)V(f, "VentaConsorcio")));
                 case 9:
                     return Lista("ListaFacturasTipoPagoDto", Filas("Facturas").Where(f => EnRango(f, p.Parte(0), p.Parte(1)))
                         .OrderBy(f => I(Cab(f), "codigoMetodoPago")).ThenBy(f => I(f, "NumeroFactura")).Select(FilaListado));
@@ -297,7 +289,6 @@ namespace Servidor
                 && B(f, "Contingencia") == contingencia && !B(f, "EnviadoSin") && !B(f, "Anulada") && DeSucursal(f, sucursal));
             IEnumerable<JObject> Fechas(IEnumerable<JObject> facturas) => facturas.GroupBy(DiaDe).OrderBy(g => g.Key)
                 .Select(g => new JObject { ["FechaEmision"] = g.Min(f => Fecha(S(f, "FechaEmision")) ?? g.Key).ToString("yyyy-MM-ddTHH:mm:ss.fff"), ["SucursalId"] = I(g.First(), "SucursalId") });
-            var partes = p.Partes;
             switch (p.Op)
             {
                 case 1:
@@ -310,14 +301,8 @@ namespace Servidor
                 case 2:
                     return Lista("ListaFacturaOfflineReporteDto", Filas("Facturas").Where(f => I(f, "TipoEmision") == 2 && EnRango(f, p.Parte(0), p.Parte(1)) && DeSucursal(f, p.Parte(2)))
                         .OrderBy(f => I(f, "NumeroFactura")).Select(FilaOffline));
-                case 4:
-                    return Lista("ListaFacturaOfflineReporteDto", Filas("Facturas").Where(f => I(f, "TipoEmision") == 1 && S(f, "CodigoRecepcion") == ""
-                        && EnRango(f, p.Parte(0), p.Parte(1)) && DeSucursal(f, p.Parte(2))).Select(FilaOffline));
                 case 7: return Lista("ListaFacturaOfflineDto", Fechas(Pendientes(false, p.Parte(0))));
-                case 8:
-                    if (partes.Length >= 3)
-                        return Lista("ListaFacturaOfflineReporteDto", Filas("Facturas").Where(f => B(f, "Anulada") && EnRango(f, p.Parte(0), p.Parte(1)) && DeSucursal(f, p.Parte(2))).Select(FilaOffline));
-                    return Lista("ListaFacturaOfflineDto", Fechas(Pendientes(true, p.Parte(0))));
+                case 8: return Lista("ListaFacturaOfflineDto", Fechas(Pendientes(true, p.Parte(0))));
                 default: return Error("Opcion no valida: " + p.Op);
             }
         }

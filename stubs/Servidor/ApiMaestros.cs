@@ -15,9 +15,6 @@ namespace Servidor
             // Countries (sync client: RAW lists).
             R("GET api/Paises/Todos/{activo}/{*q}", p => RawLista("PaisDto", Filas("Paises").Where(x => (!p.Activo || B(x, "Activo")) &&
                 (Contiene(S(x, "Nombre"), p.Q) || Contiene(S(x, "PaisId"), p.Q)))), raw: true);
-            R("GET api/Paises/AyudaBusqueda/{activo}/{*q}", p => RawLista("AyudaBusquedaDto", Filas("Paises")
-                .Where(x => (!p.Activo || B(x, "Activo")) && Contiene(S(x, "Nombre"), p.Q))
-                .Select(x => new JObject { ["Codigo"] = S(x, "PaisId"), ["Nombre"] = S(x, "Nombre") })), raw: true);
             R("GET api/Paises/{id}", p => RawLista("PaisDto", Filas("Paises").Where(x => Igual(S(x, "PaisId"), p["id"]))), raw: true);
             R("POST api/Paises", p => GrabarSimple("Paises", "PaisId", "PaisDto", p.Obj, true, "el pais"));
             R("PUT api/Paises", p => GrabarSimple("Paises", "PaisId", "PaisDto", p.Obj, false, "el pais"));
@@ -26,8 +23,6 @@ namespace Servidor
             R("GET api/Unidades/AyudaBusqueda/Todos/{activo}/{*q}", p => RawLista("AyudaBusquedaDto", Filas("Unidades")
                 .Where(x => (!p.Activo || B(x, "Activo")) && Contiene(S(x, "Nombre"), p.Q))
                 .Select(x => new JObject { ["Codigo"] = S(x, "UnidadId"), ["Nombre"] = S(x, "Nombre") })), raw: true);
-            R("GET api/Unidades/Busqueda/{activo}/{*q}", p => RawLista("UnidadBusquedaDto", Filas("Unidades")
-                .Where(x => (!p.Activo || B(x, "Activo")) && (Igual(S(x, "UnidadId"), p.Q) || Contiene(S(x, "Nombre"), p.Q)))), raw: true);
 
             // Products.
             R("GET api/StockProducto/{op}/{activo}/{*q}", ConsultaStockProducto);
@@ -38,9 +33,6 @@ namespace Servidor
             // Clients.
             R("GET api/Clientes/{op}/{activo}/{*q}", ConsultaClientes);
             R("POST api/Clientes/ClientesNroDocumento", p => GrabarNroDocumento(p.Obj));
-            R("PUT api/Clientes/ClientesNroDocumento", p => GrabarNroDocumento(p.Obj));
-            R("POST api/Clientes", p => GrabarCliente(p.Obj, true));
-            R("PUT api/Clientes", p => GrabarCliente(p.Obj, false));
 
             // Tourism services (FacturarTurismo, HomologacionProductos for company types 5/6).
             R("GET api/ServiciosBoletaje/{op}/{activo}/{*q}", p =>
@@ -48,8 +40,6 @@ namespace Servidor
                 var serv = Filas("ServiciosBoletaje").Where(x => !p.Activo || B(x, "Activo"));
                 switch (p.Op)
                 {
-                    case 1: return Lista("ServiciosBoletajeDto", serv);
-                    case 2: return Lista("ServiciosBoletajeDto", serv.Where(x => Igual(S(x, "TipoServicioId"), p.Q)));
                     case 3: return Lista("AyudaBusquedaDto", serv.Where(x => p.Q == "" || Igual(S(x, "TipoServicioId"), p.Q))
                         .Select(x => new JObject { ["Codigo"] = S(x, "ServicioId"), ["Nombre"] = S(x, "Nombre") }));
                     case 5: return Lista("ProductoHomologadoDto", serv.Select(x => ProductoHomologado(S(x, "ServicioId"), S(x, "Nombre"), I(x, "UnidadId"))));
@@ -60,21 +50,12 @@ namespace Servidor
             // Homologations and the price lists built on them.
             R("GET api/Sfe_HomologacionProductosServicios/{op}/{activo}/{*q}", ConsultaHomologacion);
             R("POST api/Sfe_HomologacionProductosServicios", GrabarHomologaciones);
-            R("PUT api/Sfe_HomologacionProductosServicios/{op}", p =>
-            {
-                var h = Filas("Homologaciones").FirstOrDefault(x => Igual(S(x, "ProductoId"), S(p.Obj, "ProductoId")));
-                if (h == null) return Error("El producto " + S(p.Obj, "ProductoId") + " no esta homologado.");
-                Mezclar(h, p.Obj);
-                return Uno("Sfe_HomologacionProductosDto", h);
-            });
 
             // Turns and points of sale (HabilitacionCajero).
-            R("GET api/Turnos/{op}/{activo}/{*q}", p => p.Op == 3
-                ? Lista("AyudaBusquedaDto", Filas("Turnos").Where(x => !p.Activo || B(x, "Activo")).Select(x => new JObject { ["Codigo"] = S(x, "TurnoId"), ["Nombre"] = S(x, "Nombre") }))
-                : Lista("TurnoDto", Filas("Turnos").Where(x => (!p.Activo || B(x, "Activo")) && (p.Op != 1 || Igual(S(x, "TurnoId"), p.Q))), p.Op == 1 ? "No existe el turno " + p.Q : null));
-            R("GET api/PuntosVenta/{op}/{activo}/{*q}", p => Lista("PuntoVentaDto",
-                Filas("PuntosVenta").Where(x => (!p.Activo || B(x, "Activo")) && (p.Op != 1 || Igual(S(x, "PuntoVentaId"), p.Q))),
-                p.Op == 1 ? "No existe el punto de venta " + p.Q : null));
+            R("GET api/Turnos/{op}/{activo}/{*q}", p => p.Op != 2 ? Error("Opcion no valida: " + p.Op)
+                : Lista("TurnoDto", Filas("Turnos").Where(x => !p.Activo || B(x, "Activo"))));
+            R("GET api/PuntosVenta/{op}/{activo}/{*q}", p => p.Op != 2 ? Error("Opcion no valida: " + p.Op)
+                : Lista("PuntoVentaDto", Filas("PuntosVenta").Where(x => !p.Activo || B(x, "Activo"))));
         }
 
         /// <summary>Insert (refusing a duplicate key) or update (refusing an unknown key) of a one-table entity.</summary>
@@ -120,14 +101,8 @@ namespace Servidor
             var prods = Filas("Productos").Where(x => !p.Activo || B(x, "Activo"));
             switch (p.Op)
             {
-                case 1: return Lista("StockProductoDto", prods.Where(x => p.Q == "" || Igual(S(x, "StockProductoId"), p.Q) || Contiene(S(x, "Nombre"), p.Q)));
-                case 2:
-                case 3:
-                case 4: return Lista("ProductoBusquedaDto", prods.Where(x => Contiene(S(x, "Nombre"), p.Q) || Igual(S(x, "StockProductoId"), p.Q)));
-                case 5: return Lista("ProductoHomologadoDto", prods.Where(x => !B(x, "SustanciaControlada"))
-                    .Select(x => ProductoHomologado(S(x, "StockProductoId"), S(x, "Nombre"), I(x, "UnidadId"))));
-                case 6: return Lista("ProductoHomologadoDto", prods.Where(x => B(x, "SustanciaControlada"))
-                    .Select(x => ProductoHomologado(S(x, "StockProductoId"), S(x, "Nombre"), I(x, "UnidadId"))));
+                // HomologacionProductos: every product with its homologation flag (the form filters on it).
+                case 5: return Lista("ProductoHomologadoDto", prods.Select(x => ProductoHomologado(S(x, "StockProductoId"), S(x, "Nombre"), I(x, "UnidadId"))));
                 default: return Error("Opcion no valida: " + p.Op);
             }
         }
@@ -190,17 +165,15 @@ namespace Servidor
                 case 8: return Lista("StockProductosPrecioDto", Vendibles(false).Select(x => ProductoConPrecio(x, "")));
                 case 15: return Lista("StockProductosPrecioDto", Vendibles(true).Select(x => ProductoConPrecio(x, "")));
                 case 9:
-                case 16:
                     {
-                        var x = Uno_(p.Q, p.Op == 16);
+                        var x = Uno_(p.Q, false);
                         return x == null ? Error("No existe el producto " + p.Q + " o no esta homologado.") : Lista("StockProductosPrecioDto", new[] { ProductoConPrecio(x, "") });
                     }
                 case 11: return Lista("StockProductosPrecioDto", Vendibles(false).Select(x => ProductoConPrecio(x, p.Q)));
                 case 13: return Lista("StockProductosPrecioDto", Vendibles(true).Select(x => ProductoConPrecio(x, p.Q)));
                 case 12:
-                case 14:
                     {
-                        var x = Uno_(p.Parte(0), p.Op == 14);
+                        var x = Uno_(p.Parte(0), false);
                         return x == null ? Error("No existe el producto " + p.Parte(0) + " o no esta homologado.") : Lista("StockProductosPrecioDto", new[] { ProductoConPrecio(x, p.Parte(1)) });
                     }
                 case 10: return Lista("AyudaBusquedaDto", Ayuda(false));
@@ -270,7 +243,6 @@ namespace Servidor
             {
                 case 1: return Lista("ClienteDto", clientes.Where(x => Igual(S(x, "ClienteId"), p.Q)), "No existe el cliente " + p.Q);
                 case 7: return Lista("AyudaBusquedaDto", clientes.Select(x => new JObject { ["Codigo"] = S(x, "ClienteId"), ["Nombre"] = S(x, "Nombre") }));
-                case 9: return Lista("ClientesNroDocumentoDto", Filas("ClientesNroDocumento"));
                 case 10: return Lista("ClientesNroDocumentoDto", Filas("ClientesNroDocumento").Where(x => Igual(S(x, "NroDocumento"), p.Q)), "No existe el documento " + p.Q);
                 case 11: return Lista("ClienteSytatiaDto", Filas("ClientesSytatia").Where(x => !p.Activo || B(x, "Activo")));
                 default: return Error("Opcion no valida: " + p.Op);
@@ -286,12 +258,6 @@ namespace Servidor
             Mezclar(fila, cuerpo);
             Poner(fila, "NroDocumento", nro);
             return Uno("ClientesNroDocumentoDto", fila);
-        }
-
-        private Respuesta GrabarCliente(JObject cuerpo, bool nuevo)
-        {
-            if (nuevo && I(cuerpo, "ClienteId") == 0) Poner(cuerpo, "ClienteId", SiguienteId(Filas("Clientes"), "ClienteId"));
-            return GrabarSimple("Clientes", "ClienteId", "ClienteDto", cuerpo, nuevo, "el cliente");
         }
         #endregion
     }

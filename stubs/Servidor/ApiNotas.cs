@@ -14,11 +14,8 @@ namespace Servidor
         {
             const string b = "api/Sfe_NotaCreditoDebito";
             R($"POST {b}/InsertComercial", p => GrabarNota(p.Obj));
-            R($"POST {b}/Insert", p => GrabarNota(p.Obj));
             R($"POST {b}/Insert/NotaEmitida", NotaEmitida);
-            R($"POST {b}/Insert/FacturaEmitida", NotaEmitida);
             R($"POST {b}/AnularNota", AnularNota);
-            R($"POST {b}/AnularFacturaElectronica", AnularNota);
             R($"GET {b}/{{op}}/{{activo}}/{{*q}}", ConsultaNotas);
         }
 
@@ -164,7 +161,6 @@ namespace Servidor
                     ["MontoTotalDevuelto"] = M(c, "montoTotalDevuelto"),
                     ["TipoEmision"] = I(n, "TipoEmision") == 1 ? "EN LINEA" : "OFFLINE",
                     ["EnviadoSiat"] = B(n, "EnviadoSin") ? "ENVIADO" : "NO ENVIADO",
-                    ["EnviadoSIN"] = B(n, "EnviadoSin") ? "ENVIADO" : "NO ENVIADO",
                     ["Anulada"] = B(n, "Anulada") ? "ANULADA" : "VIGENTE",
                     ["NombreSucursal"] = NombreSucursal(I(n, "SucursalId")),
                     ["CodigoMetodoPago"] = I(c, "codigoMetodoPago"),
@@ -189,8 +185,6 @@ namespace Servidor
                     return Lista("Sfe_NotaCredDebEmitidaAnulacionDto", Filas("Notas").Where(n => DiaDe(n) == dia
                         && (p.Parte(1) == "" || p.Parte(1) == "0" || Igual(S(n, "NumeroNotaCreditoDebito"), p.Parte(1)))).Select(Emitida),
                         "No existen notas del " + p.Parte(0));
-                case 3:
-                    return Lista("ListaNotaCredDebReporteDto", Filas("Notas").Where(n => EnRango(n, p.Parte(0), p.Parte(1)) && DeSucursal(n, p.Parte(2))).Select(Fila));
                 case 4:
                     {
                         var n = PorId();

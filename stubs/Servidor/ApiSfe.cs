@@ -19,7 +19,6 @@ namespace Servidor
                 "No existe el sistema " + p.Q));
 
             R("GET api/Sfe_TokenSistemas/{op}/{activo}/{*q}", ConsultaTokens);
-            R("POST api/Sfe_TokenSistemas/1", p => Insertar("TokensSistema", "TokenId", "Sfe_TokenSistemaDto", p.Obj));
             R("PUT api/Sfe_TokenSistemas/3", p =>
             {
                 // Deactivates the expired tokens of the system; answers the token sent, as it now stands.
@@ -34,39 +33,18 @@ namespace Servidor
             {
                 var firmas = Filas("FirmasDigitales").Where(f => !p.Activo || (B(f, "Activo") && F(f, "FechaExpiracion") > DateTime.Now))
                     .OrderByDescending(f => F(f, "FechaExpiracion"));
-                switch (p.Op)
-                {
-                    case 1: return Lista("Sfe_FirmaDigitalDto", firmas.Where(f => Igual(S(f, "SistemaId"), p.Q)), "No existe firma digital vigente del sistema " + p.Q);
-                    case 2: return Lista("Sfe_FirmaDigitalDto", firmas.Where(f => Igual(S(f, "FirmaDigitalId"), p.Q)), "No existe la firma digital " + p.Q);
-                    case 3: return Lista("Sfe_FirmaDigitalDto", firmas.Where(f => p.Q == "" || Igual(S(f, "SistemaId"), p.Q)));
-                    default: return Error("Opcion no valida: " + p.Op);
-                }
-            });
-            R("POST api/Sfe_FirmaDigital/1", p => Insertar("FirmasDigitales", "FirmaDigitalId", "Sfe_FirmaDigitalDto", p.Obj));
-            R("PUT api/Sfe_FirmaDigital/4", p =>
-            {
-                foreach (var f in Filas("FirmasDigitales").Where(f => B(f, "Activo") && F(f, "FechaExpiracion") <= DateTime.Now)) Poner(f, "Activo", false);
-                var fila = Filas("FirmasDigitales").FirstOrDefault(f => I(f, "FirmaDigitalId") == I(p.Obj, "FirmaDigitalId"));
-                return fila == null ? Error("No existe la firma digital " + S(p.Obj, "FirmaDigitalId")) : Uno("Sfe_FirmaDigitalDto", fila);
+                // Option 1 (the async client, Login): the signature in force of a system.
+                return p.Op != 1 ? Error("Opcion no valida: " + p.Op)
+                    : Lista("Sfe_FirmaDigitalDto", firmas.Where(f => Igual(S(f, "SistemaId"), p.Q)), "No existe firma digital vigente del sistema " + p.Q);
             });
 
             R("GET api/Sfe_Cuis/{op}/{activo}/{*q}", ConsultaCuis);
             R("POST api/Sfe_Cuis", GrabarCuis);
             R("PUT api/Sfe_Cuis/3", p => DepurarCuis(p.Obj));
-            R("PUT api/Sfe_Cuis", p => DepurarCuis(p.Obj));
 
             R("GET api/Sfe_Cufd/{op}/{activo}/{*q}", ConsultaCufd);
             R("POST api/Sfe_Cufd", GrabarCufd);
             R("PUT api/Sfe_Cufd/{op}", ActualizarCufd);
-        }
-
-        private Respuesta Insertar(string tabla, string clave, string dto, JObject cuerpo)
-        {
-            var fila = (JObject)Normalizar(cuerpo);
-            Poner(fila, clave, SiguienteId(Filas(tabla), clave));
-            if (V(fila, "Activo") == null) fila["Activo"] = true;
-            T(tabla).Add(fila);
-            return Uno(dto, fila);
         }
 
         #region Token
@@ -75,13 +53,8 @@ namespace Servidor
         private Respuesta ConsultaTokens(Pet p)
         {
             var tokens = Filas("TokensSistema").Where(t => !p.Activo || Vigente(t, "FechaExpiracion")).OrderByDescending(t => F(t, "FechaExpiracion"));
-            switch (p.Op)
-            {
-                case 1: return Lista("Sfe_TokenSistemaDto", tokens.Where(t => Igual(S(t, "SistemaId"), p.Q)));
-                case 2: return Lista("Sfe_TokenSistemaDto", tokens.Where(t => Igual(S(t, "TokenId"), p.Q)), "No existe el token " + p.Q);
-                case 3: return Lista("Sfe_TokenSistemaDto", tokens.Where(t => Igual(S(t, "SistemaId"), p.Q)), "No existe token vigente para el sistema " + p.Q);
-                default: return Error("Opcion no valida: " + p.Op);
-            }
+            return p.Op != 3 ? Error("Opcion no valida: " + p.Op)
+                : Lista("Sfe_TokenSistemaDto", tokens.Where(t => Igual(S(t, "SistemaId"), p.Q)), "No existe token vigente para el sistema " + p.Q);
         }
         #endregion
 
@@ -97,9 +70,7 @@ namespace Servidor
             var cuis = Filas("Cuis").Where(c => !p.Activo || B(c, "Activo")).OrderByDescending(c => F(c, "FechaVigencia")).ThenByDescending(c => I(c, "CuisId"));
             switch (p.Op)
             {
-                case 1: return Lista("Sfe_CuisDto", cuis);
                 case 2: return Lista("Sfe_CuisDto", cuis.Where(c => Igual(S(c, "SistemaId"), p.Q)), "No existe CUIS vigente para el sistema " + p.Q);
-                case 3: return Lista("Sfe_CuisDto", cuis.Where(c => Igual(S(c, "CodigoCuis"), p.Q)), "No existe el CUIS " + p.Q);
                 case 4: return Lista("Sfe_CuisDto", cuis.Where(c => Igual(S(c, "SucursalId"), p.Q)), "No existe CUIS vigente para la sucursal " + p.Q);
                 default: return Error("Opcion no valida: " + p.Op);
             }
@@ -159,7 +130,6 @@ namespace Servidor
             var cufds = Filas("Cufd").OrderByDescending(c => I(c, "CufdId"));
             switch (p.Op)
             {
-                case 2: return Lista("Sfe_CufdDto", cufds.Where(c => Igual(S(c, "CufdId"), p.Parte(0)) && Igual(S(c, "SucursalId"), p.Parte(1))), "No existe el CUFD " + p.Parte(0));
                 case 3:
                     {
                         var activo = int.TryParse(p.Q, out var suc) ? CufdActivo(suc) : null;
@@ -171,7 +141,6 @@ namespace Servidor
                         return Lista("Sfe_CufdDto", cufds.Where(c => Igual(S(c, "SucursalId"), p.Parte(1)) && (dia == null || F(c, "Fecha").Date == dia)),
                             "No existe CUFD para la fecha " + p.Parte(0));
                     }
-                case 7: return Lista("Sfe_CufdDto", cufds.Where(c => Igual(S(c, "CodigoCufd"), p.Parte(0)) && Igual(S(c, "SucursalId"), p.Parte(1))), "No existe el CUFD " + p.Parte(0));
                 case 8:
                     {
                         // The CUFD in force at a past moment (contingency); none = Success 0 with no data.

@@ -18,7 +18,6 @@ namespace Servidor
                 var pool = Filas("ClientesSustancias").Where(c => !p.Activo || B(c, "Activo"));
                 switch (p.Op)
                 {
-                    case 1: return Lista("ClienteSustaConDto", pool);
                     case 2:
                         // IDs of the pool no invoice of a controlled substance has used yet.
                         var usados = new HashSet<string>(VentasSustancias().Select(v => S(v, "NumeroDocumento")), StringComparer.OrdinalIgnoreCase);
@@ -37,13 +36,6 @@ namespace Servidor
                 Poner(fila, "Ci", ci);
                 if (I(fila, "SucursalId") == 0) Poner(fila, "SucursalId", SucursalPorDefecto);
                 T("ClientesSustancias").Add(fila);
-                return Uno("ClienteSustaConDto", fila);
-            });
-            R("POST api/ClienteSustancias/3", p =>
-            {
-                var fila = Filas("ClientesSustancias").FirstOrDefault(c => Igual(S(c, "Ci"), S(p.Obj, "Ci")) || (I(p.Obj, "ClienteId") > 0 && I(c, "ClienteId") == I(p.Obj, "ClienteId")));
-                if (fila == null) return Error("No existe el NIT " + S(p.Obj, "Ci"));
-                Poner(fila, "Activo", B(p.Obj, "Activo"));
                 return Uno("ClienteSustaConDto", fila);
             });
 
@@ -77,14 +69,10 @@ namespace Servidor
 
         private Respuesta ConsultaAutorizaciones(Pet p)
         {
-            var auts = Filas("Autorizaciones").Where(a => !p.Activo || B(a, "Activo"));
             JArray Clases(JObject a) => V(a, "Clases") as JArray ?? new JArray();
             switch (p.Op)
             {
                 case 1: return Lista("AutorizacionSustaConDto", Filas("Autorizaciones").Select(SinClases));
-                case 2: return Lista("AutorizacionSustaConClaseDto", auts.Where(a => Igual(S(a, "CodigoAutorizacion"), p.Q))
-                    .SelectMany(a => Clases(a).OfType<JObject>().Select(c => ClaseDe(a, c, M(c, "Cantidad")))));
-                case 3: return Lista("AutorizacionSustaConDto", auts.Where(a => p.Q == "" || Clases(a).OfType<JObject>().Any(c => Igual(S(c, "StockClaseId"), p.Q))).Select(SinClases));
                 case 4:
                     {
                         // Classes already invoiced under the authorization, with the quantity invoiced.

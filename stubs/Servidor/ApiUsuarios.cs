@@ -19,18 +19,14 @@ namespace Servidor
             R("GET api/Usuarios/Busqueda/{activo}/{*q}", p => RawLista("UsuarioBusquedaDto",
                 Filas("Usuarios").Where(u => (!p.Activo || B(u, "Activo")) && (Contiene(S(u, "Nombre"), p.Q) || Contiene(S(u, "UsuarioId"), p.Q)))
                     .Select(VistaUsuario)), raw: true);
-            R("GET api/Usuarios/AyudaBusqueda/{activo}/{*q}", p => RawLista("AyudaBusquedaDto", AyudaUsuarios(p)), raw: true);
-            R("GET api/Usuarios/Accesos/{id}", p => RawLista("AccesosUsuarioDto", Accesos(p["id"])), raw: true);
             R("GET api/Usuarios/{op}/{activo}/{*q}", ConsultaUsuarios);
             R("GET api/Usuarios/{id}", p => RawLista("UsuarioDto", Filas("Usuarios").Where(u => Igual(S(u, "UsuarioId"), p["id"])).Select(VistaUsuario)), raw: true);
             R("POST api/Usuarios", p => GrabarUsuario(p.Obj, true));
-            R("PUT api/Usuarios", p => GrabarUsuario(p.Obj, false));
             R("PUT api/Usuarios/UsuarioPerfil", p => GrabarUsuario(p.Obj, false));
 
             R("GET api/Perfiles/Perfil/{op}/{activo}/{*q}", p => Lista("PerfilesDto",
-                Filas("Perfiles").Where(f => (!p.Activo || B(f, "Activo")) && (p.Op != 1 || Igual(S(f, "PerfilId"), p.Q)))
-                    .Select(f => new JObject { ["PerfilId"] = I(f, "PerfilId"), ["Nombre"] = S(f, "Nombre"), ["Activo"] = B(f, "Activo") }),
-                p.Op == 1 ? "No existe el perfil " + p.Q : null));
+                Filas("Perfiles").Where(f => !p.Activo || B(f, "Activo"))
+                    .Select(f => new JObject { ["PerfilId"] = I(f, "PerfilId"), ["Nombre"] = S(f, "Nombre"), ["Activo"] = B(f, "Activo") })));
             R("GET api/Perfiles/PaqueteSSIS/{op}/{activo}/{*q}", PaquetesSsis);
 
             R("GET api/ArbolOpciones/{*codigo}", p => Lista("MenuOpcionesDto", Descendientes(p["codigo"]).Where(n => B(n, "Activo")),
@@ -39,9 +35,6 @@ namespace Servidor
             R("GET api/Personal/AyudaBusquedaNoSistema/{activo}/{*q}", p => RawLista("AyudaBusquedaDto",
                 Filas("Personal").Where(x => (!p.Activo || B(x, "Activo")) && !Filas("Usuarios").Any(u => Igual(S(u, "UsuarioId"), S(x, "PersonalId")))
                     && Contiene(NombrePersonal(x), p.Q)).Select(x => new JObject { ["Codigo"] = S(x, "PersonalId"), ["Nombre"] = NombrePersonal(x) })), raw: true);
-            R("GET api/Personal/AyudaBusqueda/{activo}/{*q}", p => RawLista("AyudaBusquedaDto",
-                Filas("Personal").Where(x => (!p.Activo || B(x, "Activo")) && Contiene(NombrePersonal(x), p.Q))
-                    .Select(x => new JObject { ["Codigo"] = S(x, "PersonalId"), ["Nombre"] = NombrePersonal(x) })), raw: true);
             R("GET api/Personal/{id}", p => RawLista("PersonalDto", Filas("Personal").Where(x => Igual(S(x, "PersonalId"), p["id"]))), raw: true);
 
             R("POST api/SPModifbd", SpModifbd, publica: true);
@@ -116,20 +109,13 @@ namespace Servidor
             return v;
         }
 
-        private IEnumerable<JObject> AyudaUsuarios(Pet p) =>
-            Filas("Usuarios").Where(u => (!p.Activo || B(u, "Activo")) && Contiene(S(u, "Nombre"), p.Q))
-                .Select(u => new JObject { ["Codigo"] = S(u, "UsuarioId"), ["Nombre"] = S(u, "Nombre") });
-
+        /// <summary>Option 3 (Login): the user's accesses; option 7: the active users.</summary>
         private Respuesta ConsultaUsuarios(Pet p)
         {
-            var activos = Filas("Usuarios").Where(u => !p.Activo || B(u, "Activo"));
             switch (p.Op)
             {
-                case 1: return Lista("UsuarioDto", activos.Where(u => Igual(S(u, "UsuarioId"), p.Q)).Select(VistaUsuario), "No existe el usuario " + p.Q);
-                case 2:
-                case 7: return Lista("UsuarioDto", activos.Select(VistaUsuario));
                 case 3: return Lista("AccesosUsuarioDto", Accesos(p.Q), "El usuario " + p.Q + " no tiene accesos asignados.");
-                case 6: return Lista("AyudaBusquedaDto", AyudaUsuarios(p));
+                case 7: return Lista("UsuarioDto", Filas("Usuarios").Where(u => !p.Activo || B(u, "Activo")).Select(VistaUsuario));
                 default: return Error("Opcion no valida: " + p.Op);
             }
         }

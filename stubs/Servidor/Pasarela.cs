@@ -384,13 +384,23 @@ namespace Servidor
             return BitConverter.ToString(b).Replace("-", "");
         }
 
-        /// <summary>The request body bound to the client's DTO (Newtonsoft binds names case-insensitively).</summary>
+        private static readonly JsonSerializer _lector = JsonSerializer.Create(new JsonSerializerSettings
+        {
+            DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal,
+        });
+
+        /// <summary>
+        /// The request body bound to the client's DTO (Newtonsoft binds names case-insensitively). Date strings
+        /// stay as sent (FechaEnvio keeps its milliseconds) and decimals keep their scale.
+        /// </summary>
         private static T Leer<T>(string texto) where T : new()
         {
             if (string.IsNullOrWhiteSpace(texto)) return new T();
-            var t = JToken.Parse(texto);
+            JToken t;
+            using (var r = new JsonTextReader(new System.IO.StringReader(texto)) { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal })
+                t = JToken.ReadFrom(r);
             if (t.Type == JTokenType.String) return Leer<T>((string)t);
-            return t is JObject o ? o.ToObject<T>() ?? new T() : new T();
+            return t is JObject o ? o.ToObject<T>(_lector) ?? new T() : new T();
         }
         #endregion
     }

@@ -306,8 +306,9 @@ namespace Servidor
             if (cufd == null) errores.Add(914);
             else
             {
-                bool enLinea = s.Emision != 2;
-                if (enLinea && (cufd.Vigencia < Ahora() || (fecha != null && (fecha > cufd.Vigencia || fecha < cufd.Emision.AddMinutes(-5))))) errores.Add(953);
+                // The CUFD must cover the emission date; online it must also still be in force.
+                bool fueraDeVigencia = fecha != null && (fecha > cufd.Vigencia || fecha < cufd.Emision.AddMinutes(-5));
+                if (fueraDeVigencia || (s.Emision != 2 && cufd.Vigencia < Ahora())) errores.Add(953);
                 if (cufd.Sucursal != s.Sucursal || cufd.PuntoVenta != s.PuntoVenta) errores.Add(1012);
                 if (!string.Equals(cufd.CodigoControl, s.CodigoControl)) errores.Add(1015);
             }

@@ -348,20 +348,32 @@ namespace Servidor
             return candidato;
         }
 
-        /// <summary>Reads CRLF-terminated lines byte by byte, so nothing is buffered past a STARTTLS.</summary>
+        /// <summary>
+        /// Reads CRLF-terminated lines through its own buffer. A new reader is made after STARTTLS; the
+        /// client sends nothing between STARTTLS and the handshake (RFC 3207), so no byte is lost.
+        /// </summary>
         private class LectorLineas
         {
             private readonly Stream _Flujo;
+            private readonly byte[] _Bufer = new byte[16384];
+            private int _Inicio, _Fin;
             public LectorLineas(Stream flujo) { _Flujo = flujo; }
             public string Linea()
             {
                 var bytes = new MemoryStream();
                 while (true)
                 {
-                    int b = _Flujo.ReadByte();
-                    if (b < 0) return bytes.Length == 0 ? null : Encoding.UTF8.GetString(bytes.ToArray());
-                    if (b == '\n') break;
-                    bytes.WriteByte((byte)b);
+                    if (_Inicio == _Fin)
+                    {
+                        _Inicio = 0;
+                        _Fin = _Flujo.Read(_Bufer, 0, _Bufer.Length);
+                        if (_Fin <= 0) { _Fin = 0; return bytes.Length == 0 ? null : Encoding.UTF8.GetString(bytes.ToArray()); }
+                    }
+                    int n = Array.IndexOf(_Bufer, (byte)'\n', _Inicio, _Fin - _Inicio);
+                    if (n < 0) { bytes.Write(_Bufer, _Inicio, _Fin - _Inicio); _Inicio = _Fin; continue; }
+                    bytes.Write(_Bufer, _Inicio, n - _Inicio);
+                    _Inicio = n + 1;
+                    break;
                 }
                 var texto = Encoding.UTF8.GetString(bytes.ToArray());
                 return texto.EndsWith("\r") ? texto.Substring(0, texto.Length - 1) : texto;

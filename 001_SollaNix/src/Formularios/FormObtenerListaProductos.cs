@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SollaNix.ControlesUsuario;
 using SollaNix.FormInterfaces;
 using Models;
 

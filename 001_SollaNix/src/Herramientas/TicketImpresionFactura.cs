@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Text;
-using SollaNix.Utilidades;
 using System.Globalization;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
