@@ -156,7 +156,7 @@ namespace Servidor
             // Products that can be invoiced: active and homologated; substances apart.
             IEnumerable<JObject> Vendibles(bool sustancia) => Filas("Productos")
                 .Where(x => (!p.Activo || B(x, "Activo")) && B(x, "SustanciaControlada") == sustancia && Homologacion(S(x, "StockProductoId")) != null);
-            JObject Uno_(string codigo, bool sustancia) => Vendibles(sustancia).FirstOrDefault(x => Igual(S(x, "StockProductoId"), codigo));
+            JObject Vendible(string codigo, bool sustancia) => Vendibles(sustancia).FirstOrDefault(x => Igual(S(x, "StockProductoId"), codigo));
             IEnumerable<JObject> Ayuda(bool sustancia) => Vendibles(sustancia).Select(x => new JObject { ["Codigo"] = S(x, "StockProductoId"), ["Nombre"] = S(x, "Nombre") });
             switch (p.Op)
             {
@@ -166,14 +166,14 @@ namespace Servidor
                 case 15: return Lista("StockProductosPrecioDto", Vendibles(true).Select(x => ProductoConPrecio(x, "")));
                 case 9:
                     {
-                        var x = Uno_(p.Q, false);
+                        var x = Vendible(p.Q, false);
                         return x == null ? Error("No existe el producto " + p.Q + " o no esta homologado.") : Lista("StockProductosPrecioDto", new[] { ProductoConPrecio(x, "") });
                     }
                 case 11: return Lista("StockProductosPrecioDto", Vendibles(false).Select(x => ProductoConPrecio(x, p.Q)));
                 case 13: return Lista("StockProductosPrecioDto", Vendibles(true).Select(x => ProductoConPrecio(x, p.Q)));
                 case 12:
                     {
-                        var x = Uno_(p.Parte(0), false);
+                        var x = Vendible(p.Parte(0), false);
                         return x == null ? Error("No existe el producto " + p.Parte(0) + " o no esta homologado.") : Lista("StockProductosPrecioDto", new[] { ProductoConPrecio(x, p.Parte(1)) });
                     }
                 case 10: return Lista("AyudaBusquedaDto", Ayuda(false));

@@ -143,11 +143,11 @@ namespace Servidor
                     }
                 case 8:
                     {
-                        // The CUFD in force at a past moment (contingency); none = Success 0 with no data.
+                        // The CUFD in force at a past moment (contingency); none = Success 0 with Data null.
                         var momento = Fecha(p.Parte(0));
                         var c = momento == null ? null : cufds.FirstOrDefault(x => Igual(S(x, "SucursalId"), p.Parte(1))
                             && RegistroCufd(x) <= momento && F(x, "FechaVigencia") >= momento);
-                        return c == null ? Ok(null) : Lista("Sfe_CufdDto", new[] { c });
+                        return c == null ? new Respuesta(200, Sobre(0, null, "")) : Lista("Sfe_CufdDto", new[] { c });
                     }
                 default: return Error("Opcion no valida: " + p.Op);
             }
@@ -185,7 +185,9 @@ namespace Servidor
         private int UltimoNumero(int sucursal)
         {
             var cont = Filas("Contadores").FirstOrDefault(c => I(c, "SucursalId") == sucursal);
-            var enFacturas = Filas("Facturas").Where(f => I(f, "SucursalId") == sucursal).Select(f => I(O(V(f, "Cabecera")), "NumeroFactura")).DefaultIfEmpty(0).Max();
+            // Contingency invoices carry the numbers of their CAFC, not of this counter.
+            var enFacturas = Filas("Facturas").Where(f => I(f, "SucursalId") == sucursal && S(O(V(f, "Cabecera")), "cafc") == "")
+                .Select(f => I(f, "NumeroFactura")).DefaultIfEmpty(0).Max();
             return Math.Max(cont == null ? 0 : I(cont, "NroFactura"), enFacturas);
         }
 
@@ -215,13 +217,7 @@ namespace Servidor
                         Poner(activo, "NroFacturaActual", siguiente);
                         return Uno("Sfe_CufdDto", activo);
                     }
-                default:
-                    {
-                        var fila = Filas("Cufd").FirstOrDefault(c => I(c, "CufdId") == I(p.Obj, "CufdId"));
-                        if (fila == null) return Error("No existe el CUFD " + S(p.Obj, "CufdId"));
-                        Mezclar(fila, p.Obj);
-                        return Uno("Sfe_CufdDto", fila);
-                    }
+                default: return Error("Opcion no valida: " + p.Op);
             }
         }
         #endregion

@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using Newtonsoft.Json.Linq;
 
 namespace Servidor
@@ -109,16 +111,9 @@ namespace Servidor
             return v;
         }
 
-        /// <summary>Option 3 (Login): the user's accesses; option 7: the active users.</summary>
-        private Respuesta ConsultaUsuarios(Pet p)
-        {
-            switch (p.Op)
-            {
-                case 3: return Lista("AccesosUsuarioDto", Accesos(p.Q), "El usuario " + p.Q + " no tiene accesos asignados.");
-                case 7: return Lista("UsuarioDto", Filas("Usuarios").Where(u => !p.Activo || B(u, "Activo")).Select(VistaUsuario));
-                default: return Error("Opcion no valida: " + p.Op);
-            }
-        }
+        /// <summary>Option 3 (Login): the user's accesses.</summary>
+        private Respuesta ConsultaUsuarios(Pet p) => p.Op != 3 ? Error("Opcion no valida: " + p.Op)
+            : Lista("AccesosUsuarioDto", Accesos(p.Q), "El usuario " + p.Q + " no tiene accesos asignados.");
 
         private Respuesta GrabarUsuario(JObject cuerpo, bool nuevo)
         {
@@ -142,10 +137,25 @@ namespace Servidor
         }
 
         /// <summary>
-        /// The password as the program's Seguridad.Encrypt gives it (Login sends it so; the user form sends
-        /// it plain). PLACEHOLDER until Herramientas/Seguridad.cs exists: the text unchanged.
+        /// The password as the program's Herramientas.Seguridad.Encrypt gives it (Login sends it so, the
+        /// user form sends it plain): AES-256-CBC, PKCS7, the same fixed key and IV, Base64.
         /// </summary>
-        private static string Cifrar(string clave) => clave;
+        private static string Cifrar(string clave)
+        {
+            using (var aes = Aes.Create())
+            {
+                aes.KeySize = 256;
+                aes.Mode = CipherMode.CBC;
+                aes.Padding = PaddingMode.PKCS7;
+                aes.Key = Encoding.ASCII.GetBytes("SollaNix-Seguridad-Clave-AES-256");
+                aes.IV = Encoding.ASCII.GetBytes("SollaNix-IV-2024");
+                using (var cifrador = aes.CreateEncryptor())
+                {
+                    var datos = Encoding.UTF8.GetBytes(clave);
+                    return Convert.ToBase64String(cifrador.TransformFinalBlock(datos, 0, datos.Length));
+                }
+            }
+        }
 
         private static string NombrePersonal(JObject x) =>
             string.Join(" ", new[] { S(x, "Nombre"), S(x, "Paterno"), S(x, "Materno") }.Where(s => s != ""));
