@@ -187,7 +187,6 @@ namespace SollaNix.Formularios
                     // "Config". Convert.ToBoolean on a string accepts only "True" or "False" in
                     // any case; "1" or "0" throws FormatException.
                     Principal.FMain.ConfigListDtos = await _ConfigRepositorio.GetListAsync(true, true);
-                    Principal.UsuarioLogueadoDto.SucursalId = Principal.WSUCURSALID;
                     Principal.WACTIVA_SFE = Convert.ToBoolean(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WACTIVA_SFE").First().Valor);
                     Principal.WCOD_AMBIENTE = Convert.ToInt32(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WCOD_AMBIENTE").First().Valor);
                     Principal.WCOD_MODALIDAD = Convert.ToInt32(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WCOD_MODALIDAD").First().Valor);
@@ -210,6 +209,7 @@ namespace SollaNix.Formularios
                     // Convert.ToByte throws OverflowException for values outside 0 to 255.
                     Principal.WSISTEMAID = Convert.ToByte(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WSISTEMAID").First().Valor);
                     Principal.WSUCURSALID = Convert.ToInt32(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WSUCURSALID").First().Valor);
+                    Principal.UsuarioLogueadoDto.SucursalId = Principal.WSUCURSALID;
                     Principal.WTOKEN_SIN = Convert.ToString(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WTOKEN_SIN").First().Valor);
                     Principal.WURL_QR = Convert.ToString(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WURL_QR").First().Valor);
                     Principal.WURL_QR_PRUEBA = Convert.ToString(Principal.FMain.ConfigListDtos.Where(x => x.ConfigId == "WURL_QR_PRUEBA").First().Valor);
