@@ -140,6 +140,7 @@ namespace SollaNix.Formularios
             this.fbtnCancelar.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.fbtnCancelar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.fbtnCancelar.UseVisualStyleBackColor = false;
+            this.fbtnCancelar.Click += new System.EventHandler(this.fbtnSalir_Click);
             // 
             // AdministraPaquetes
             // 

@@ -296,9 +296,9 @@ namespace SollaNix.Formularios.Sfe
                 // Rows.Clear is also needed.
                 dgwDatos.DataSource = null;
                 dgwDatos.Rows.Clear();
-                string fecha = Herramientas.Funciones.FechaToStringIso2(dtpFechaDesde.Value);
-                _ListaFacturaOfflineReporteDto = await _Sfe_FacturaStandardOfflineRepositorio.GetFacturasOfflineVerificaAsync(Herramientas.Funciones.FechaToStringIso2(dtpFechaDesde.Value),
-                                                                                     Herramientas.Funciones.FechaToStringIso2(dtpFechaHasta.Value),
+                string fecha = global::Herramientas.Funciones.FechaToStringIso2(dtpFechaDesde.Value);
+                _ListaFacturaOfflineReporteDto = await _Sfe_FacturaStandardOfflineRepositorio.GetFacturasOfflineVerificaAsync(global::Herramientas.Funciones.FechaToStringIso2(dtpFechaDesde.Value),
+                                                                                     global::Herramientas.Funciones.FechaToStringIso2(dtpFechaHasta.Value),
                                                                                      Convert.ToInt32(cmbSucursales.SelectedValue.ToString()),
                                                                                      false);
 
