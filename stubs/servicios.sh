@@ -33,7 +33,7 @@ iniciar_servidor() {
   [ -f "$exe" ] || return 0
   [ -f "$raiz/stubs/Servidor/certificado.sh" ] && bash "$raiz/stubs/Servidor/certificado.sh"
   if ! (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null; then
-    (cd "$(dirname "$exe")" && nohup mono "$exe" >"${TMPDIR:-/tmp}/sollanix-servidor.log" 2>&1 & echo $! > "${TMPDIR:-/tmp}/sollanix-servidor.pid")
+    (cd "$(dirname "$exe")"; nohup mono "$exe" >"${TMPDIR:-/tmp}/sollanix-servidor.log" 2>&1 & echo $! > "${TMPDIR:-/tmp}/sollanix-servidor.pid")
     for _ in $(seq 1 40); do (exec 3<>/dev/tcp/127.0.0.1/5080) 2>/dev/null && break; sleep 0.5; done
   fi
 }

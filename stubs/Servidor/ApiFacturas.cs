@@ -98,7 +98,7 @@ namespace Servidor
             return v;
         }
 
-        private static Respuesta Anidado(JObject datos) => Ok(Sobre(0, Texto(datos), ""));
+        private static Respuesta Anidado(JObject datos) => new Respuesta(200, Sobre(0, Sobre(0, Texto(datos), ""), ""));
         #endregion
 
         #region Store an invoice

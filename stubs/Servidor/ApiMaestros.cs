@@ -101,6 +101,8 @@ namespace Servidor
             var prods = Filas("Productos").Where(x => !p.Activo || B(x, "Activo"));
             switch (p.Op)
             {
+                // Productos and CrearModificarProducto's search help: the products whose code or name holds the text.
+                case 1: return Lista("StockProductoDto", prods.Where(x => Contiene(S(x, "StockProductoId"), p.Q) || Contiene(S(x, "Nombre"), p.Q)));
                 // HomologacionProductos: every product with its homologation flag (the form filters on it).
                 case 5: return Lista("ProductoHomologadoDto", prods.Select(x => ProductoHomologado(S(x, "StockProductoId"), S(x, "Nombre"), I(x, "UnidadId"))));
                 default: return Error("Opcion no valida: " + p.Op);

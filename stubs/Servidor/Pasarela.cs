@@ -26,6 +26,7 @@ namespace Servidor
         private readonly HashSet<string> _tokens;
         private readonly long _nit;
         private readonly string _razonSocial;
+        private readonly string _codigoSistema;
         private readonly int _modalidad;
         private readonly int _tipoFactura, _sector, _tipoFacturaNota, _sectorNota;
         private readonly int _vigenciaCuisDias;
@@ -50,6 +51,7 @@ namespace Servidor
             _tokens = new HashSet<string>((V(s, "tokens") as JArray ?? new JArray()).Select(t => (string)t));
             _nit = (long?)V(s, "nit") ?? 0;
             _razonSocial = (string)V(s, "razonSocial") ?? "";
+            _codigoSistema = (string)V(s, "codigoSistema") ?? "";
             _modalidad = (int?)V(s, "codigoModalidad") ?? 2;
             _tipoFactura = (int?)V(s, "tipoFacturaDocumento") ?? 1;
             _sector = (int?)V(s, "codigoDocumentoSector") ?? 1;
@@ -110,6 +112,18 @@ namespace Servidor
             }
             if (respuesta == null) throw new KeyNotFoundException($"{metodo} {ruta} is not a gateway route");
             return JsonConvert.SerializeObject(respuesta);
+        }
+
+        /// <summary>
+        /// Whether a request needs the tax service. Without it the gateway still makes the CUF and the
+        /// XML and checks an offline (codigoEmision 2) document; everything else goes to SIAT.
+        /// </summary>
+        public static bool NecesitaSiat(string rutaConConsulta, string cuerpo)
+        {
+            var partes = (rutaConConsulta ?? "").Split('?')[0].Trim('/').ToLowerInvariant().Split('/');
+            if (partes.Length != 3 || (partes[1] != "compraventa" && partes[1] != "notascreditodebito")) return true;
+            if (partes[2] == "generarcuf" || partes[2] == "generarxml") return false;
+            return partes[2] != "recepcion" || Leer<FacturaCompraVentaRequestDto>(cuerpo).codigoEmision != 2;
         }
 
         #region Operaciones

@@ -83,10 +83,10 @@ namespace Servidor
                     if (nota)
                     {
                         var n = Leer<VerificaNotaCredDebRequestDto>(cuerpo);
-                        return VerificacionNota(n.cuf, n.nit);
+                        return VerificacionNota(n.cuf, n.nit, n.codigoSistema);
                     }
                     var v = Leer<VerificaFacturaRequestDto>(cuerpo);
-                    return VerificacionFactura(v.cuf, v.nit);
+                    return VerificacionFactura(v.cuf, v.nit, v.cufd);
                 case "paquete": return nota ? null : RecepcionPaquete(Leer<EnvioPaqueteRequestDto>(cuerpo));
                 case "validacionpaquete": return nota ? null : ValidacionPaquete(Leer<FacturaValidacionPaqueteRequestDto>(cuerpo));
             }
@@ -396,10 +396,12 @@ namespace Servidor
             return _documentos.TryGetValue((cuf ?? "").Trim(), out doc) && doc.Nota == nota ? 0 : 924;
         }
 
-        private VerificaFacturaResponseDto VerificacionFactura(string cuf, long nit)
+        private VerificaFacturaResponseDto VerificacionFactura(string cuf, long nit, string cufd)
         {
             var r = new VerificaFacturaResponseDto();
-            int error = Verificar(false, cuf, nit, out var doc);
+            // The query goes with the CUFD in force, which SIAT must know.
+            Documento doc = null;
+            int error = _cufd.ContainsKey(cufd ?? "") ? Verificar(false, cuf, nit, out doc) : 914;
             if (error != 0)
             {
                 r.codigoEstado = Rechazada;
@@ -412,10 +414,12 @@ namespace Servidor
             return r;
         }
 
-        private VerificaNotaCredDebResponseDto VerificacionNota(string cuf, long nit)
+        private VerificaNotaCredDebResponseDto VerificacionNota(string cuf, long nit, string sistema)
         {
             var r = new VerificaNotaCredDebResponseDto();
-            int error = Verificar(true, cuf, nit, out var doc);
+            // A system code, when the request carries one, must be the taxpayer's registered system.
+            Documento doc = null;
+            int error = !string.IsNullOrEmpty(sistema) && sistema != _codigoSistema ? 1028 : Verificar(true, cuf, nit, out doc);
             if (error != 0) return Rechazo(r, error);
             r.transaccion = true;
             r.codigoDescripcion = doc.Anulado ? "ANULADA" : "VALIDA";

@@ -3,7 +3,8 @@
 // e-invoicing gateway (port 5081, class Pasarela) and the mail server (port 2525, ServidorSmtp).
 // Ports: arguments --api N --sfe N --smtp N, or SOLLANIX_PUERTO_API / _SFE / _SMTP.
 // Seed: SOLLANIX_SEMILLA (default semilla.json beside the exe). Mail folder: SOLLANIX_CARPETA_CORREO
-// (default "correo" beside the exe).
+// (default "correo" beside the exe). While a file "sin-siat" is beside the exe (or at $SOLLANIX_SIN_SIAT), the
+// gateway cannot reach the tax service (see AtenderPasarela).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,6 +53,12 @@ namespace Servidor
         /// <summary>Gateway requests: the JSON from Pasarela with 200, 404 for KeyNotFoundException, else 500.</summary>
         private static Respuesta AtenderPasarela(Pasarela pasarela, string metodo, string ruta, string cuerpo)
         {
+            // Switch to try offline invoicing: while the file SOLLANIX_SIN_SIAT (default "sin-siat" beside
+            // the exe) exists, the tax service is unreachable and what needs it answers 503.
+            var sinSiat = Environment.GetEnvironmentVariable("SOLLANIX_SIN_SIAT");
+            if (File.Exists(string.IsNullOrEmpty(sinSiat) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sin-siat") : sinSiat)
+                && Pasarela.NecesitaSiat(ruta, cuerpo))
+                return new Respuesta(503, Respuesta.Mensaje("Sin conexion con el servicio de impuestos."));
             try { return new Respuesta(200, pasarela.Atender(metodo, ruta, cuerpo)); }
             catch (KeyNotFoundException ex) { return new Respuesta(404, Respuesta.Mensaje(ex.Message)); }
             catch (Exception ex) { return new Respuesta(500, Respuesta.Mensaje(ex.Message)); }

@@ -257,6 +257,7 @@ namespace SollaNix.Formularios
             // chkActivo
             // 
             this.chkActivo.AutoSize = true;
+            this.chkActivo.Checked = true;
             this.chkActivo.Enabled = false;
             this.chkActivo.ForeColor = System.Drawing.Color.FromArgb(45, 60, 100);
             this.chkActivo.Location = new System.Drawing.Point(362, 118);

@@ -41,8 +41,8 @@ namespace SollaNix.Formularios
         {
             InitializeComponent();
 
-            _UsuariosServices = new UsuariosServices(Principal.HttpClient, false);
-            _PersonalServices = new PersonalServices(Principal.HttpClient, false);
+            _UsuariosServices = new UsuariosServices();
+            _PersonalServices = new PersonalServices();
             _SucursalesRepositorio = new SollaNix.Repositorio.SucursalesRepositorio(Principal.HttpClient);
             _PerfilesRepositorio = new SollaNix.Repositorio.PerfilesRepositorio(Principal.HttpClient);
             _UsuariosRepositorio = new SollaNix.Repositorio.UsuariosRepositorio(Principal.HttpClient);
@@ -63,6 +63,7 @@ namespace SollaNix.Formularios
         public override void FormBase_Load(object sender, EventArgs e)
         {
             base.FormBase_Load(sender, e);
+            AsignarEventosAyudaBusqueda();
         }
 
         /// <summary>
@@ -267,6 +268,9 @@ namespace SollaNix.Formularios
             txtCodigo.Enabled = false;
             fbtnBusqueda.Enabled = false;
             txtCodigo.Text = UsuarioDto.UsuarioId;
+            // Set after the code, whose TextChanged clears it, so leaving the code box does not
+            // look the user up as a new one.
+            _Encontrado = true;
             txtNombre.Text = UsuarioDto.Nombre;
             chkActivo.Checked = UsuarioDto.Activo;
             cmbSucursales.SelectedValue = Convert.ToInt32(UsuarioDto.SucursalId);

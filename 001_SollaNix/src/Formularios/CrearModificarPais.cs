@@ -34,7 +34,7 @@ namespace SollaNix.Formularios
         public override void FormBase_Load(object sender, EventArgs e)
         {
             base.FormBase_Load(sender, e);
-            _PaisesServices.Token = SollaNix.Principal.FMain.Token;
+            _PaisesServices.Token = Principal.FMain.Token;
             // Modificar and PaisDto must be set before the form loads; PaisDto is read only when
             // editing.
             if (Modificar)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,6 +9,7 @@ using SollaNix.Services.WebApi;
 using FontAwesome.Sharp;
 using Herramientas;
 using Models;
+using SollaNix.Herramientas;
 
 namespace SollaNix.Formularios
 {
@@ -135,6 +137,9 @@ namespace SollaNix.Formularios
 
         private void fbtnBusqueda_Click(object sender, EventArgs e)
         {
+            ayudaBusqueda.AyudaBusquedaDtos = _ProductoServices.ObtenerBusqueda(1, false, "").Select(x => new AyudaBusquedaDto { Codigo = x.StockProductoId, Nombre = x.Nombre }).ToList();
+            UtilFunciones.EjecutarFormHijo(MdiParent, ayudaBusqueda, false);
+            Enabled = false;
         }
 
         private void fbtnAyudaBusquedaAceptar_Click(object sender, EventArgs e)
@@ -312,13 +317,6 @@ namespace SollaNix.Formularios
                     LimpiarNombre();
                     return false;
                 }
-                StockProductoDto _Producto2 = _ProductoServices.ObtenerProductoPorId(pCodigo);
-                if (_Producto2 == null)
-                {
-                    MostrarMensajes("El Codigo de Personal digitado no existe, por favor revise.", 3);
-                    LimpiarNombre();
-                    return false;
-                }
                 return true;
             }
             catch (Exception ex)
@@ -355,10 +353,10 @@ namespace SollaNix.Formularios
                     }
                     else
                     {
-                        LimpiarNombre();
-                        _Encontrado = false;
-                        MostrarMensajes("El Codigo de producto no existe, por favor revise.", 3);
-                        fbtnBusqueda.Focus();
+                        // A new code: its name, unit, price and active flag are typed here.
+                        txtNombre.Enabled = cmbUnidades.Enabled = txtPrecio.Enabled = chkActivo.Enabled = true;
+                        _Encontrado = true;
+                        txtNombre.Focus();
                     }
                 }
                 else

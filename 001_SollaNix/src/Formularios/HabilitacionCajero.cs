@@ -416,7 +416,7 @@ namespace SollaNix.Formularios
                     foreach (CajeroHabilitadoDto item in _CajeroHabilitadoDtos)
                     {
                         string codigo = dgwCajeros.Rows[pFilaActiva].Cells["Codigo"].Value.ToString();
-                        CajeroHabilitadoDto result = await _CajerosRepositorio.ObtenerCajeroHabilitadoUsuarioIdAsync(codigo);
+                        CajeroHabilitadoDto result = await _CajerosRepositorio.ObtenerCajeroHabilitadoUsuarioIdAsync(codigo, false);
                         // A non-null result means the user is already enabled as a cajero.
                         if (result != null)
                         {

@@ -319,8 +319,9 @@ namespace SollaNix.Formularios
             using (SolidBrush b = new SolidBrush(dgwDatos.RowHeadersDefaultCellStyle.ForeColor))
             {
                 // Draws the 1-based row number in the row header, 10 px from the left and 4 px
-                // from the top of the row.
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
+                // from the top of the row. Mono leaves the inherited row font null: the grid's
+                // font is the one it inherits from.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dgwDatos.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
             }
         }
         #endregion

@@ -1,7 +1,6 @@
 using SollaNix.Repositorio;
 using SollaNix.Repositorio.Interfaces;
 using SollaNix.Repositorio.Interfaces.Configuraciones;
-using SollaNix.Validaciones;
 using Herramientas;
 using Models;
 using System;

@@ -167,7 +167,7 @@ namespace SollaNix.Formularios
             // grid or reload cashiers before the list is complete. It is attached again at the
             // end.
             cmbSucursales.SelectedIndexChanged -= cmbSucursales_SelectedIndexChanged;
-            _SucursalDtos = await _SucursalesRepositorio.SucursalListaActivoAsync<SucursalBusquedaDto>(soloActivo: true);
+            _SucursalDtos = await _SucursalesRepositorio.SucursalListaActivoAsync<SucursalBusquedaDto>(pTrycatchActivo: true);
             if (_SucursalDtos != null)
             {
                 cmbSucursales.DataSource = _SucursalDtos;

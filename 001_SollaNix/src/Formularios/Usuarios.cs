@@ -44,7 +44,7 @@ namespace SollaNix.Formularios
         {
             try
             {
-                CrearModificarUsuario frmCrearModificarUsuario = new CrearModificarUsuario
+                CreaModificaUsuario frmCrearModificarUsuario = new CreaModificaUsuario
                 {
                     Modificar = false
                 };
@@ -72,7 +72,7 @@ namespace SollaNix.Formularios
                     var filaElegida = dgwDatos.Rows[dgwDatos.CurrentRow.Index].Cells[0].Value.ToString();
                     //PARA TRAER LOS DATOS DE UN SOLO USUARIO
                     UsuarioDto usuarioDto = _UsuariosServices.ObtenerUsuarioPorId(filaElegida);
-                    CrearModificarUsuario frmCrearModificarUsuario = new CrearModificarUsuario
+                    CreaModificaUsuario frmCrearModificarUsuario = new CreaModificaUsuario
                     {
                         Modificar = true,
                         UsuarioDto = usuarioDto,

@@ -173,7 +173,7 @@ namespace SollaNix.Formularios.Sfe
                     codigoDocumentoSector = 24, // Siempre sera 24: Codigo Documento sector,  para NotasCreditoDebito
                     codigoModalidad = Principal.WCOD_MODALIDAD,
                     codigoEmision = 1,
-                    codigoSistema = "YOUR_SYSTEM_CODE",  //clave del sistema
+                    codigoSistema = Principal.SistemasImpuestosInternosDto.CodigoSistema,  //clave del sistema
                     codigoAmbiente = Principal.WCOD_AMBIENTE,
                     codigoPuntoVenta = Principal.WCOD_PUNTO_VENTA,
                     codigoSucursal = Principal.WSUCURSALID_SIN,
@@ -225,7 +225,7 @@ namespace SollaNix.Formularios.Sfe
                 if (!String.IsNullOrEmpty(mtxtNroNota.Text.ToString()))
                     _Sfe_NotaEmitidaAnulacionDtos = await _Sfe_NotaCreditoDebitoRepositorio.GetNotaCredDebVerificaAsync(fecha, Convert.ToInt32(mtxtNroNota.Text.ToString()), false);
                 else
-                    _Sfe_NotaEmitidaAnulacionDtos = await _Sfe_NotaCreditoDebitoRepositorio.GetNotaCredDebVerificaAsync(fecha, Convert.ToInt32(mtxtNroNota.Text.ToString()), false);
+                    _Sfe_NotaEmitidaAnulacionDtos = await _Sfe_NotaCreditoDebitoRepositorio.GetNotasEmitidasNroDocumnetoAnulacionAsync(fecha, txtDocumentoIdentidad.Text.Trim(), false);
                 if (_Sfe_NotaEmitidaAnulacionDtos != null)
                 {
                     foreach (Sfe_NotaCredDebEmitidaAnulacionDto obj in _Sfe_NotaEmitidaAnulacionDtos)
