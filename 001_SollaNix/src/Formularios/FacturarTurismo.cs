@@ -375,7 +375,7 @@ namespace SollaNix.Formularios
                                             Asunto = "Envio Factura Electronica",
                                             DeEmail = Principal.WMAIL_DE,
                                             Empresa = Principal.WRAZON_SOCIAL_EMPRESA,
-                                            FechaEnvio = _ConfigRepositorio.GetFechaServidor(true).FechaHora,
+                                            FechaEnvio = (await _ConfigRepositorio.GetFechaServidorAsync(true)).FechaHora,
                                             HostSmtp = Principal.WHOST_SMPT,
                                             MensajeCorreo = "Factura Electronica emitida en fecha " + fecha + " Nro. Factura " + _FacturaStandardDto.FacturaStandardCabeceraDto.numeroFactura,
                                             ParaEmail = txtEmail.Text.Trim(),

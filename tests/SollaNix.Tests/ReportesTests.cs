@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Herramientas;
+using Models;
+using SollaNix.Formularios;
+using SollaNix.Reportes.Factura;
+using SollaNix.Repositorio;
+using Xunit;
+
+namespace SollaNix.Tests
+{
+    /// <summary>
+    /// ReporteFacturas, ReporteFacturasTipoPago and ReporteNotaCredDeb behind the licence check, on
+    /// invoices and notes stored in the run the way Facturar and NotaCreditoDebito store them. Each
+    /// test uses its own past day, so other tests' sales of today do not reach its totals.
+    /// </summary>
+    public class ReportesTests
+    {
+        [Fact]
+        public void ReporteFacturasMuestraLasFacturasDelDiaConSusTotalesYLasExporta()
+        {
+            Sesion.Iniciar();
+            var dia = DateTime.Today.AddDays(-40);
+            Factura(dia, 1, 0, 10m);
+            Factura(dia, 2, 0, 20m);
+            Anular(Factura(dia, 1, 0, 30m));
+            var form = AbrirReporte<ReporteFacturas>();
+
+            Procesar(form, dia, dia);
+
+            Assert.Equal(3, Grilla(form).Rows.Count);
+            Assert.Equal(60m, Monto(form, "txtMontoTotal"));
+            Assert.Equal(30m, Monto(form, "txtMontoValida"));
+            Assert.Equal(30m, Monto(form, "txtMontoAnulado"));
+
+            Sesion.Llamar(form, "fbtnExportarExcel_Click", form, EventArgs.Empty);
+            var ruta = Sesion.Mensajes.Last().Split('\n').Last();
+            var hoja = File.ReadAllText(ruta);
+            Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", hoja);
+            Assert.Equal(4, hoja.Split(new[] { "<Row" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ReporteFacturasFiltraPorEstadoYCajeroYAvisaSiNoHayDatos()
+        {
+            Sesion.Iniciar();
+            var ayer = DateTime.Today.AddDays(-1);
+            var delCajero = Factura(ayer, 1, 1, 11m);
+            var otro = Factura(ayer, 1, 0, 12m);
+            var dia = DateTime.Today.AddDays(-44);
+            Factura(dia, 1, 0, 10m);
+            Anular(Factura(dia, 1, 0, 25m));
+            var form = AbrirReporte<ReporteFacturas>();
+
+            Sesion.Control<RadioButton>(form, "rbtAnuladas").Checked = true;
+            Procesar(form, dia, dia);
+            Assert.Equal(new[] { "ANULADA" }, Filas<ListaFacturaReporteDto>(form).Select(f => f.Anulada).ToArray());
+            Assert.Equal(25m, Monto(form, "txtMontoTotal"));
+
+            Sesion.Control<RadioButton>(form, "rbtSincronizadas").Checked = true;
+            Procesar(form, dia, dia);
+            Assert.StartsWith("No Existe Facturas con los datos de busqueda", Sesion.Mensajes.Last());
+            Assert.Equal("0.00", Sesion.Control<TextBox>(form, "txtMontoTotal").Text);
+
+            Sesion.Control<RadioButton>(form, "rbtTodos").Checked = true;
+            Procesar(form, DateTime.Today.AddDays(-50), DateTime.Today.AddDays(-50));
+            Assert.StartsWith("No Existe Facturas dentro el rango de fechas", Sesion.Mensajes.Last());
+
+            Procesar(form, ayer, ayer);
+            var cajeros = Sesion.Control<ComboBox>(form, "cmbCajeros");
+            cajeros.SelectedValue = 1;
+            Sesion.Llamar(form, "fbtnProcesar_Click", form, EventArgs.Empty);
+            Esperar();
+            var filas = Filas<ListaFacturaReporteDto>(form);
+            Assert.Contains(filas, f => f.FacturaCabeceraId == delCajero.facturaCabeceraId);
+            Assert.DoesNotContain(filas, f => f.FacturaCabeceraId == otro.facturaCabeceraId);
+        }
+
+        [Fact]
+        public void ElDetalleDeUnaFacturaLaReconstruyeEImprimeSuPdf()
+        {
+            Sesion.Iniciar();
+            var dia = DateTime.Today.AddDays(-45);
+            var factura = Factura(dia, 1, 0, 10m, 2m);
+            var form = AbrirReporte<ReporteFacturas>();
+            Procesar(form, dia, dia);
+            var pdf = Path.Combine(Principal.WDIR_COPIA_DIGITAL, Funciones.FechaToStringIso(dia), Funciones.FechaToStringIso4(Convert.ToDateTime(factura.fechaEmision)) + "_" + factura.numeroFactura + ".pdf");
+            File.Delete(pdf);
+            string numero = null;
+
+            AlAbrirse<ReconstruccionFacturaSfe>(d =>
+            {
+                numero = Sesion.Control<TextBox>(d, "txtNumeroFactura").Text;
+                Sesion.Llamar(d, "fbtnImprimir_Click", d, EventArgs.Empty);
+            });
+            Sesion.Llamar(form, "fbtnVerDetalle_Click", form, EventArgs.Empty);
+            Sesion.Esperar(() => numero != null);
+
+            Assert.Equal(factura.numeroFactura.ToString(), numero);
+            Assert.StartsWith("Se imprimio la factura " + factura.numeroFactura, Sesion.Mensajes.Last());
+            Assert.True(new FileInfo(pdf).Length > 0);
+        }
+
+        [Fact]
+        public void ReporteFacturasTipoPagoFiltraPorMetodoDePagoYSuma()
+        {
+            Sesion.Iniciar();
+            var dia = DateTime.Today.AddDays(-42);
+            Factura(dia, 1, 0, 10m);
+            Factura(dia, 2, 0, 20m);
+            Factura(dia, 1, 0, 5m);
+            var form = AbrirReporte<ReporteFacturasTipoPago>();
+            Sesion.Control<ComboBox>(form, "cmbSucursales").SelectedValue = -1;
+
+            Procesar(form, dia, dia);
+            Assert.Equal(new[] { 1, 1 }, Filas<ListaFacturasTipoPagoDto>(form).Select(f => f.CodigoMetodoPago).ToArray());
+            Assert.Equal(15m, Monto(form, "txtMontoTotal"));
+
+            Sesion.Control<RadioButton>(form, "rbtTarjeta").Checked = true;
+            Sesion.Control<ComboBox>(form, "cmbSucursales").SelectedValue = 1;
+            Procesar(form, dia, dia);
+            Assert.Equal(20m, Monto(form, "txtMontoTotal"));
+
+            Sesion.Control<RadioButton>(form, "rbtCredito").Checked = true;
+            Procesar(form, dia, dia);
+            Assert.StartsWith("No Existe Facturas con los datos de busqueda", Sesion.Mensajes.Last());
+            Assert.Equal("0.00", Sesion.Control<TextBox>(form, "txtMontoTotal").Text);
+        }
+
+        [Fact]
+        public void ReporteNotaCredDebSumaLoDevueltoFiltraAnuladasYReimprimeUnaNota()
+        {
+            Sesion.Iniciar();
+            var dia = DateTime.Today.AddDays(-43);
+            var factura = Factura(dia, 1, 0, 10m, 3m);
+            var nota = Nota(dia, factura, 1m);
+            Anular(Nota(dia, factura, 2m));
+            var form = AbrirReporte<ReporteNotaCredDeb>();
+
+            Procesar(form, dia, dia);
+            Assert.Equal(2, Grilla(form).Rows.Count);
+            Assert.Equal(30m, Monto(form, "txtMontoTotal"));
+
+            Sesion.Control<RadioButton>(form, "rbtAnuladas").Checked = true;
+            Procesar(form, dia, dia);
+            Assert.Equal(new[] { 20m }, Filas<ListaNotaReporteDto>(form).Select(n => n.MontoTotalDevuelto).ToArray());
+
+            Sesion.Control<RadioButton>(form, "rbtTodos").Checked = true;
+            Procesar(form, dia, dia);
+            Sesion.Llamar(form, "fbtnExportarExcel_Click", form, EventArgs.Empty);
+            Assert.Contains("Se exportaron 2 registros", Sesion.Mensajes.Last());
+
+            var grilla = Grilla(form);
+            grilla.CurrentCell = grilla.Rows[Filas<ListaNotaReporteDto>(form).FindIndex(n => n.NumeroNotaCreditoDebito == nota.numeroNotaCreditoDebito)].Cells[0];
+            string devuelto = null;
+            AlAbrirse<ReconstruccionNotaSfe>(d =>
+            {
+                devuelto = Sesion.Control<TextBox>(d, "txtMontoTotalDevuelto").Text;
+                Sesion.Llamar(d, "fbtnImprimir_Click", d, EventArgs.Empty);
+            });
+            Sesion.Llamar(form, "fbtnVerDetalle_Click", form, EventArgs.Empty);
+            Sesion.Esperar(() => devuelto != null);
+
+            Assert.Equal(10m, decimal.Parse(devuelto));
+            var pdf = Sesion.Mensajes.Last().Split('\n').Last();
+            Assert.StartsWith("Se imprimio la nota " + nota.numeroNotaCreditoDebito, Sesion.Mensajes.Last());
+            Assert.True(new FileInfo(pdf).Length > 0);
+        }
+
+        #region Datos: como los guardan Facturar y NotaCreditoDebito
+
+        /// <summary>The CUFD of the day, obtained and stored as ObtenerCufd does when there is none active.</summary>
+        private static void ObtenerCufd()
+        {
+            if (Principal.CufdActivoDto != null)
+                return;
+            var http = Principal.HttpClient;
+            Principal.CufdActivoDto = Sesion.Ejecutar(async () =>
+            {
+                var fecha = await new ConfigRepositorio(http).GetFechaServidorAsync(true);
+                var response = await new Sfe_CufdRepositorio(http, Principal.FMain.TokenSfe).ApiObtenerCufdAsync(Principal.ObtenerCufdRequest(), true);
+                await new Sfe_CufdRepositorio(http).InsertAsync(new Sfe_CufdDto
+                {
+                    SucursalId = Principal.WSUCURSALID, CodigoSucursal = Principal.WSUCURSALID_SIN, PuntoVentaId = Principal.CuisDto.PuntoVentaId, CuisId = Principal.CuisDto.CuisId,
+                    CodigoCufd = response.codigo, CodigoControl = response.codigoControl, Direccion = response.direccion,
+                    FechaVigencia = Convert.ToDateTime(Funciones.FechaToStringIso3(response.fechaVigencia)), Activo = true, Fecha = fecha.Fecha,
+                    FechaRegistro = Convert.ToDateTime(Funciones.FechaToStringIso3(fecha.FechaHora))
+                }, true);
+                return await new Sfe_CufdRepositorio(http).GetCufdActivoAsync(Principal.WSUCURSALID, true);
+            });
+        }
+
+        /// <summary>An invoice of one line of P001 (qty × price), stored with the number and CUF the forms take.</summary>
+        private static Sfe_FacturaCabeceraDto Factura(DateTime pDia, int pMetodoPago, int pCajero, decimal pPrecio, decimal pCantidad = 1m)
+        {
+            ObtenerCufd();
+            var http = Principal.HttpClient;
+            var fecha = pDia.Date.AddHours(10).AddSeconds(DateTime.Now.Second + DateTime.Now.Millisecond / 1000.0);
+            return Sesion.Ejecutar(async () =>
+            {
+                var nro = (await new Sfe_CufdRepositorio(http).UpdateAsync(Principal.CufdActivoDto, 5, true)).NroFacturaActual;
+                var cuf = await new Sfe_FacturaStandardRepositorio(http, Principal.TokenSistemasDto.Token).ObtenerCufAsync(Principal.ObtenerCufRequest(fecha, nro, 1), true);
+                var monto = pPrecio * pCantidad;
+                var cab = new Sfe_FacturaCabeceraDto
+                {
+                    codigoCliente = "1028374021", codigoMetodoPago = pMetodoPago, codigoMoneda = 1, codigoPuntoVenta = Principal.WCOD_PUNTO_VENTA,
+                    codigoSucursal = Principal.WSUCURSALID_SIN, codigoTipoDocumentoIdentidad = 5, cuf = cuf.codigoCuf, cufd = Principal.CufdActivoDto.CodigoCufd,
+                    direccion = Principal.WDIRECCION_SUCURSAL, fechaEmision = Funciones.FechaToStringIso3(fecha), leyenda = "", montoTotal = monto,
+                    montoTotalMoneda = monto, montoTotalSujetoIva = monto, municipio = Principal.WMUNICIPIO_SUCURSAL, nitEmisor = Convert.ToInt64(Principal.WNIT_EMPRESA),
+                    nombreRazonSocial = "SUPERMERCADO EL ALTO S.A.", numeroDocumento = "1028374021", numeroFactura = nro, razonSocialEmisor = Principal.WRAZON_SOCIAL_EMPRESA,
+                    telefono = Principal.WTELEFONO_SUCURSAL, tipoCambio = 1, usuario = "admin", fecha = Funciones.FechaToStringIso2(fecha),
+                    nroHabilitacionCajero = pCajero, sucursalId = Principal.WSUCURSALID
+                };
+                var det = new List<Sfe_FacturaDetalleDto> { new Sfe_FacturaDetalleDto { actividadEconomica = "471110", cantidad = pCantidad, codigoProducto = "P001",
+                    codigoProductoSin = 99100, descripcion = "Agua mineral 2 L", montoDescuento = 0, precioUnitario = pPrecio, subTotal = monto, unidadMedida = 1, sucursalId = Principal.WSUCURSALID } };
+                var emitida = new Sfe_FacturaEmitidaDto { Cuf = cab.cuf, Fecha = cab.fecha, FechaEmision = cab.fechaEmision, NumeroFactura = nro, SucursalId = Principal.WSUCURSALID, TipoEmision = 1, xml = "" };
+                return await new Sfe_FacturaStandardRepositorio(http).InsertComercialAsync(new FacturaStandardComercialDto { FacturaStandardCabeceraDto = cab, FacturaStandardDetalleDto = det, Sfe_FacturaEmitidaDto = emitida }, true);
+            });
+        }
+
+        private static void Anular(Sfe_FacturaCabeceraDto pFactura)
+            => Sesion.Ejecutar(() => new Sfe_FacturaStandardRepositorio(Principal.HttpClient).Sfe_AnularFacturaAsync(new AnularFacturaDto
+            {
+                FacturaEmitida = new Sfe_FacturaEmitidaDto { Cuf = pFactura.cuf, FacturaCabeceraId = pFactura.facturaCabeceraId, NumeroFactura = pFactura.numeroFactura, SucursalId = pFactura.sucursalId, CodigoRecepcion = "" },
+                VentaDetalle = new List<VentaDetalleDto>()
+            }, true));
+
+        /// <summary>A note returning pDevuelto units of the invoice's line (as NotaCreditoDebito: original line 1, returned line 2).</summary>
+        private static Sfe_NotaCredDebCabeceraDto Nota(DateTime pDia, Sfe_FacturaCabeceraDto pFactura, decimal pDevuelto)
+        {
+            var http = Principal.HttpClient;
+            var fecha = pDia.Date.AddHours(11).AddSeconds(DateTime.Now.Second);
+            return Sesion.Ejecutar(async () =>
+            {
+                var nro = (await new Sfe_CufdRepositorio(http).UpdateAsync(Principal.CufdActivoDto, 5, true)).NroFacturaActual;
+                var cuf = await new Sfe_NotaCreditoDebitoRepositorio(http, Principal.TokenSistemasDto.Token).ObtenerCufAsync(Principal.ObtenerCufRequest(fecha, nro, 1), true);
+                var linea = (await new Sfe_FacturaStandardRepositorio(http).GetSfe_FacturaDetalleAsync(pFactura.sucursalId, pFactura.facturaCabeceraId, true)).First();
+                var precio = linea.precioUnitario;
+                var cab = new Sfe_NotaCredDebCabeceraDto
+                {
+                    codigoCliente = pFactura.codigoCliente, codigoMetodoPago = pFactura.codigoMetodoPago, codigoPuntoVenta = pFactura.codigoPuntoVenta, codigoSucursal = pFactura.codigoSucursal,
+                    codigoTipoDocumentoIdentidad = pFactura.codigoTipoDocumentoIdentidad, cuf = cuf.codigoCuf, cufd = pFactura.cufd, direccion = pFactura.direccion,
+                    facturaCabeceraId = pFactura.facturaCabeceraId, fecha = Funciones.FechaToStringIso2(fecha), fechaEmision = Funciones.FechaToStringIso3(fecha),
+                    fechaEmisionFactura = pFactura.fechaEmision, leyenda = "", montoTotalOriginal = pFactura.montoTotal, montoTotalDevuelto = precio * pDevuelto,
+                    montoEfectivoCreditoDebito = precio * pDevuelto * 0.13m, municipio = pFactura.municipio, nitEmisor = pFactura.nitEmisor,
+                    nombreRazonSocial = pFactura.nombreRazonSocial, numeroAutorizacionCuf = pFactura.cuf, numeroDocumento = pFactura.numeroDocumento,
+                    numeroFactura = pFactura.numeroFactura, numeroNotaCreditoDebito = nro, razonSocialEmisor = pFactura.razonSocialEmisor, sucursalId = pFactura.sucursalId,
+                    telefono = pFactura.telefono, usuario = "admin"
+                };
+                Sfe_NotaCredDebDetalleDto Linea(int pTransaccion, decimal pCantidad) => new Sfe_NotaCredDebDetalleDto
+                {
+                    actividadEconomica = linea.actividadEconomica, cantidad = pCantidad, codigoDetalleTransaccion = pTransaccion, codigoProducto = linea.codigoProducto,
+                    codigoProductoSin = linea.codigoProductoSin, descripcion = linea.descripcion, montoDescuento = 0, precioUnitario = precio, subTotal = precio * pCantidad,
+                    sucursalId = pFactura.sucursalId, unidadMedida = linea.unidadMedida
+                };
+                var emitida = new Sfe_NotaCredDebEmitidaDtos { Cuf = cab.cuf, Fecha = cab.fecha, FechaEmision = cab.fechaEmision, NumeroNotaCreditoDebito = nro, SucursalId = cab.sucursalId, TipoEmision = 1, xml = "" };
+                return await new Sfe_NotaCreditoDebitoRepositorio(http).InsertComercialAsync(new NotaCredDebStandardComercialDto
+                {
+                    Sfe_NotaCredDebCabeceraDto = cab,
+                    Sfe_NotaCredDebDetalleDto = new List<Sfe_NotaCredDebDetalleDto> { Linea(1, linea.cantidad), Linea(2, pDevuelto) },
+                    Sfe_NotaCredDebEmitidaDto = emitida
+                }, true);
+            });
+        }
+
+        private static void Anular(Sfe_NotaCredDebCabeceraDto pNota)
+            => Sesion.Ejecutar(() => new Sfe_NotaCreditoDebitoRepositorio(Principal.HttpClient).Sfe_AnularNotaCredDebAsync(new AnularNotaCredDebDto
+            {
+                Sfe_NotaCredDebEmitida = new Sfe_NotaCredDebEmitidaDtos { Cuf = pNota.cuf, NotaCabeceraId = pNota.notaCabeceraId, NumeroNotaCreditoDebito = pNota.numeroNotaCreditoDebito, SucursalId = pNota.sucursalId, CodigoRecepcion = "" },
+                NotasCredDebDetalle = new List<NotasCredDebDetalleDto>()
+            }, true));
+
+        #endregion
+
+        #region Formulario
+
+        /// <summary>Opens a report as SubMenu does and lets its Shown handler load the branches and cashiers.</summary>
+        private static T AbrirReporte<T>() where T : Form
+        {
+            var form = Sesion.Abrir<T>();
+            Sesion.Esperar(() => Sesion.Control<ComboBox>(form, "cmbSucursales").DataSource != null);
+            Esperar();
+            return form;
+        }
+
+        /// <summary>Sets the dates, leaves the pickers as a user does (the cashier list follows) and presses Procesar.</summary>
+        private static void Procesar(Form pForm, DateTime pDesde, DateTime pHasta)
+        {
+            Sesion.Control<DateTimePicker>(pForm, "dtpFechaDesde").Value = pDesde;
+            Sesion.Control<DateTimePicker>(pForm, "dtpHasta").Value = pHasta;
+            Sesion.Llamar(pForm, "dtpFechaDesde_Leave", pForm, EventArgs.Empty);
+            Esperar();
+            Sesion.Llamar(pForm, "fbtnProcesar_Click", pForm, EventArgs.Empty);
+            Esperar();
+        }
+
+        /// <summary>Pumps until no Loading window is open and the pending async handlers have run.</summary>
+        private static void Esperar()
+        {
+            Sesion.Esperar(() => !Application.OpenForms.OfType<Loading>().Any());
+            var fin = DateTime.Now.AddMilliseconds(400);
+            Sesion.Esperar(() => DateTime.Now > fin);
+        }
+
+        /// <summary>Runs pAccion on the dialog of type T once it shows, then closes it.</summary>
+        private static void AlAbrirse<T>(Action<T> pAccion) where T : Form
+        {
+            var vigia = new Timer { Interval = 50 };
+            vigia.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null)
+                    return;
+                vigia.Stop();
+                pAccion(dialogo);
+                dialogo.Close();
+            };
+            vigia.Start();
+        }
+
+        private static DataGridView Grilla(Form pForm) => Sesion.Control<DataGridView>(pForm, "dgwDatos");
+
+        private static List<T> Filas<T>(Form pForm) => ((IEnumerable<T>)Grilla(pForm).DataSource).ToList();
+
+        private static decimal Monto(Form pForm, string pNombre) => decimal.Parse(Sesion.Control<TextBox>(pForm, pNombre).Text);
+
+        #endregion
+    }
+}
