@@ -42,6 +42,7 @@ namespace SollaNix.Tests
             var hoja = File.ReadAllText(ruta);
             Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", hoja);
             Assert.Equal(4, hoja.Split(new[] { "<Row" }, StringSplitOptions.None).Length - 1);
+            File.Delete(ruta);
         }
 
         [Fact]
@@ -153,6 +154,7 @@ namespace SollaNix.Tests
             Procesar(form, dia, dia);
             Sesion.Llamar(form, "fbtnExportarExcel_Click", form, EventArgs.Empty);
             Assert.Contains("Se exportaron 2 registros", Sesion.Mensajes.Last());
+            File.Delete(Sesion.Mensajes.Last().Split('\n').Last());
 
             var grilla = Grilla(form);
             grilla.CurrentCell = grilla.Rows[Filas<ListaNotaReporteDto>(form).FindIndex(n => n.NumeroNotaCreditoDebito == nota.numeroNotaCreditoDebito)].Cells[0];
@@ -248,7 +250,7 @@ namespace SollaNix.Tests
                     fechaEmisionFactura = pFactura.fechaEmision, leyenda = "", montoTotalOriginal = pFactura.montoTotal, montoTotalDevuelto = precio * pDevuelto,
                     montoEfectivoCreditoDebito = precio * pDevuelto * 0.13m, municipio = pFactura.municipio, nitEmisor = pFactura.nitEmisor,
                     nombreRazonSocial = pFactura.nombreRazonSocial, numeroAutorizacionCuf = pFactura.cuf, numeroDocumento = pFactura.numeroDocumento,
-                    numeroFactura = pFactura.numeroFactura, numeroNotaCreditoDebito = nro, razonSocialEmisor = pFactura.razonSocialEmisor, sucursalId = pFactura.sucursalId,
+                    numeroFactura = pFactura.numeroFactura, numeroNotaCreditoDebito = nro, nroHabilitacionCajero = pFactura.nroHabilitacionCajero, razonSocialEmisor = pFactura.razonSocialEmisor, sucursalId = pFactura.sucursalId,
                     telefono = pFactura.telefono, usuario = "admin"
                 };
                 Sfe_NotaCredDebDetalleDto Linea(int pTransaccion, decimal pCantidad) => new Sfe_NotaCredDebDetalleDto

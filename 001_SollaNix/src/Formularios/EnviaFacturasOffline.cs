@@ -297,7 +297,7 @@ namespace SollaNix.Formularios
                     cmbMotivo.DataSource = datos;
                     cmbMotivo.ValueMember = "CatalogoId";
                     cmbMotivo.DisplayMember = "Descripcion";
-                    cmbMotivo.SelectedValue = 5;
+                    cmbMotivo.SelectedValue = (byte)5;
                 }
                 else
                 {

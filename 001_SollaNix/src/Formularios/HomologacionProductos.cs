@@ -237,9 +237,10 @@ namespace SollaNix.Formularios
         {
             // Clearing DataSource first makes the grid rebuild its rows. Rebinding the same
             // List<T> instance would not pick up items added or removed, since List<T> raises no
-            // change notifications.
+            // change notifications. A copy is bound: under Mono the same instance keeps its old
+            // position, out of range once the last row is removed.
             dgwPrudctosHomologados.DataSource = null;
-            dgwPrudctosHomologados.DataSource = _HomologacionMostrarDatosDtos;
+            dgwPrudctosHomologados.DataSource = _HomologacionMostrarDatosDtos.ToList();
             dgwPrudctosHomologados.Focus();
             dgwPrudctosHomologados.Refresh();
             if (dgwPrudctosHomologados.RowCount > 0)

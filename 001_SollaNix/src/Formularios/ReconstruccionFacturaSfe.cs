@@ -3,7 +3,6 @@ using Models;
 using SollaNix.Herramientas;
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;

@@ -198,7 +198,7 @@ namespace SollaNix.Formularios.Sfe
                 txtFechaVigencia.Text = datos.FechaVigencia.ToString("yyyy-MM-ddTHH:mm:ss.fff");
                 // MaxDate is set before MinDate and Value. Value must lie between MinDate and
                 // MaxDate or the setter throws.
-                dtmFecha.MaxDate = DateTime.Now;
+                dtmFecha.MaxDate = datos.FechaVigencia > DateTime.Now ? datos.FechaVigencia : DateTime.Now;
                 dtmFecha.MinDate = datos.FechaVigencia.AddDays(-60);
                 dtmFecha.Value = datos.FechaVigencia;
                 // Presets a time 45 seconds before the end, so the default passes the end-day

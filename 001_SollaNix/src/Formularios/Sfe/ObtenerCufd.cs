@@ -80,8 +80,8 @@ namespace SollaNix.Formularios.Sfe {
 
         private async Task<bool> ObtieneCufd() {
             bool DatoCufd = false;
-            // Any failure here (server date, request or insert) is swallowed and leaves response
-            // null. The click handler then shows no message, and only the list refresh follows.
+            // Any failure here (server date, request or insert) is shown and leaves response
+            // null; the list refresh follows.
             try {
                 _FechaServidorDto = await _ConfigRepositorio.GetFechaServidorAsync(true);
                 CufdRequestDto request = Principal.ObtenerCufdRequest();
@@ -108,7 +108,7 @@ namespace SollaNix.Formularios.Sfe {
                     DatoCufd = true;
                 }
             }
-            catch(Exception) { response = null; }
+            catch(Exception ex) { response = null; MostrarMensajes(ex.Message, 1); }
             return DatoCufd;
         }
 

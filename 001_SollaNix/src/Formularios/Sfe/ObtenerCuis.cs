@@ -1,10 +1,8 @@
-using SollaNix.Formularios.Generales;
 using SollaNix.Repositorio;
 using SollaNix.Repositorio.Interfaces;
 using SollaNix.Services.WebApi;
 using SollaNix.Services.Interfaces;
 using Herramientas;
-using Herramientas.Vertical;
 using Models;
 using System;
 using System.Collections.Generic;
@@ -63,7 +61,7 @@ namespace SollaNix.Formularios.Sfe
                 {
                     // WaitWindow runs ObtieneCuis while this form stays blocked behind the modal
                     // dialog.
-                    using (WaitWindow frm = new WaitWindow(ObtieneCuis))
+                    using (WaitWindow frm = new WaitWindow(() => ObtieneCuis().Wait()))
                     {
                         frm.MaxSegundos = 10;
                         frm.tituloWaitWindows = "Obteniendo Codigo CUIS";
@@ -103,10 +101,10 @@ namespace SollaNix.Formularios.Sfe
         }
 
         /// <summary>
-        /// Saves a record only when the service reports transaccion true. Any exception sets
-        /// response to null, which the caller reads as no answer.
+        /// Saves a record only when the service reports transaccion true. Any exception is shown
+        /// and sets response to null, which the caller reads as no answer.
         /// </summary>
-        private async void ObtieneCuis()
+        private async Task ObtieneCuis()
         {
 
             try
@@ -136,9 +134,10 @@ namespace SollaNix.Formularios.Sfe
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 response = null;
+                Invoke(new Action(() => MostrarMensajes(ex.Message, 1)));
             }
         }
 

@@ -185,8 +185,6 @@ namespace SollaNix.Formularios.Sfe
 
         private void dgwDatos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewRow row = dgwDatos.CurrentRow;
-            txtCodigoCufd.Text = row.Cells["Cuf"].Value.ToString();
         }
         
         /// <summary>
