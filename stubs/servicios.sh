@@ -10,10 +10,11 @@ export PATH="$raiz/stubs/bin:$PATH"
 
 # The program writes to Windows paths such as c:\xmlpos\codigoqr.jpg and c:\xmlPos\modifica.sql.
 # Under MONO_IOMAP=all Mono turns the backslashes into folders below the working folder, but keeps
-# the case and the drive: both spellings must exist there.
+# the case and the drive: every spelling (c:/xmlpos, c:/xmlPos, C:/xmlpos) must exist there.
 preparar_rutas_windows() {
   mkdir -p "$1/c:/xmlpos"
   [ -e "$1/c:/xmlPos" ] || ln -s xmlpos "$1/c:/xmlPos"
+  [ -e "$1/C:" ] || ln -s c: "$1/C:"
 }
 
 iniciar_impresora() {

@@ -15,47 +15,58 @@ namespace SollaNix.Tests
 {
     /// <summary>
     /// ReporteFacturas, ReporteFacturasTipoPago and ReporteNotaCredDeb behind the licence check, on
-    /// invoices and notes stored in the run the way Facturar and NotaCreditoDebito store them. Each
-    /// test uses its own past day, so other tests' sales of today do not reach its totals.
+    /// sales made through Facturar in the run (today, compared with what the day held before), and on
+    /// invoices and notes of past days stored through the repositories the way Facturar and
+    /// NotaCreditoDebito store them (Facturar dates by the server clock): each such test has its own
+    /// day, so other tests' sales do not reach its totals.
     /// </summary>
     public class ReportesTests
     {
         [Fact]
-        public void ReporteFacturasMuestraLasFacturasDelDiaConSusTotalesYLasExporta()
+        public void ReporteFacturasMuestraLasVentasDeHoyConSusTotalesYLasExporta()
         {
+            Sesion.Iniciar("cajero", "cajero123");
+            var cajero = Principal.CajeroHabilitadoDto.NroHabilitacionCajero;
+            var hoy = DateTime.Today;
+            var antes = (Sesion.Ejecutar(() => new Sfe_FacturaStandardRepositorio(Principal.HttpClient).GetFacturasReporteAsync(Funciones.FechaToStringIso(hoy), Funciones.FechaToStringIso(hoy), Principal.WSUCURSALID, cajero.ToString(), 1, false))
+                         ?? new List<ListaFacturaReporteDto>()).Sum(f => f.MontoTotal);
+            var ventas = new[] { Vender("P001", 2), Vender("P003", 1) };
             Sesion.Iniciar();
-            var dia = DateTime.Today.AddDays(-40);
-            Factura(dia, 1, 0, 10m);
-            Factura(dia, 2, 0, 20m);
-            Anular(Factura(dia, 1, 0, 30m));
             var form = AbrirReporte<ReporteFacturas>();
 
-            Procesar(form, dia, dia);
+            Procesar(form, hoy, hoy, cajero);
 
-            Assert.Equal(3, Grilla(form).Rows.Count);
-            Assert.Equal(60m, Monto(form, "txtMontoTotal"));
-            Assert.Equal(30m, Monto(form, "txtMontoValida"));
-            Assert.Equal(30m, Monto(form, "txtMontoAnulado"));
+            var filas = Filas<ListaFacturaReporteDto>(form);
+            Assert.Equal(new[] { 20m, 18m }, ventas.Select(v => filas.Single(f => f.Cuf == v.Cuf).MontoTotal).ToArray());
+            Assert.Equal(antes + 38m, Monto(form, "txtMontoTotal"));
+            Assert.Equal(Monto(form, "txtMontoTotal") - Monto(form, "txtMontoAnulado"), Monto(form, "txtMontoValida"));
 
             Sesion.Llamar(form, "fbtnExportarExcel_Click", form, EventArgs.Empty);
             var ruta = Sesion.Mensajes.Last().Split('\n').Last();
             var hoja = File.ReadAllText(ruta);
-            Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", hoja);
-            Assert.Equal(4, hoja.Split(new[] { "<Row" }, StringSplitOptions.None).Length - 1);
             File.Delete(ruta);
+            Assert.Contains("urn:schemas-microsoft-com:office:spreadsheet", hoja);
+            Assert.Equal(filas.Count + 1, hoja.Split(new[] { "<Row" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains(ventas[1].Cuf, hoja);
         }
 
         [Fact]
-        public void ReporteFacturasFiltraPorEstadoYCajeroYAvisaSiNoHayDatos()
+        public void ReporteFacturasTotalizaYFiltraPorEstadoYCajeroYAvisaSiNoHayDatos()
         {
             Sesion.Iniciar();
             var ayer = DateTime.Today.AddDays(-1);
             var delCajero = Factura(ayer, 1, 1, 11m);
             var otro = Factura(ayer, 1, 0, 12m);
             var dia = DateTime.Today.AddDays(-44);
-            Factura(dia, 1, 0, 10m);
+            Factura(dia, 2, 0, 10m);
             Anular(Factura(dia, 1, 0, 25m));
             var form = AbrirReporte<ReporteFacturas>();
+
+            Procesar(form, dia, dia);
+            Assert.Equal(2, Grilla(form).Rows.Count);
+            Assert.Equal(35m, Monto(form, "txtMontoTotal"));
+            Assert.Equal(10m, Monto(form, "txtMontoValida"));
+            Assert.Equal(25m, Monto(form, "txtMontoAnulado"));
 
             Sesion.Control<RadioButton>(form, "rbtAnuladas").Checked = true;
             Procesar(form, dia, dia);
@@ -71,38 +82,37 @@ namespace SollaNix.Tests
             Procesar(form, DateTime.Today.AddDays(-50), DateTime.Today.AddDays(-50));
             Assert.StartsWith("No Existe Facturas dentro el rango de fechas", Sesion.Mensajes.Last());
 
-            Procesar(form, ayer, ayer);
-            var cajeros = Sesion.Control<ComboBox>(form, "cmbCajeros");
-            cajeros.SelectedValue = 1;
-            Sesion.Llamar(form, "fbtnProcesar_Click", form, EventArgs.Empty);
-            Esperar();
+            Procesar(form, ayer, ayer, 1);
             var filas = Filas<ListaFacturaReporteDto>(form);
             Assert.Contains(filas, f => f.FacturaCabeceraId == delCajero.facturaCabeceraId);
             Assert.DoesNotContain(filas, f => f.FacturaCabeceraId == otro.facturaCabeceraId);
         }
 
         [Fact]
-        public void ElDetalleDeUnaFacturaLaReconstruyeEImprimeSuPdf()
+        public void ElDetalleDeUnaVentaLaReconstruyeEImprimeSuPdf()
         {
+            Sesion.Iniciar("cajero", "cajero123");
+            var cajero = Principal.CajeroHabilitadoDto.NroHabilitacionCajero;
+            var venta = Vender("P002", 2);
             Sesion.Iniciar();
-            var dia = DateTime.Today.AddDays(-45);
-            var factura = Factura(dia, 1, 0, 10m, 2m);
             var form = AbrirReporte<ReporteFacturas>();
-            Procesar(form, dia, dia);
-            var pdf = Path.Combine(Principal.WDIR_COPIA_DIGITAL, Funciones.FechaToStringIso(dia), Funciones.FechaToStringIso4(Convert.ToDateTime(factura.fechaEmision)) + "_" + factura.numeroFactura + ".pdf");
+            Procesar(form, DateTime.Today, DateTime.Today, cajero);
+            var grilla = Grilla(form);
+            grilla.CurrentCell = grilla.Rows[Filas<ListaFacturaReporteDto>(form).FindIndex(f => f.Cuf == venta.Cuf)].Cells[0];
+            var pdf = Path.Combine(Principal.WDIR_COPIA_DIGITAL, DateTime.Today.ToString("yyyy-MM-dd"), Funciones.FechaToStringIso4(Convert.ToDateTime(venta.FechaEmision)) + "_" + venta.NumeroFactura + ".pdf");
             File.Delete(pdf);
-            string numero = null;
+            string total = null;
 
             AlAbrirse<ReconstruccionFacturaSfe>(d =>
             {
-                numero = Sesion.Control<TextBox>(d, "txtNumeroFactura").Text;
+                total = Sesion.Control<TextBox>(d, "txtMontoTotal").Text;
                 Sesion.Llamar(d, "fbtnImprimir_Click", d, EventArgs.Empty);
             });
             Sesion.Llamar(form, "fbtnVerDetalle_Click", form, EventArgs.Empty);
-            Sesion.Esperar(() => numero != null);
+            Sesion.Esperar(() => total != null);
 
-            Assert.Equal(factura.numeroFactura.ToString(), numero);
-            Assert.StartsWith("Se imprimio la factura " + factura.numeroFactura, Sesion.Mensajes.Last());
+            Assert.Equal(15m, decimal.Parse(total));
+            Assert.StartsWith("Se imprimio la factura " + venta.NumeroFactura, Sesion.Mensajes.Last());
             Assert.True(new FileInfo(pdf).Length > 0);
         }
 
@@ -173,33 +183,42 @@ namespace SollaNix.Tests
             Assert.True(new FileInfo(pdf).Length > 0);
         }
 
-        #region Datos: como los guardan Facturar y NotaCreditoDebito
+        #region Datos: ventas por Facturar; dias pasados y notas como los guardan Facturar y NotaCreditoDebito
 
-        /// <summary>The CUFD of the day, obtained and stored as ObtenerCufd does when there is none active.</summary>
-        private static void ObtenerCufd()
+        /// <summary>A cash sale to a known NIT through Facturar, as the cashier enabled today makes it; gives its emitted record.</summary>
+        private static Sfe_FacturaEmitidaDto Vender(string pCodigo, int pCantidad)
         {
-            if (Principal.CufdActivoDto != null)
-                return;
-            var http = Principal.HttpClient;
-            Principal.CufdActivoDto = Sesion.Ejecutar(async () =>
+            Sesion.AsegurarCufd();
+            var f = Sesion.Abrir<Facturar>();
+            Sesion.Esperar(() => Campo(f, "_StockProductosPrecioDtos") != null);
+            var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
+            foreach (var (fila, columna, valor) in new[] { (grid.NewRowIndex, "Codigo", pCodigo), (0, "Cantidad", pCantidad.ToString()) })
             {
-                var fecha = await new ConfigRepositorio(http).GetFechaServidorAsync(true);
-                var response = await new Sfe_CufdRepositorio(http, Principal.FMain.TokenSfe).ApiObtenerCufdAsync(Principal.ObtenerCufdRequest(), true);
-                await new Sfe_CufdRepositorio(http).InsertAsync(new Sfe_CufdDto
-                {
-                    SucursalId = Principal.WSUCURSALID, CodigoSucursal = Principal.WSUCURSALID_SIN, PuntoVentaId = Principal.CuisDto.PuntoVentaId, CuisId = Principal.CuisDto.CuisId,
-                    CodigoCufd = response.codigo, CodigoControl = response.codigoControl, Direccion = response.direccion,
-                    FechaVigencia = Convert.ToDateTime(Funciones.FechaToStringIso3(response.fechaVigencia)), Activo = true, Fecha = fecha.Fecha,
-                    FechaRegistro = Convert.ToDateTime(Funciones.FechaToStringIso3(fecha.FechaHora))
-                }, true);
-                return await new Sfe_CufdRepositorio(http).GetCufdActivoAsync(Principal.WSUCURSALID, true);
-            });
+                grid.CurrentCell = grid.Rows[fila].Cells[columna];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = valor;
+                grid.NotifyCurrentCellDirty(true);
+                grid.EndEdit();
+                Sesion.Bombear();
+            }
+            Sesion.Control<TextBox>(f, "txtNroDocumento").Text = "1028374021";
+            Sesion.Llamar(f, "txtNroDocumento_Leave", f, EventArgs.Empty);
+            Esperar();
+            Sesion.Control<TextBox>(f, "txtRazonSocial").Text = "SUPERMERCADO EL ALTO S.A.";
+            Sesion.Control<Button>(f, "fbtnGrabar").PerformClick();
+            Sesion.Esperar(() => grid.Rows.Count == 1 || Sesion.Mensajes.Any(), 90000);
+            Assert.Empty(Sesion.Mensajes);
+            f.Close();
+            return (Sfe_FacturaEmitidaDto)Campo(f, "_Sfe_FacturaEmitidaDto");
         }
+
+        private static object Campo(object pObjeto, string pNombre)
+            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
 
         /// <summary>An invoice of one line of P001 (qty × price), stored with the number and CUF the forms take.</summary>
         private static Sfe_FacturaCabeceraDto Factura(DateTime pDia, int pMetodoPago, int pCajero, decimal pPrecio, decimal pCantidad = 1m)
         {
-            ObtenerCufd();
+            Sesion.AsegurarCufd();
             var http = Principal.HttpClient;
             var fecha = pDia.Date.AddHours(10).AddSeconds(DateTime.Now.Second + DateTime.Now.Millisecond / 1000.0);
             return Sesion.Ejecutar(async () =>
@@ -290,12 +309,14 @@ namespace SollaNix.Tests
         }
 
         /// <summary>Sets the dates, leaves the pickers as a user does (the cashier list follows) and presses Procesar.</summary>
-        private static void Procesar(Form pForm, DateTime pDesde, DateTime pHasta)
+        private static void Procesar(Form pForm, DateTime pDesde, DateTime pHasta, int? pCajero = null)
         {
             Sesion.Control<DateTimePicker>(pForm, "dtpFechaDesde").Value = pDesde;
             Sesion.Control<DateTimePicker>(pForm, "dtpHasta").Value = pHasta;
             Sesion.Llamar(pForm, "dtpFechaDesde_Leave", pForm, EventArgs.Empty);
             Esperar();
+            if (pCajero != null)
+                Sesion.Control<ComboBox>(pForm, "cmbCajeros").SelectedValue = pCajero;
             Sesion.Llamar(pForm, "fbtnProcesar_Click", pForm, EventArgs.Empty);
             Esperar();
         }

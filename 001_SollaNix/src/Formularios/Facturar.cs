@@ -585,12 +585,24 @@ namespace SollaNix.Formularios
         }
         private void dgwDatos_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
+            // Under Mono this event comes while the cell is still being edited, before the typed
+            // code reaches the cell (and before a new row is committed): it runs again on that
+            // cell once the edit has ended.
+            if (dgwDatos.IsCurrentCellInEditMode && dgwDatos.CurrentCell.RowIndex == e.RowIndex && dgwDatos.CurrentCell.ColumnIndex == e.ColumnIndex)
+            {
+                BeginInvoke(new Action(() =>
+                {
+                    dgwDatos.CurrentCell = dgwDatos.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    dgwDatos_CellValidated(sender, e);
+                }));
+                return;
+            }
             if (dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Codigo].Value != null && !string.IsNullOrWhiteSpace(dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Codigo].Value.ToString()))
             {
                 // Acts only when leaving the code cell while no product is pending from the search
                 // dialog. The code is looked up in the list loaded at startup or after a client
                 // change.
-                if (_StockProductosPrecioDto == null && dgwDatos.CurrentCell.ColumnIndex == (int)ColumnsEnum.Codigo)
+                if (_StockProductosPrecioDto == null && e.ColumnIndex == (int)ColumnsEnum.Codigo)
                 {
                     var codigo = dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Codigo].Value.ToString();
                     var t = _StockProductosPrecioDtos.Where(x => x.Codigo == codigo).ToList();
@@ -1504,6 +1516,13 @@ namespace SollaNix.Formularios
             {
                 if (_StockProductosPrecioDto != null)
                 {
+                    // The grid's new row keeps no values set from code (the product picker fills
+                    // it): a real row is added in its place first.
+                    if (dgwDatos.CurrentRow.IsNewRow)
+                    {
+                        dgwDatos.Rows.Add();
+                        dgwDatos.CurrentCell = dgwDatos.Rows[dgwDatos.NewRowIndex - 1].Cells[dgwDatos.CurrentCell.ColumnIndex];
+                    }
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Codigo"].Value = _StockProductosPrecioDto.Codigo;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Nombre"].Value = _StockProductosPrecioDto.Nombre;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Cantidad"].Value = 0;

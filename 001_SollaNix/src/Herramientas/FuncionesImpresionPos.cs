@@ -450,10 +450,11 @@ namespace SollaNix.Herramientas
                 else
                     TotalFactura = TotalImporte;
 
-                // The QR is loaded from a fixed path, and Image.FromFile throws if the file is not
+                // The QR is loaded from a fixed path, and reading throws if the file is not
                 // there. That file must already have been written for this invoice, or the ticket
-                // shows whatever QR was saved last.
-                Imprimir.HeaderImage = System.Drawing.Image.FromFile("C:\\xmlpos\\codigoqr.jpg");
+                // shows whatever QR was saved last. Read through a stream: Mono's Image.FromFile
+                // hands the path to GDI+ without Mono's Windows path mapping.
+                Imprimir.HeaderImage = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes("C:\\xmlpos\\codigoqr.jpg")));
 
                 if (Convert.ToDecimal(descuento) == TotalImporte || montoVale > 0)
                 {

@@ -637,8 +637,10 @@ namespace SollaNix.Herramientas
                         try
                         {
                             // JPEG is lossy. The module colours are pure black on white, which
-                            // keeps them far apart after compression.
-                            image.Save(pRutaXmlPos + @"\codigoqr.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                            // keeps them far apart after compression. Saved through a file stream:
+                            // Mono's GDI+ opens a path itself, without Mono's Windows path mapping.
+                            using (FileStream archivoQr = File.Create(pRutaXmlPos + @"\codigoqr.jpg"))
+                                image.Save(archivoQr, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
                         catch (Exception ex)
                         {
@@ -811,22 +813,9 @@ namespace SollaNix.Herramientas
         {
             try
             {
-                string pd = string.Empty;
-                // WMI query through System.Management. When no printer is marked default, the loop
-                // never assigns and the method returns an empty string.
-                ObjectQuery objectQuery = new ObjectQuery(
-                    "Select * From Win32_Printer Where Default = True");
-                ManagementObjectSearcher managementObjectSearcher =
-                    new ManagementObjectSearcher(objectQuery);
-                foreach (ManagementObject managementObject in managementObjectSearcher.Get())
-                {
-                    // The Default property is checked again and read as a nullable bool, so a
-                    // missing value counts as false.
-                    if (((bool?)managementObject["Default"]).GetValueOrDefault())
-                    {
-                        pd = managementObject["Name"] as string;
-                    }
-                }
+                // The default printer as the printing system gives it (under Mono, CUPS's
+                // default destination); WMI is not available there.
+                string pd = new System.Drawing.Printing.PrinterSettings().PrinterName;
 
                 return pd;
             }
