@@ -75,7 +75,7 @@ namespace SollaNix.Tests
 
             // A price without a service, then a service without a price: the form's own messages.
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
-            grid.Rows[grid.Rows.Add()].Cells["Precio"].Value = "100";
+            Escribir(grid, grid.NewRowIndex, "Precio", "100");
             Grabar(f);
             Assert.Equal("Debe colocar el codigo de servicio, por favor revise.", Sesion.Mensajes.Last());
             grid.Rows.Clear();
@@ -97,12 +97,14 @@ namespace SollaNix.Tests
             Assert.Equal("El Codigo digitado no existe, por favor revise.", Sesion.Mensajes.Last());
             Assert.Equal("", grid.Rows[0].Cells["Codigo"].Value);
 
-            // The search dialog hands its choice back through IFormAyudaBusqueda; a repeated code is blanked.
+            // The search dialog, opened from the new row's button, hands its choice back through
+            // IFormAyudaBusqueda; a repeated code is blanked.
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
             ((IFormAyudaBusqueda)f).ObternerDatos("T001");
-            Assert.Equal("Boleto aereo nacional", grid.Rows[0].Cells["Nombre"].Value);
+            Assert.Equal("Boleto aereo nacional", grid.Rows[1].Cells["Nombre"].Value);
             Linea(f, "T001", "");
             Assert.Equal("El Codigo digitado ya fue registrado, por favor revise.", Sesion.Mensajes.Last());
-            Assert.Equal("", grid.Rows[1].Cells["Codigo"].Value);
+            Assert.Equal("", grid.Rows[2].Cells["Codigo"].Value);
         }
 
         [Fact]
@@ -168,16 +170,24 @@ namespace SollaNix.Tests
                 Sesion.Control<TextBox>(f, "txtRazonSocial").Text = pRazonSocial;
         }
 
-        /// <summary>Adds a grid row, types its code and its price, ending each edit as the grid does.</summary>
+        /// <summary>Types a code in the grid's new row, then its price.</summary>
         private static void Linea(Form f, string pCodigo, string pPrecio)
         {
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
-            int i = grid.Rows.Add();
-            grid.CurrentCell = grid.Rows[i].Cells["Codigo"];
-            grid.Rows[i].Cells["Codigo"].Value = pCodigo;
-            Sesion.Llamar(f, "dgwDatos_CellEndEdit", grid, new DataGridViewCellEventArgs(1, i));
-            grid.Rows[i].Cells["Precio"].Value = pPrecio;
-            Sesion.Llamar(f, "dgwDatos_CellEndEdit", grid, new DataGridViewCellEventArgs(3, i));
+            int i = grid.NewRowIndex;
+            Escribir(grid, i, "Codigo", pCodigo);
+            Escribir(grid, i, "Precio", pPrecio);
+        }
+
+        /// <summary>Edits a cell as typing does: the grid ends the edit and raises its events.</summary>
+        private static void Escribir(DataGridView pGrid, int pFila, string pColumna, string pValor)
+        {
+            pGrid.CurrentCell = pGrid.Rows[pFila].Cells[pColumna];
+            pGrid.BeginEdit(true);
+            pGrid.EditingControl.Text = pValor;
+            pGrid.NotifyCurrentCellDirty(true);
+            pGrid.EndEdit();
+            Sesion.Bombear();
         }
 
         /// <summary>Clicks Grabar and waits for the message that ends every save.</summary>

@@ -1,11 +1,6 @@
 using Herramientas;
 using SollaNix.FormInterfaces;
-using SollaNix.Mantenimientos;
-using SollaNix.RepositorioApis;
-using SollaNix.RepositorioApis.Facturacion;
-using SollaNix.RepositorioApis.Sincronizacion;
-using SollaNix.Repositories;
-using SollaNix.Repositories.Modelos;
+using SollaNix.Herramientas;
 using SollaNix.Services;
 using Models;
 using Newtonsoft.Json;

@@ -1,10 +1,7 @@
 using SollaNix.FormInterfaces;
-using SollaNix.Handlers;
-using SollaNix.Interfaces;
 using SollaNix.Repositorio.Interfaces;
 using Herramientas;
 using Models;
-using Models.SoltenixSIATAA1Response;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

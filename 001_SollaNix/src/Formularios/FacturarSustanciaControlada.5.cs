@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using SollaNix.FormInterfaces;
 using SollaNix.Herramientas;
 using SollaNix.Repositorio;
-using SollaNix.Tools.Digital_ID;
 using Herramientas;
 using Models;
 using Newtonsoft.Json;

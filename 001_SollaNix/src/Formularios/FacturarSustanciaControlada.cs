@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using SollaNix.Extensions;
 using SollaNix.FormInterfaces;
 using SollaNix.Herramientas;
 using SollaNix.Repositorio;
@@ -222,8 +221,18 @@ namespace SollaNix.Formularios
         {
             try
             {
-                // The initial values are loaded before anything else so that the title, date and
-                // customer fields set below are not overwritten by them.
+                // With a prior sale authorization, the products and classes already billed under
+                // CodigoAutorizacionSustancia are loaded first, because AsignarValoresInicales
+                // narrows the price list to the authorized products.
+                if (ConAutorizacionSustancia)
+                {
+                    // Both queries use the same authorization code and the same flags, so the
+                    // product list and the billed-class list describe the same authorization.
+                    _AutorizacionSustaConProductoDto = await _AutorizacionVentaRepositorio.ObtenerAutorizacionProductoAsync(CodigoAutorizacionSustancia, true, false);
+                    _AutorizacionSustaConClaseFacturadoDto = await _AutorizacionVentaRepositorio.ObtenerAutorizacionClaseFacturadoAsync(CodigoAutorizacionSustancia, true, false);
+                }
+                // The initial values are loaded before the title, date and customer fields set
+                // below, so they are not overwritten by them.
                 await AsignarValoresInicales();
                 #region gbxFechaCotizacion
 
@@ -246,16 +255,11 @@ namespace SollaNix.Formularios
                 }
                 #endregion
 
-                // With a prior sale authorization, the products and classes already billed under
-                // CodigoAutorizacionSustancia are loaded. The customer is fixed to NitSustan and
+                // With a prior sale authorization, the customer is fixed to NitSustan and
                 // RazonSocialSustan, and both boxes are locked so the invoice cannot be issued to
                 // anyone else.
                 if (ConAutorizacionSustancia)
                 {
-                    // Both queries use the same authorization code and the same flags, so the
-                    // product list and the billed-class list describe the same authorization.
-                    _AutorizacionSustaConProductoDto = await _AutorizacionVentaRepositorio.ObtenerAutorizacionProductoAsync(CodigoAutorizacionSustancia, true, false);
-                    _AutorizacionSustaConClaseFacturadoDto = await _AutorizacionVentaRepositorio.ObtenerAutorizacionClaseFacturadoAsync(CodigoAutorizacionSustancia, true, false);
                     txtNroDocumento.Text = NitSustan;
                     txtRazonSocial.Text = RazonSocialSustan;
                     txtNroDocumento.Enabled = false;

@@ -114,6 +114,13 @@ namespace SollaNix.Formularios.Sfe
                 var resultado =
                     await _AutorizacionVentaRepositorio.InsertAutoriSustanAsync(CodigoAutorizacion, false);
                 MostrarMensajes("", 2);
+                // The recorded authorization is handed to the controlled-substance sale.
+                var f = new FacturarSustanciaControlada();
+                f.ConAutorizacionSustancia = true;
+                f.CodigoAutorizacionSustancia = AutorizacionCod.CodigoAutorizacion;
+                f.NitSustan = AutorizacionCod.Nit;
+                f.RazonSocialSustan = AutorizacionCod.RazonSocial;
+                f.ShowDialog();
                 Close();
             }
             catch (Exception ex)

@@ -1,0 +1,158 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Models;
+using SollaNix.Formularios;
+using SollaNix.Formularios.Sfe;
+using SollaNix.Repositorio;
+using Xunit;
+
+namespace SollaNix.Tests
+{
+    /// <summary>Controlled-substance sales: authorizations, the client CI pool and the sale form.</summary>
+    public class SustanciasTests
+    {
+        [Fact]
+        public void NuevoCiSeRegistraYUnoRepetidoSeRechaza()
+        {
+            Sesion.Iniciar("cajero", "cajero123");
+            string ci = "77" + DateTime.Now.ToString("HHmmssff");
+            var f = Sesion.Abrir<CreacionNitClienteSustancia>();
+            Sesion.Control<TextBox>(f, "txtCi").Text = ci;
+            Sesion.Control<TextBox>(f, "txtNombreCliente").Text = "MARIA APAZA";
+            Sesion.Control<TextBox>(f, "txtRazonSocial").Text = "APAZA";
+            Sesion.Llamar(f, "fbtnProcesar_Click", null, EventArgs.Empty);
+            Sesion.Esperar(() => f.IsDisposed);
+
+            Assert.Contains("Se guardo el nit Nro: " + ci + ", Nombre de Creación: MARIA APAZA", Sesion.Mensajes);
+            var guardado = Sesion.Ejecutar(() => new ClienteSustaConRepositorio(Principal.HttpClient).VeriNitNoUsadosParaSustanciasAsync(ci, true));
+            Assert.Equal("MARIA APAZA", guardado.NombreCliente);
+
+            var otro = Sesion.Abrir<CreacionNitClienteSustancia>();
+            Sesion.Control<TextBox>(otro, "txtCi").Text = ci;
+            Sesion.Llamar(otro, "fbtnProcesar_Click", null, EventArgs.Empty);
+            Sesion.Esperar(() => Sesion.Mensajes.Contains("Ya existe el CI: " + ci + " registre uno nuevo"));
+            Assert.False(otro.IsDisposed);
+        }
+
+        [Fact]
+        public void AutorizacionSeRegistraYAbreLaVentaConSusDatos()
+        {
+            IniciarCajero();
+            string codigo = "AUT-" + DateTime.Now.ToString("HHmmssff");
+            string nit = null, razon = null;
+            bool habilitado = true;
+            Sesion.AlAbrir<FacturarSustanciaControlada>(v =>
+            {
+                Sesion.Esperar(() => Sesion.Control<TextBox>(v, "txtNroDocumento").Text != "");
+                nit = Sesion.Control<TextBox>(v, "txtNroDocumento").Text;
+                razon = Sesion.Control<TextBox>(v, "txtRazonSocial").Text;
+                habilitado = Sesion.Control<TextBox>(v, "txtNroDocumento").Enabled;
+            });
+            var f = RegistrarAutorizacion(codigo, 5);
+            Sesion.Esperar(() => f.IsDisposed, 60000);
+            Assert.Null(Sesion.FalloAlAbrir);
+
+            Assert.Equal("1004471029", nit);
+            Assert.Equal("FARMACIA CENTRAL", razon);
+            Assert.False(habilitado);
+            var guardada = Sesion.Ejecutar(() => new AutorizacionVentaRepositorio(Principal.HttpClient).GetAutorizacionSusConAsync(true));
+            Assert.Contains(guardada, a => a.CodigoAutorizacion == codigo && a.Nit == "1004471029" && a.Activo);
+
+            // The same number, now active, is refused.
+            var otra = Sesion.Abrir<CreacionAutorizacion>();
+            Sesion.Esperar(() => Sesion.Control<DataGridView>(otra, "dgwDatosSoltenix").Rows.Count > 0);
+            Sesion.Control<TextBox>(otra, "txtCodigo").Text = codigo;
+            Sesion.Llamar(otra, "txtCodigo_Leave", null, EventArgs.Empty);
+            Assert.Contains("Codigo de Autorización Registrada", Sesion.Mensajes);
+            Assert.False(Sesion.Control<Control>(otra, "fbtnProcesar").Enabled);
+        }
+
+        [Fact]
+        public void VentaDentroDelLimiteSeGuardaEnviaEImprime()
+        {
+            IniciarCajero();
+            string codigo = "AUT-" + DateTime.Now.ToString("HHmmssff");
+            Form venta = null;
+            Sesion.AlAbrir<FacturarSustanciaControlada>(v =>
+            {
+                venta = v;
+                Sesion.Control<TextBox>(v, "txtEmail").Text = "compras@farmacia.bo";
+                Cantidad(v, "S001", 3m);
+                Sesion.Llamar(v, "fbtnGrabar_Click", null, EventArgs.Empty);
+                Sesion.Esperar(() => !v.Visible, 60000);
+            });
+            var f = RegistrarAutorizacion(codigo, 5);
+            Sesion.Esperar(() => f.IsDisposed, 90000);
+            Assert.Null(Sesion.FalloAlAbrir);
+
+            Assert.Equal(new[] { "El proceso se realizó correctamente." }, Sesion.Mensajes);
+            var emitida = (Sfe_FacturaEmitidaDto)Campo(venta, "_Sfe_FacturaEmitidaDto");
+            Assert.True(emitida.EnviadoSin);
+            Assert.NotEmpty(emitida.CodigoRecepcion);
+            var facturado = Sesion.Ejecutar(() => new AutorizacionVentaRepositorio(Principal.HttpClient).ObtenerAutorizacionClaseFacturadoAsync(codigo, true));
+            Assert.Equal(3m, facturado.Single(c => c.StockClaseId == 1).Cantidad);
+        }
+
+        [Fact]
+        public void CantidadSobreElLimiteDeLaClaseSeRechaza()
+        {
+            IniciarCajero();
+            object cantidad = null;
+            Sesion.AlAbrir<FacturarSustanciaControlada>(v =>
+            {
+                cantidad = Cantidad(v, "S001", 7m);
+            });
+            var f = RegistrarAutorizacion("AUT-" + DateTime.Now.ToString("HHmmssff"), 5);
+            Sesion.Esperar(() => f.IsDisposed, 60000);
+            Assert.Null(Sesion.FalloAlAbrir);
+
+            Assert.Contains(Sesion.Mensajes, m => m.StartsWith("La Cantidad Supera al Autorizado!!"));
+            Assert.Equal(5m, Convert.ToDecimal(cantidad));
+        }
+
+        private static void IniciarCajero()
+        {
+            Sesion.Iniciar("cajero", "cajero123");
+            Sesion.AsegurarCufd();
+        }
+
+        /// <summary>Types a product code and its quantity in the sale grid, as the grid's events take them.</summary>
+        private static object Cantidad(Form pVenta, string pCodigo, decimal pCantidad)
+        {
+            Sesion.Esperar(() => Sesion.Control<TextBox>(pVenta, "txtNroDocumento").Text != "");
+            var grid = Sesion.Control<DataGridView>(pVenta, "dgwDatos");
+            grid.Rows.Add();
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            grid.Rows[0].Cells[1].Value = pCodigo;
+            Sesion.Llamar(pVenta, "dgwDatos_CellValidated", grid, new DataGridViewCellEventArgs(1, 0));
+            grid.CurrentCell = grid.Rows[0].Cells[3];
+            grid.Rows[0].Cells[3].Value = pCantidad;
+            Sesion.Llamar(pVenta, "dgwDatos_CellEndEdit", grid, new DataGridViewCellEventArgs(3, 0));
+            return grid.Rows[0].Cells[3].Value;
+        }
+
+        private static CreacionAutorizacion RegistrarAutorizacion(string pCodigo, decimal pCantidadClase1)
+        {
+            var f = Sesion.Abrir<CreacionAutorizacion>();
+            var clases = Sesion.Control<DataGridView>(f, "dgwDatosSoltenix");
+            Sesion.Esperar(() => clases.Rows.Count > 0);
+            Sesion.Control<TextBox>(f, "txtCodigo").Text = pCodigo;
+            Sesion.Llamar(f, "txtCodigo_Leave", null, EventArgs.Empty);
+            Sesion.Control<TextBox>(f, "txtCi").Text = "4567890";
+            Sesion.Control<TextBox>(f, "txtNit").Text = "1004471029";
+            Sesion.Control<TextBox>(f, "txtNombreCliente").Text = "JORGE LIMA";
+            Sesion.Control<TextBox>(f, "txtRazonSocial").Text = "FARMACIA CENTRAL";
+            clases.CurrentCell = clases.Rows[0].Cells[1];
+            Sesion.Llamar(f, "dgwDatosSoltenix_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+            var elegidas = Sesion.Control<DataGridView>(f, "dgwProdSustancias");
+            elegidas.Rows[0].Cells["Cantidad"].Value = pCantidadClase1;
+            Sesion.Llamar(f, "fbtnProcesar_Click", null, EventArgs.Empty);
+            return f;
+        }
+
+        private static object Campo(object pObjeto, string pNombre)
+            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
+    }
+}
