@@ -19,10 +19,6 @@ namespace SollaNix.Tests
     {
         #region Ayudas
 
-        /// <summary>While this file exists the gateway cannot reach the tax service (stubs/Servidor/Program.cs).</summary>
-        private static string ArchivoSinSiat => Environment.GetEnvironmentVariable("SOLLANIX_SIN_SIAT")
-            ?? Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/Servidor/bin/Debug/net48/sin-siat"));
-
         private static string Hoy => Funciones.FechaToStringIso2(DateTime.Today);
 
         /// <summary>A document number no other run has used, so each test finds its own invoices.</summary>
@@ -67,7 +63,7 @@ namespace SollaNix.Tests
         private static List<string> VenderSinSiat(int pCantidad)
         {
             var documentos = new List<string>();
-            File.WriteAllText(ArchivoSinSiat, "");
+            File.WriteAllText(Sesion.ArchivoSinSiat, "");
             try
             {
                 for (int i = 0; i < pCantidad; i++)
@@ -78,7 +74,7 @@ namespace SollaNix.Tests
                     f.Close();
                 }
             }
-            finally { File.Delete(ArchivoSinSiat); }
+            finally { File.Delete(Sesion.ArchivoSinSiat); }
             return documentos;
         }
 
