@@ -15,7 +15,8 @@ namespace SollaNix.Tests
 {
     /// <summary>
     /// ReporteFacturas, ReporteFacturasTipoPago and ReporteNotaCredDeb behind the licence check, on
-    /// sales made through Facturar in the run (today, compared with what the day held before), and on
+    /// sales made through Facturar and a note made through NotaCreditoDebito in the run (today,
+    /// compared with what the day held before for the same cashier), and on
     /// invoices and notes of past days stored through the repositories the way Facturar and
     /// NotaCreditoDebito store them (Facturar dates by the server clock): each such test has its own
     /// day, so other tests' sales do not reach its totals.
@@ -140,6 +141,38 @@ namespace SollaNix.Tests
             Procesar(form, dia, dia);
             Assert.StartsWith("No Existe Facturas con los datos de busqueda", Sesion.Mensajes.Last());
             Assert.Equal("0.00", Sesion.Control<TextBox>(form, "txtMontoTotal").Text);
+        }
+
+        [Fact]
+        public void ReporteNotaCredDebMuestraLaNotaDeHoyConSuTotal()
+        {
+            Sesion.Iniciar("cajero", "cajero123");
+            var cajero = Principal.CajeroHabilitadoDto.NroHabilitacionCajero;
+            var hoy = DateTime.Today;
+            var antes = (Sesion.Ejecutar(() => new Sfe_NotaCreditoDebitoRepositorio(Principal.HttpClient).GetNotasReporteAsync(Funciones.FechaToStringIso(hoy), Funciones.FechaToStringIso(hoy), Principal.WSUCURSALID, cajero.ToString(), 1, false))
+                         ?? new List<ListaNotaReporteDto>()).Sum(n => n.MontoTotalDevuelto);
+            var venta = Vender("P001", 3);
+            // One unit of the invoice's line comes back through NotaCreditoDebito, as the cashier does it.
+            var nota = Sesion.Abrir("NotaCreditoDebito");
+            Sesion.Esperar(() => Campo(nota, "_VentaDetalleDtos") != null);
+            Sesion.Control<MaskedTextBox>(nota, "mtxtNroFactura").Text = venta.NumeroFactura.ToString();
+            Sesion.Llamar(nota, "LlenardatosGridViewCabecera");
+            var (cabeceras, lineas) = (Sesion.Control<DataGridView>(nota, "dgwCabecera"), Sesion.Control<DataGridView>(nota, "dgwDatos"));
+            cabeceras.CurrentCell = cabeceras.Rows[0].Cells[0];
+            Sesion.Llamar(nota, "dgwCabecera_CellDoubleClick", nota, new DataGridViewCellEventArgs(0, 0));
+            Sesion.Esperar(() => lineas.Rows.Count > 0);
+            lineas.CurrentCell = lineas.Rows[0].Cells[0];
+            Sesion.Llamar(nota, "LlenarDatosGridViewNota");
+            Sesion.Llamar(nota, "fbtnGrabar_Click", nota, EventArgs.Empty);
+            Sesion.Esperar(() => Sesion.Control<DataGridView>(nota, "dgwNota").Rows.Count == 0, 60000);
+            Assert.Empty(Sesion.Mensajes);
+            Sesion.Iniciar();
+            var form = AbrirReporte<ReporteNotaCredDeb>();
+
+            Procesar(form, hoy, hoy, cajero);
+
+            Assert.Equal(10m, Filas<ListaNotaReporteDto>(form).Single(n => n.NumeroFactura == venta.NumeroFactura).MontoTotalDevuelto);
+            Assert.Equal(antes + 10m, Monto(form, "txtMontoTotal"));
         }
 
         [Fact]
