@@ -171,13 +171,8 @@ namespace Servidor
                 ["VentaConsorcio"] = V(cuerpo, "VentaConsorcioSytatiaDto")?.DeepClone()
             };
             T("Facturas").Add(fila);
-            // The counter follows the highest number issued, so PUT Sfe_Cufd/5 never repeats one.
             if (cafc == "")
-            {
-                var cont = Filas("Contadores").FirstOrDefault(c => I(c, "SucursalId") == sucursal);
-                if (cont == null) T("Contadores").Add(cont = new JObject { ["SucursalId"] = sucursal, ["NroFactura"] = 0 });
-                if (I(cont, "NroFactura") < numero) Poner(cont, "NroFactura", numero);
-            }
+                AvanzarContador(sucursal, numero);
             return Uno("Sfe_FacturaCabeceraDto", cabGuardada);
         }
 
@@ -187,15 +182,29 @@ namespace Servidor
             var emit = O(V(p.Obj, "Sfe_FacturaEmitida"));
             var f = Factura(emit);
             if (f == null) return Error("No existe la factura " + S(emit, "FacturaCabeceraId") + " (CUF " + S(emit, "Cuf") + ")");
-            var guardada = (JObject)V(f, "Emitida") ?? new JObject();
+            return Uno("Sfe_FacturaEmitidaDto", GuardarEmitida(f, emit, "FacturaCabeceraId"));
+        }
+
+        /// <summary>The counter follows the highest number issued, so PUT Sfe_Cufd/5 never repeats one.</summary>
+        private void AvanzarContador(int sucursal, int numero)
+        {
+            var cont = Filas("Contadores").FirstOrDefault(c => I(c, "SucursalId") == sucursal);
+            if (cont == null) T("Contadores").Add(cont = new JObject { ["SucursalId"] = sucursal, ["NroFactura"] = 0 });
+            if (I(cont, "NroFactura") < numero) Poner(cont, "NroFactura", numero);
+        }
+
+        /// <summary>Keeps the emitted record (reception code, sent flag, XML) of a stored invoice or note.</summary>
+        private JObject GuardarEmitida(JObject registro, JObject emit, string campoId)
+        {
+            var guardada = (JObject)V(registro, "Emitida") ?? new JObject();
             Mezclar(guardada, emit);
-            Poner(guardada, "FacturaCabeceraId", I(f, "FacturaCabeceraId"));
-            if (S(emit, "Xml") == "") Poner(guardada, "Xml", S(f, "Xml"));
-            f["Emitida"] = guardada;
-            Poner(f, "EnviadoSin", B(emit, "EnviadoSin"));
-            Poner(f, "CodigoRecepcion", S(emit, "CodigoRecepcion"));
-            if (S(emit, "Xml") != "") Poner(f, "Xml", S(emit, "Xml"));
-            return Uno("Sfe_FacturaEmitidaDto", guardada);
+            Poner(guardada, campoId, I(registro, campoId));
+            if (S(emit, "Xml") == "") Poner(guardada, "Xml", S(registro, "Xml"));
+            registro["Emitida"] = guardada;
+            Poner(registro, "EnviadoSin", B(emit, "EnviadoSin"));
+            Poner(registro, "CodigoRecepcion", S(emit, "CodigoRecepcion"));
+            if (S(emit, "Xml") != "") Poner(registro, "Xml", S(emit, "Xml"));
+            return guardada;
         }
 
         private Respuesta AnularFactura(Pet p)

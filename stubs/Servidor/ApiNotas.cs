@@ -88,9 +88,7 @@ namespace Servidor
                 ["NotasCredDebCabecera"] = V(cuerpo, "NotasCredDebCabecera")?.DeepClone(),
                 ["NotasCredDebDetalle"] = V(cuerpo, "NotasCredDebDetalle")?.DeepClone()
             });
-            var cont = Filas("Contadores").FirstOrDefault(c => I(c, "SucursalId") == sucursal);
-            if (cont == null) T("Contadores").Add(cont = new JObject { ["SucursalId"] = sucursal, ["NroFactura"] = 0 });
-            if (I(cont, "NroFactura") < numero) Poner(cont, "NroFactura", numero);
+            AvanzarContador(sucursal, numero);
             return Uno("Sfe_NotaCredDebCabeceraDto", cabGuardada);
         }
 
@@ -99,15 +97,7 @@ namespace Servidor
             var emit = O(V(p.Obj, "Sfe_NotaCredDebEmitida"));
             var n = Nota(emit);
             if (n == null) return Error("No existe la nota " + S(emit, "NotaCabeceraId") + " (CUF " + S(emit, "Cuf") + ")");
-            var guardada = (JObject)V(n, "Emitida") ?? new JObject();
-            Mezclar(guardada, emit);
-            Poner(guardada, "NotaCabeceraId", I(n, "NotaCabeceraId"));
-            if (S(emit, "Xml") == "") Poner(guardada, "Xml", S(n, "Xml"));
-            n["Emitida"] = guardada;
-            Poner(n, "EnviadoSin", B(emit, "EnviadoSin"));
-            Poner(n, "CodigoRecepcion", S(emit, "CodigoRecepcion"));
-            if (S(emit, "Xml") != "") Poner(n, "Xml", S(emit, "Xml"));
-            return Uno("Sfe_NotaCredDebEmitidaDtos", guardada);
+            return Uno("Sfe_NotaCredDebEmitidaDtos", GuardarEmitida(n, emit, "NotaCabeceraId"));
         }
 
         private Respuesta AnularNota(Pet p)
