@@ -7,4 +7,5 @@ dotnet build SollaNix.sln
 iniciar_impresora
 iniciar_servidor
 trap detener_servidor EXIT
-xvfb-run -a dotnet test tests/SollaNix.Tests/SollaNix.Tests.csproj --no-build
+# A test that hangs is stopped and named after ten minutes, instead of holding the run.
+xvfb-run -a dotnet test tests/SollaNix.Tests/SollaNix.Tests.csproj --no-build --blame-hang-timeout 10m --blame-hang-dump-type none

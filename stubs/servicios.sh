@@ -19,9 +19,10 @@ preparar_rutas_windows() {
 
 iniciar_impresora() {
   command -v cupsd >/dev/null || return 0
-  if ! lpstat -r >/dev/null 2>&1; then
+  # lpstat -r answers 0 whether the scheduler runs or not: its words tell.
+  if ! lpstat -r 2>/dev/null | grep -q "^scheduler is running"; then
     (cupsd >/dev/null 2>&1 || true)
-    for _ in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+    for _ in $(seq 1 20); do lpstat -r 2>/dev/null | grep -q "^scheduler is running" && break; sleep 0.5; done
   fi
   if ! lpstat -p PDF >/dev/null 2>&1; then
     lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd || true

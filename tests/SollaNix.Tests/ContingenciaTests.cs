@@ -217,7 +217,10 @@ namespace SollaNix.Tests
                 if (facturar == null)
                     return;
                 vigia.Stop();
-                Vender(facturar, documento, "P002", 3);
+                // Should the save fail, the modal Facturar is closed so that Procesar returns.
+                try { Vender(facturar, documento, "P002", 3); }
+                catch (TimeoutException) { }
+                finally { if (!facturar.IsDisposed) facturar.Close(); }
             };
             vigia.Start();
             try { Sesion.Llamar(f, "fbtnProcesar_Click", f, EventArgs.Empty); }
