@@ -213,7 +213,7 @@ namespace SollaNix.Tests
             var vigia = new Timer { Interval = 200 };
             vigia.Tick += (o, a) =>
             {
-                var facturar = Application.OpenForms.OfType<Facturar>().FirstOrDefault(x => x.Visible && Sesion.Control<Button>(x, "fbtnGrabar").Enabled);
+                var facturar = Application.OpenForms.OfType<Facturar>().LastOrDefault(x => x.Visible && Sesion.Control<Button>(x, "fbtnGrabar").Enabled);
                 if (facturar == null)
                     return;
                 vigia.Stop();
