@@ -26,6 +26,8 @@ namespace SollaNix.Tests
             Ingresar("admin", "admin123");
 
             Assert.Contains("La LICENCIA del sistema esta Vencida, Regularice su pago.", Sesion.Mensajes);
+            // The agent check ran the sc stand-in: no error from it.
+            Assert.DoesNotContain(Sesion.Mensajes, m => m.StartsWith("Error al verificar o iniciar el servicio"));
             Assert.StartsWith("Usuario Ana Quispe Mamani -- Sucursal", Principal.FMain.toolStripStatusLabel.Text);
             // The user's branch is the terminal's WSUCURSALID, read before it is copied.
             Assert.Equal(Principal.WSUCURSALID, Principal.UsuarioLogueadoDto.SucursalId);
