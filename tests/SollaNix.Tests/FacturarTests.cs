@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Herramientas;
 using Models;
@@ -36,17 +35,17 @@ namespace SollaNix.Tests
             picker.fbtnAceptar.PerformClick();
             Sesion.Esperar(() => (string)grid.Rows[0].Cells["Codigo"].Value == "P001");
             picker.Close();
-            Escribir(grid, 0, "Cantidad", "2");
+            Sesion.Escribir(grid, 0, "Cantidad", "2");
             // Product 2 by its code.
-            Escribir(grid, grid.NewRowIndex, "Codigo", "P003");
-            Escribir(grid, 1, "Cantidad", "1");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P003");
+            Sesion.Escribir(grid, 1, "Cantidad", "1");
             Assert.Equal("38.00", Sesion.Control<TextBox>(f, "txtTotal").Text);
 
             Cliente(f, "1004471029", "DISTRIBUIDORA ANDINA S.R.L.", "compras@andina.bo");
             Grabar(f);
 
             Assert.Empty(Sesion.Mensajes);
-            var emitida = (Sfe_FacturaEmitidaDto)Campo(f, "_Sfe_FacturaEmitidaDto");
+            var emitida = (Sfe_FacturaEmitidaDto)Sesion.Campo(f, "_Sfe_FacturaEmitidaDto");
             var factura = Facturas().Single(x => x.Cuf == emitida.Cuf);
             Assert.Equal(38m, factura.MontoTotal);
             Assert.Equal("1004471029", factura.NumeroDocumento);
@@ -62,7 +61,7 @@ namespace SollaNix.Tests
             Assert.True(File.Exists(archivo + ".xml"));
             var impresos = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Sesion.Esperar(() => Directory.Exists(impresos) && Directory.GetFiles(impresos, Path.GetFileName(archivo) + ".pdf*").Any(), 30000);
-            var correo = Directory.GetDirectories(CarpetaCorreo()).OrderBy(Directory.GetCreationTime).Last();
+            var correo = Directory.GetDirectories(Sesion.CarpetaCorreo()).OrderBy(Directory.GetCreationTime).Last();
             Assert.Contains("compras@andina.bo", File.ReadAllText(Path.Combine(correo, "sobre.txt")));
             Assert.True(File.Exists(Path.Combine(correo, Path.GetFileName(archivo) + ".pdf")));
             Assert.True(File.Exists(Path.Combine(correo, Path.GetFileName(archivo) + ".xml")));
@@ -73,13 +72,13 @@ namespace SollaNix.Tests
         {
             var f = AbrirFacturar();
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
-            Escribir(grid, grid.NewRowIndex, "Codigo", "P002");
-            Escribir(grid, 0, "Cantidad", "4");
-            Escribir(grid, 0, "Descuento", "2");
-            Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
-            Escribir(grid, 1, "Cantidad", "1");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P002");
+            Sesion.Escribir(grid, 0, "Cantidad", "4");
+            Sesion.Escribir(grid, 0, "Descuento", "2");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
+            Sesion.Escribir(grid, 1, "Cantidad", "1");
             // A discount above quantity × price is refused and replaced (10.00 − current total 10.00).
-            Escribir(grid, 1, "Descuento", "15");
+            Sesion.Escribir(grid, 1, "Descuento", "15");
             Assert.Equal("El descuento no es el correcto, por favor revise.", Sesion.Mensajes.Single());
             Assert.Equal(28m, Convert.ToDecimal(grid.Rows[0].Cells["Total"].Value));
             Assert.Equal(0m, Convert.ToDecimal(grid.Rows[1].Cells["Descuento"].Value));
@@ -95,7 +94,7 @@ namespace SollaNix.Tests
             Grabar(f);
 
             Assert.Empty(Sesion.Mensajes);
-            var emitida = (Sfe_FacturaEmitidaDto)Campo(f, "_Sfe_FacturaEmitidaDto");
+            var emitida = (Sfe_FacturaEmitidaDto)Sesion.Campo(f, "_Sfe_FacturaEmitidaDto");
             var factura = Facturas().Single(x => x.Cuf == emitida.Cuf);
             var repositorio = new Sfe_FacturaStandardRepositorio(Principal.HttpClient);
             var cabecera = Sesion.Ejecutar(() => repositorio.GetSfe_FacturaCabeceraAsync(factura.SucursalId, factura.FacturaCabeceraId));
@@ -111,8 +110,8 @@ namespace SollaNix.Tests
         {
             var f = AbrirFacturar();
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
-            Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
-            Escribir(grid, 0, "Cantidad", "1");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
+            Sesion.Escribir(grid, 0, "Cantidad", "1");
             var antes = Facturas().Count;
 
             Grabar(f);
@@ -131,8 +130,8 @@ namespace SollaNix.Tests
             // The gateway refuses the clock request (the session's gateway token is not valid).
             var f = AbrirFacturar(() => Principal.FMain.TokenSfe = "vencido");
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
-            Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
-            Escribir(grid, 0, "Cantidad", "3");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
+            Sesion.Escribir(grid, 0, "Cantidad", "3");
             Cliente(f, "7654321", "PEREZ", "");
             Sesion.Control<RadioButton>(f, "rbtCi").Checked = true;
             Sesion.Llamar(f, "rbtNit_Click", f, EventArgs.Empty);
@@ -147,7 +146,7 @@ namespace SollaNix.Tests
             Sesion.Mensajes.Clear();
             Grabar(f);
             Assert.Empty(Sesion.Mensajes);
-            var emitida = (Sfe_FacturaEmitidaDto)Campo(f, "_Sfe_FacturaEmitidaDto");
+            var emitida = (Sfe_FacturaEmitidaDto)Sesion.Campo(f, "_Sfe_FacturaEmitidaDto");
             var factura = Facturas().Single(x => x.Cuf == emitida.Cuf);
             Assert.Equal("OFFLINE", factura.TipoEmision);
             Assert.Equal("NO ENVIADO", factura.EnviadoSiat);
@@ -163,20 +162,9 @@ namespace SollaNix.Tests
             Sesion.AsegurarCufd();
             pAntesDeAbrir?.Invoke();
             var f = Sesion.Abrir<Facturar>();
-            Sesion.Esperar(() => Campo(f, "_StockProductosPrecioDtos") != null);
+            Sesion.Esperar(() => Sesion.Campo(f, "_StockProductosPrecioDtos") != null);
             Sesion.Bombear();
             return f;
-        }
-
-        /// <summary>Types a value into a grid cell as the cashier does: edit, then end the edit.</summary>
-        private static void Escribir(DataGridView pGrid, int pFila, string pColumna, string pValor)
-        {
-            pGrid.CurrentCell = pGrid.Rows[pFila].Cells[pColumna];
-            pGrid.BeginEdit(true);
-            pGrid.EditingControl.Text = pValor;
-            pGrid.NotifyCurrentCellDirty(true);
-            pGrid.EndEdit();
-            Sesion.Bombear();
         }
 
         /// <summary>Types the document number and leaves the box (a stored document fills the rest), then name and mail.</summary>
@@ -206,15 +194,6 @@ namespace SollaNix.Tests
             var hoy = DateTime.Today.ToString("yyyy-MM-dd");
             return Sesion.Ejecutar(() => new Sfe_FacturaStandardRepositorio(Principal.HttpClient).GetFacturasReporteAsync(hoy, hoy, Principal.WSUCURSALID, "0", 1, false)) ?? new List<ListaFacturaReporteDto>();
         }
-
-        private static string CarpetaCorreo()
-        {
-            var carpeta = Environment.GetEnvironmentVariable("SOLLANIX_CARPETA_CORREO");
-            return string.IsNullOrEmpty(carpeta) ? Path.GetFullPath("../../../../../stubs/Servidor/bin/Debug/net48/correo") : carpeta;
-        }
-
-        private static object Campo(object pObjeto, string pNombre)
-            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
 
         #endregion
     }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Herramientas;
 using Models;
@@ -30,14 +29,11 @@ namespace SollaNix.Tests
             Sesion.Mensajes.Clear();
         }
 
-        private static object Campo(object pObjeto, string pNombre)
-            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
-
         /// <summary>An invoice saved by Facturar (CI document), lines of (code, quantity[, discount]); returns its number.</summary>
         private static int Facturar(string pDocumento, params (string Codigo, decimal Cantidad, decimal Descuento)[] pLineas)
         {
             var f = Sesion.Abrir("Facturar");
-            Sesion.Esperar(() => Campo(f, "_StockProductosPrecioDtos") != null);
+            Sesion.Esperar(() => Sesion.Campo(f, "_StockProductosPrecioDtos") != null);
             Sesion.Control<RadioButton>(f, "rbtCi").Checked = true;
             Sesion.Llamar(f, "rbtNit_Click", f, EventArgs.Empty);
             Sesion.Control<TextBox>(f, "txtNroDocumento").Text = pDocumento;
@@ -68,7 +64,7 @@ namespace SollaNix.Tests
         private static Form AbrirNota(int pNroFactura, params int[] pFilas)
         {
             var n = Sesion.Abrir("NotaCreditoDebito");
-            Sesion.Esperar(() => Campo(n, "_VentaDetalleDtos") != null);
+            Sesion.Esperar(() => Sesion.Campo(n, "_VentaDetalleDtos") != null);
             Sesion.Control<MaskedTextBox>(n, "mtxtNroFactura").Text = pNroFactura.ToString();
             Sesion.Llamar(n, "LlenardatosGridViewCabecera");
             var cab = Sesion.Control<DataGridView>(n, "dgwCabecera");
@@ -113,7 +109,7 @@ namespace SollaNix.Tests
         private static Form Anular(string pFormulario, string pCajaNumero, int pNumero)
         {
             var a = Sesion.Abrir(pFormulario);
-            Sesion.Esperar(() => Campo(a, pFormulario == "AnulaNotaCredDeb" ? "_AnulaNotaResponseDto" : "_AnulaFacturaResponseDto") != null);
+            Sesion.Esperar(() => Sesion.Campo(a, pFormulario == "AnulaNotaCredDeb" ? "_AnulaNotaResponseDto" : "_AnulaFacturaResponseDto") != null);
             Sesion.Mensajes.Clear();
             Sesion.Control<MaskedTextBox>(a, pCajaNumero).Text = pNumero.ToString();
             Sesion.Llamar(a, "LlenardatosGridViewCabecera");

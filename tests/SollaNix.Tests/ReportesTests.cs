@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Herramientas;
 using Models;
@@ -154,7 +153,7 @@ namespace SollaNix.Tests
             var venta = Vender("P001", 3);
             // One unit of the invoice's line comes back through NotaCreditoDebito, as the cashier does it.
             var nota = Sesion.Abrir("NotaCreditoDebito");
-            Sesion.Esperar(() => Campo(nota, "_VentaDetalleDtos") != null);
+            Sesion.Esperar(() => Sesion.Campo(nota, "_VentaDetalleDtos") != null);
             Sesion.Control<MaskedTextBox>(nota, "mtxtNroFactura").Text = venta.NumeroFactura.ToString();
             Sesion.Llamar(nota, "LlenardatosGridViewCabecera");
             var (cabeceras, lineas) = (Sesion.Control<DataGridView>(nota, "dgwCabecera"), Sesion.Control<DataGridView>(nota, "dgwDatos"));
@@ -223,17 +222,10 @@ namespace SollaNix.Tests
         {
             Sesion.AsegurarCufd();
             var f = Sesion.Abrir<Facturar>();
-            Sesion.Esperar(() => Campo(f, "_StockProductosPrecioDtos") != null);
+            Sesion.Esperar(() => Sesion.Campo(f, "_StockProductosPrecioDtos") != null);
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
             foreach (var (fila, columna, valor) in new[] { (grid.NewRowIndex, "Codigo", pCodigo), (0, "Cantidad", pCantidad.ToString()) })
-            {
-                grid.CurrentCell = grid.Rows[fila].Cells[columna];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = valor;
-                grid.NotifyCurrentCellDirty(true);
-                grid.EndEdit();
-                Sesion.Bombear();
-            }
+                Sesion.Escribir(grid, fila, columna, valor);
             Sesion.Control<TextBox>(f, "txtNroDocumento").Text = "1028374021";
             Sesion.Llamar(f, "txtNroDocumento_Leave", f, EventArgs.Empty);
             Esperar();
@@ -242,11 +234,8 @@ namespace SollaNix.Tests
             Sesion.Esperar(() => grid.Rows.Count == 1 || Sesion.Mensajes.Any(), 90000);
             Assert.Empty(Sesion.Mensajes);
             f.Close();
-            return (Sfe_FacturaEmitidaDto)Campo(f, "_Sfe_FacturaEmitidaDto");
+            return (Sfe_FacturaEmitidaDto)Sesion.Campo(f, "_Sfe_FacturaEmitidaDto");
         }
-
-        private static object Campo(object pObjeto, string pNombre)
-            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
 
         /// <summary>An invoice of one line of P001 (qty × price), stored with the number and CUF the forms take.</summary>
         private static Sfe_FacturaCabeceraDto Factura(DateTime pDia, int pMetodoPago, int pCajero, decimal pPrecio, decimal pCantidad = 1m)

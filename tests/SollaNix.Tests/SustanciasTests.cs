@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Models;
 using SollaNix.Formularios;
@@ -88,7 +87,7 @@ namespace SollaNix.Tests
             Assert.Null(Sesion.FalloAlAbrir);
 
             Assert.Equal(new[] { "El proceso se realizó correctamente." }, Sesion.Mensajes);
-            var emitida = (Sfe_FacturaEmitidaDto)Campo(venta, "_Sfe_FacturaEmitidaDto");
+            var emitida = (Sfe_FacturaEmitidaDto)Sesion.Campo(venta, "_Sfe_FacturaEmitidaDto");
             Assert.True(emitida.EnviadoSin);
             Assert.NotEmpty(emitida.CodigoRecepcion);
             var facturado = Sesion.Ejecutar(() => new AutorizacionVentaRepositorio(Principal.HttpClient).ObtenerAutorizacionClaseFacturadoAsync(codigo, true));
@@ -151,8 +150,5 @@ namespace SollaNix.Tests
             Sesion.Llamar(f, "fbtnProcesar_Click", null, EventArgs.Empty);
             return f;
         }
-
-        private static object Campo(object pObjeto, string pNombre)
-            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
     }
 }

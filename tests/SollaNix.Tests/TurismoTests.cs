@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Herramientas;
 using Models;
@@ -28,7 +27,7 @@ namespace SollaNix.Tests
             Assert.Equal("SUPERMERCADO EL ALTO S.A.", Sesion.Control<TextBox>(f, "txtRazonSocial").Text);
             Linea(f, "T001", "350.50");
             Linea(f, "T002", "1200");
-            var correos = Directory.GetDirectories(CarpetaCorreo()).Length;
+            var correos = Directory.GetDirectories(Sesion.CarpetaCorreo()).Length;
 
             Grabar(f);
 
@@ -55,8 +54,8 @@ namespace SollaNix.Tests
             Assert.True(File.Exists(Path.Combine(Principal.WDIR_COPIA_DIGITAL, Funciones.FechaToStringIso(fecha), nombre + ".pdf")));
             var impresos = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Sesion.Esperar(() => Directory.Exists(impresos) && Directory.GetFiles(impresos, nombre + ".pdf*").Any(), 30000);
-            var correo = Directory.GetDirectories(CarpetaCorreo()).OrderBy(d => new DirectoryInfo(d).CreationTime).Last();
-            Assert.Equal(correos + 1, Directory.GetDirectories(CarpetaCorreo()).Length);
+            var correo = Directory.GetDirectories(Sesion.CarpetaCorreo()).OrderBy(d => new DirectoryInfo(d).CreationTime).Last();
+            Assert.Equal(correos + 1, Directory.GetDirectories(Sesion.CarpetaCorreo()).Length);
             Assert.Contains("compras@superelalto.bo", File.ReadAllText(Path.Combine(correo, "sobre.txt")));
             Assert.True(File.Exists(Path.Combine(correo, nombre + ".pdf")));
             Assert.True(File.Exists(Path.Combine(correo, nombre + ".xml")));
@@ -75,7 +74,7 @@ namespace SollaNix.Tests
 
             // A price without a service, then a service without a price: the form's own messages.
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
-            Escribir(grid, grid.NewRowIndex, "Precio", "100");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Precio", "100");
             Grabar(f);
             Assert.Equal("Debe colocar el codigo de servicio, por favor revise.", Sesion.Mensajes.Last());
             grid.Rows.Clear();
@@ -92,7 +91,7 @@ namespace SollaNix.Tests
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
 
             // T003 exists but is not a ticketing service (type P): the search list lacks it and typing it is refused.
-            Assert.DoesNotContain("T003", ((System.Collections.Generic.List<AyudaBusquedaDto>)Campo(f, "_ServiciosBoletajeDtos")).Select(s => s.Codigo));
+            Assert.DoesNotContain("T003", ((System.Collections.Generic.List<AyudaBusquedaDto>)Sesion.Campo(f, "_ServiciosBoletajeDtos")).Select(s => s.Codigo));
             Linea(f, "T003", "");
             Assert.Equal("El Codigo digitado no existe, por favor revise.", Sesion.Mensajes.Last());
             Assert.Equal("", grid.Rows[0].Cells["Codigo"].Value);
@@ -132,7 +131,7 @@ namespace SollaNix.Tests
             Linea(f, "T002", "900");
             Sesion.Control<RadioButton>(f, "rbtTarjeta").PerformClick();
             Sesion.Control<MaskedTextBox>(f, "mtxtNroInicial").Text = "4512";
-            var correos = Directory.GetDirectories(CarpetaCorreo()).Length;
+            var correos = Directory.GetDirectories(Sesion.CarpetaCorreo()).Length;
 
             Grabar(f);
             Assert.Equal("El número de Tarjeta Final no puede estar vacio para el metodo de pago Tarjeta, por favor revise.", Sesion.Mensajes.Last());
@@ -146,7 +145,7 @@ namespace SollaNix.Tests
             Assert.Equal(4512000000007788L, cabecera.numeroTarjeta);
             Assert.Equal(1, cabecera.codigoTipoDocumentoIdentidad);
             Assert.Equal("1A", cabecera.complemento);
-            Assert.Equal(correos, Directory.GetDirectories(CarpetaCorreo()).Length);
+            Assert.Equal(correos, Directory.GetDirectories(Sesion.CarpetaCorreo()).Length);
         }
 
         #region Ayudas
@@ -157,7 +156,7 @@ namespace SollaNix.Tests
             Sesion.Iniciar("1001", "turismo123");
             Sesion.AsegurarCufd();
             var f = Sesion.Abrir("FacturarTurismo");
-            Sesion.Esperar(() => Campo(f, "_ServiciosBoletajeDtos") != null);
+            Sesion.Esperar(() => Sesion.Campo(f, "_ServiciosBoletajeDtos") != null);
             return f;
         }
 
@@ -175,19 +174,8 @@ namespace SollaNix.Tests
         {
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
             int i = grid.NewRowIndex;
-            Escribir(grid, i, "Codigo", pCodigo);
-            Escribir(grid, i, "Precio", pPrecio);
-        }
-
-        /// <summary>Edits a cell as typing does: the grid ends the edit and raises its events.</summary>
-        private static void Escribir(DataGridView pGrid, int pFila, string pColumna, string pValor)
-        {
-            pGrid.CurrentCell = pGrid.Rows[pFila].Cells[pColumna];
-            pGrid.BeginEdit(true);
-            pGrid.EditingControl.Text = pValor;
-            pGrid.NotifyCurrentCellDirty(true);
-            pGrid.EndEdit();
-            Sesion.Bombear();
+            Sesion.Escribir(grid, i, "Codigo", pCodigo);
+            Sesion.Escribir(grid, i, "Precio", pPrecio);
         }
 
         /// <summary>Clicks Grabar and waits for the message that ends every save.</summary>
@@ -203,17 +191,6 @@ namespace SollaNix.Tests
         private static System.Collections.Generic.List<Sfe_FacturaEmitidaAnulacionDto> Emitidas(string pDocumento)
             => Sesion.Ejecutar(() => new Sfe_FacturaStandardRepositorio(Principal.HttpClient).GetFacturasEmitidasNroDocumnetoAnulacionAsync(Hoy, pDocumento, false))
                ?? new System.Collections.Generic.List<Sfe_FacturaEmitidaAnulacionDto>();
-
-        private static string CarpetaCorreo()
-        {
-            var carpeta = Environment.GetEnvironmentVariable("SOLLANIX_CARPETA_CORREO");
-            carpeta = string.IsNullOrEmpty(carpeta) ? Path.GetFullPath("../../../../../stubs/Servidor/bin/Debug/net48/correo") : carpeta;
-            Directory.CreateDirectory(carpeta);
-            return carpeta;
-        }
-
-        private static object Campo(object pObjeto, string pNombre)
-            => pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pObjeto);
 
         #endregion
     }
