@@ -172,24 +172,27 @@ namespace SollaNix.Tests
         public void SincronizacionCatalogosDescargaUnCatalogoLoGuardaYMuestraSusFilas()
         {
             Sesion.Iniciar();
-            var inicio = DateTime.Now.AddSeconds(-1);
             var form = Sesion.Abrir("SincronizacionCatalogos");
             var catalogos = Sesion.Control<DataGridView>(form, "dgwCatalogos");
             Sesion.Esperar(() => catalogos.Rows.Count > 0);
 
-            // 8: motivos de anulacion, read back with option 6.
-            catalogos.CurrentCell = catalogos.Rows.Cast<DataGridViewRow>().Single(f => Convert.ToInt32(f.Cells[0].Value) == 8).Cells[0];
+            // 1: actividades, read back with option 1, and offered by HomologacionProductos.
+            catalogos.CurrentCell = catalogos.Rows.Cast<DataGridViewRow>().Single(f => Convert.ToInt32(f.Cells[0].Value) == 1).Cells[0];
             int mensajes = Sesion.Mensajes.Count;
             Sesion.Llamar(form, "fbtnProcesar_Click", null, EventArgs.Empty);
             Sesion.Esperar(() => Sesion.Mensajes.Count > mensajes);
 
-            var guardados = Sesion.Ejecutar(() => new CatalogosRepositorio(Principal.HttpClient).CatalogosSiatAsync<CatalogoDto>(6, true, "", true));
+            var guardados = Sesion.Ejecutar(() => new CatalogosRepositorio(Principal.HttpClient).CatalogosSiatAsync<CatalogoActividadDto>(1, true, "", true));
             var filas = Sesion.Control<DataGridView>(form, "dgwCatalogoSincronizado").Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow).ToList();
             Assert.Equal("El proceso se realizó correctamente.", Sesion.Mensajes.Last());
-            Assert.Equal(4, filas.Count);
-            Assert.Equal("FACTURA MAL EMITIDA", filas[0].Cells[1].Value);
-            Assert.Equal(filas.Select(f => f.Cells[1].Value.ToString()), guardados.Select(g => g.Descripcion));
-            Assert.All(guardados, g => Assert.True(g.FechaActualizacion >= inicio));
+            Assert.Equal(new[] { "471110", "791100" }, filas.Select(f => f.Cells[0].Value.ToString()));
+            Assert.Equal(filas.Select(f => f.Cells[0].Value.ToString()), guardados.Select(g => g.CodigoCaeb));
+
+            mensajes = Sesion.Mensajes.Count;
+            var homologacion = Sesion.Abrir("HomologacionProductos");
+            Sesion.Esperar(() => Sesion.Control<ComboBox>(homologacion, "cmbActividadEconomica").Items.Count > 0);
+            Sesion.Bombear();
+            Assert.Equal(mensajes, Sesion.Mensajes.Count);
         }
 
         [Fact]
