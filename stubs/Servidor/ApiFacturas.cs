@@ -120,7 +120,7 @@ namespace Servidor
                 return Error("Ya existe la factura " + numero + (cafc == "" ? "" : " del CAFC " + cafc));
             if (cafc != "" && !Filas("Contingencias").Any(c => Igual(S(c, "CodigoCafc"), cafc) && I(c, "SucursalId") == sucursal))
                 return Error("No existe el CAFC " + cafc + " en la sucursal " + sucursal);
-            // Stock: every product line must be covered; services (no stock row) are not counted.
+            // Every product line must name an active product or a service; the stock of products is drawn down.
             var salidas = det.GroupBy(d => S(d, "codigoProducto")).Select(g => new { Codigo = g.Key, Cantidad = g.Sum(d => M(d, "cantidad")) }).ToList();
             foreach (var s in salidas)
             {
@@ -131,7 +131,6 @@ namespace Servidor
                     continue;
                 }
                 if (!B(prod, "Activo")) return Error("El producto " + s.Codigo + " esta inactivo.");
-                if (M(prod, "Stock") < s.Cantidad) return Error("Stock insuficiente del producto " + s.Codigo + ": hay " + M(prod, "Stock") + ", se pide " + s.Cantidad);
             }
             foreach (var s in salidas)
             {

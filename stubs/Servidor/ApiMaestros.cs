@@ -167,15 +167,17 @@ namespace Servidor
                 case 8: return Lista("StockProductosPrecioDto", Vendibles(false).Select(x => ProductoConPrecio(x, "")));
                 case 15: return Lista("StockProductosPrecioDto", Vendibles(true).Select(x => ProductoConPrecio(x, "")));
                 case 9:
+                case 16:
                     {
-                        var x = Vendible(p.Q, false);
+                        var x = Vendible(p.Q, p.Op == 16);
                         return x == null ? Error("No existe el producto " + p.Q + " o no esta homologado.") : Lista("StockProductosPrecioDto", new[] { ProductoConPrecio(x, "") });
                     }
                 case 11: return Lista("StockProductosPrecioDto", Vendibles(false).Select(x => ProductoConPrecio(x, p.Q)));
                 case 13: return Lista("StockProductosPrecioDto", Vendibles(true).Select(x => ProductoConPrecio(x, p.Q)));
                 case 12:
+                case 14:
                     {
-                        var x = Vendible(p.Parte(0), false);
+                        var x = Vendible(p.Parte(0), p.Op == 14);
                         return x == null ? Error("No existe el producto " + p.Parte(0) + " o no esta homologado.") : Lista("StockProductosPrecioDto", new[] { ProductoConPrecio(x, p.Parte(1)) });
                     }
                 case 10: return Lista("AyudaBusquedaDto", Ayuda(false));

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Models;
 using SollaNix.Formularios;
-using SollaNix.Herramientas;
 using SollaNix.Repositorio;
 using SollaNix.Services.WebApi;
 using Xunit;
@@ -37,10 +36,7 @@ namespace SollaNix.Tests
             var grilla = Sesion.Control<DataGridView>(form, "dgwCajeros");
             Sesion.Esperar(() => ((DataGridViewComboBoxColumn)grilla.Columns["PuntoVenta"]).DataSource != null);
 
-            grilla.Rows.Add();
-            grilla.CurrentCell = grilla.Rows[0].Cells["Codigo"];
-            grilla.Rows[0].Cells["Codigo"].Value = "P004";
-            Sesion.Llamar(form, "dgwCajeros_CellEndEdit", grilla, new DataGridViewCellEventArgs(1, 0));
+            Sesion.Escribir(grilla, grilla.NewRowIndex, "Codigo", "P004");
             Sesion.Esperar(() => "Luis Torrez Vargas".Equals(grilla.Rows[0].Cells["Usuario"].Value));
             grilla.Rows[0].Cells["Turno"].Value = (byte)2;
             grilla.Rows[0].Cells["PuntoVenta"].Value = (byte)1;
@@ -155,7 +151,9 @@ namespace SollaNix.Tests
         {
             Sesion.Iniciar();
             var lista = Sesion.Abrir<Productos>();
-            var editor = Sesion.Abrir<CrearModificarProducto>();
+            Sesion.Llamar(lista, "fbtnNuevo_Click", lista, EventArgs.Empty);
+            Assert.False(lista.Visible);
+            var editor = Hijo<CrearModificarProducto>();
             Escribir(editor, "txtCodigo", "P900");
             Assert.True(Sesion.Control<TextBox>(editor, "txtNombre").Enabled);
             Sesion.Control<TextBox>(editor, "txtNombre").Text = "Yerba mate 500 g";
@@ -166,7 +164,8 @@ namespace SollaNix.Tests
 
             Assert.Equal(new[] { Exito }, Sesion.Mensajes);
             Assert.True(lista.Visible);
-            Assert.Contains(Sesion.Control<DataGridView>(lista, "dgwDatos").Rows.Cast<DataGridViewRow>(), f => "P900".Equals(f.Cells[0].Value));
+            var productos = Sesion.Control<DataGridView>(lista, "dgwDatos");
+            Assert.Contains(productos.Rows.Cast<DataGridViewRow>(), f => "P900".Equals(f.Cells[0].Value));
 
             // Homologated as HomologacionProductos does (the activity's whole list), so the sale can invoice it.
             var homologacion = new Sfe_HomologacionProductosServiciosRepositorio(Principal.HttpClient);
@@ -175,19 +174,31 @@ namespace SollaNix.Tests
             homologados.Add(new Sfe_HomologacionProductosDto { Activo = true, CodigoActividadId = "471110", ProductoId = "P900", ProductoIdSin = "99100" });
             Sesion.Ejecutar(() => homologacion.InsertAsync(new Sfe_HomologaProductos { Sfe_HomologacionProductosDto = homologados }));
 
-            // Edited as a list opens it: the price option.
-            var servicio = new StockProductoServices();
-            editor = new CrearModificarProducto { Modificar = true, _ProductoDto = servicio.ObtenerProductoPorId("P900"), OpcionesModificacion = 3 };
-            UtilFunciones.EjecutarFormHijo(Principal.FMain, editor, false);
-            Sesion.Bombear();
+            // Its price changed from the list.
+            productos.CurrentCell = productos.Rows.Cast<DataGridViewRow>().Single(f => "P900".Equals(f.Cells[0].Value)).Cells[1];
+            Sesion.Control<ComboBox>(lista, "cmbOpcionModificacion").SelectedItem = "Precio";
+            Sesion.Llamar(lista, "fbtnModificar_Click", lista, EventArgs.Empty);
+            editor = Hijo<CrearModificarProducto>();
+            Assert.Equal("Yerba mate 500 g", Sesion.Control<TextBox>(editor, "txtNombre").Text);
+            Assert.False(Sesion.Control<TextBox>(editor, "txtCodigo").Enabled);
             Sesion.Control<TextBox>(editor, "txtPrecio").Text = "13.75";
             Sesion.Mensajes.Clear();
             Grabar(editor);
-
             Assert.Equal(new[] { Exito }, Sesion.Mensajes);
-            var venta = Sesion.Ejecutar(() => homologacion.GetProductosConPreciosAsync(false, "P900", false, true)).Single();
-            Assert.Equal("Yerba mate 500 g", venta.Nombre);
-            Assert.Equal(13.75m, venta.PrecioStandard);
+            Assert.True(lista.Visible);
+
+            // Sold by the cashier (a new product has no stock, which no form keeps).
+            var venta = FacturarTests.AbrirFacturar();
+            var grid = Sesion.Control<DataGridView>(venta, "dgwDatos");
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P900");
+            Sesion.Escribir(grid, 0, "Cantidad", "2");
+            Assert.Equal("Yerba mate 500 g", grid.Rows[0].Cells["Nombre"].Value);
+            Assert.Equal("27.50", Sesion.Control<TextBox>(venta, "txtTotal").Text);
+            FacturarTests.Cliente(venta, "1004471029", "DISTRIBUIDORA ANDINA S.R.L.", "");
+            FacturarTests.Grabar(venta);
+            Assert.Empty(Sesion.Mensajes);
+            var emitida = (Sfe_FacturaEmitidaDto)Sesion.Campo(venta, "_Sfe_FacturaEmitidaDto");
+            Assert.Equal(27.5m, FacturarTests.Facturas().Single(x => x.Cuf == emitida.Cuf).MontoTotal);
         }
 
         [Fact]

@@ -73,16 +73,17 @@ namespace SollaNix.Tests
             var f = AbrirFacturar();
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
             Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P002");
-            Sesion.Escribir(grid, 0, "Cantidad", "4");
-            Sesion.Escribir(grid, 0, "Descuento", "2");
+            // Decimal quantity and discount, typed in the row the program has just filled.
+            Sesion.Escribir(grid, 0, "Cantidad", "4.5");
+            Sesion.Escribir(grid, 0, "Descuento", "2.50");
             Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", "P001");
             Sesion.Escribir(grid, 1, "Cantidad", "1");
             // A discount above quantity × price is refused and replaced (10.00 − current total 10.00).
             Sesion.Escribir(grid, 1, "Descuento", "15");
             Assert.Equal("El descuento no es el correcto, por favor revise.", Sesion.Mensajes.Single());
-            Assert.Equal(28m, Convert.ToDecimal(grid.Rows[0].Cells["Total"].Value));
+            Assert.Equal(31.25m, Convert.ToDecimal(grid.Rows[0].Cells["Total"].Value));
             Assert.Equal(0m, Convert.ToDecimal(grid.Rows[1].Cells["Descuento"].Value));
-            Assert.Equal("38.00", Sesion.Control<TextBox>(f, "txtTotal").Text);
+            Assert.Equal("41.25", Sesion.Control<TextBox>(f, "txtTotal").Text);
 
             // Od: the counter client WCLIENTE_CONTADO; gift card pays the whole total.
             Sesion.Control<RadioButton>(f, "RbtOd").Checked = true;
@@ -99,10 +100,10 @@ namespace SollaNix.Tests
             var repositorio = new Sfe_FacturaStandardRepositorio(Principal.HttpClient);
             var cabecera = Sesion.Ejecutar(() => repositorio.GetSfe_FacturaCabeceraAsync(factura.SucursalId, factura.FacturaCabeceraId));
             var detalle = Sesion.Ejecutar(() => repositorio.GetSfe_FacturaDetalleAsync(factura.SucursalId, factura.FacturaCabeceraId));
-            Assert.Equal(38m, cabecera.montoTotal);
+            Assert.Equal(41.25m, cabecera.montoTotal);
             Assert.Equal(27, cabecera.codigoMetodoPago);
-            Assert.Equal(38m, cabecera.montoGiftCard);
-            Assert.Equal(new[] { 2m, 0m }, detalle.OrderBy(x => x.codigoProducto == "P002" ? 0 : 1).Select(x => x.montoDescuento ?? 0));
+            Assert.Equal(41.25m, cabecera.montoGiftCard);
+            Assert.Equal(new[] { 2.5m, 0m }, detalle.OrderBy(x => x.codigoProducto == "P002" ? 0 : 1).Select(x => x.montoDescuento ?? 0));
         }
 
         [Fact]
@@ -156,7 +157,7 @@ namespace SollaNix.Tests
         #region Ayudas
 
         /// <summary>Signs in as the cashier enabled today, with an active CUFD, and opens Facturar from the menu.</summary>
-        private static Facturar AbrirFacturar(Action pAntesDeAbrir = null)
+        internal static Facturar AbrirFacturar(Action pAntesDeAbrir = null)
         {
             Sesion.Iniciar("cajero", "cajero123");
             Sesion.AsegurarCufd();
@@ -168,7 +169,7 @@ namespace SollaNix.Tests
         }
 
         /// <summary>Types the document number and leaves the box (a stored document fills the rest), then name and mail.</summary>
-        private static void Cliente(Facturar f, string pDocumento, string pRazonSocial, string pEmail)
+        internal static void Cliente(Facturar f, string pDocumento, string pRazonSocial, string pEmail)
         {
             Sesion.Control<TextBox>(f, "txtNroDocumento").Text = pDocumento;
             Sesion.Llamar(f, "txtNroDocumento_Leave", f, EventArgs.Empty);
@@ -179,7 +180,7 @@ namespace SollaNix.Tests
         }
 
         /// <summary>Clicks Grabar and waits until the save ends: the form clears its grid, or shows a message.</summary>
-        private static void Grabar(Facturar f)
+        internal static void Grabar(Facturar f)
         {
             var mensajes = Sesion.Mensajes.Count;
             var grid = Sesion.Control<DataGridView>(f, "dgwDatos");
@@ -189,7 +190,7 @@ namespace SollaNix.Tests
         }
 
         /// <summary>Today's invoices of the branch, as the main API lists them.</summary>
-        private static List<ListaFacturaReporteDto> Facturas()
+        internal static List<ListaFacturaReporteDto> Facturas()
         {
             var hoy = DateTime.Today.ToString("yyyy-MM-dd");
             return Sesion.Ejecutar(() => new Sfe_FacturaStandardRepositorio(Principal.HttpClient).GetFacturasReporteAsync(hoy, hoy, Principal.WSUCURSALID, "0", 1, false)) ?? new List<ListaFacturaReporteDto>();

@@ -79,6 +79,20 @@ namespace SollaNix.Tests
                 venta = v;
                 Sesion.Control<TextBox>(v, "txtEmail").Text = "compras@farmacia.bo";
                 Cantidad(v, "S001", 3m);
+                // The other product through the picker, as the grid's button column opens it.
+                var grid = Sesion.Control<DataGridView>(v, "dgwDatos");
+                Sesion.AlAbrir<FormObtenerListaProductos>(p =>
+                {
+                    var lista = Sesion.Control<DataGridView>(p, "dgwDatos");
+                    lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Codigo"].Value == "S003").Cells[1];
+                    p.fbtnAceptar.PerformClick();
+                });
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                Sesion.Llamar(v, "dgwDatos_CellClick", grid, new DataGridViewCellEventArgs(0, grid.NewRowIndex));
+                Sesion.Esperar(() => grid.Rows.Count == 3);
+                Sesion.Escribir(grid, 1, "Cantidad", "2");
+                Assert.Equal("S003", grid.Rows[1].Cells["Codigo"].Value);
+                Assert.Equal("145.00", Sesion.Control<TextBox>(v, "txtTotal").Text);
                 Sesion.Llamar(v, "fbtnGrabar_Click", null, EventArgs.Empty);
                 Sesion.Esperar(() => !v.Visible, 60000);
             });
@@ -92,6 +106,7 @@ namespace SollaNix.Tests
             Assert.NotEmpty(emitida.CodigoRecepcion);
             var facturado = Sesion.Ejecutar(() => new AutorizacionVentaRepositorio(Principal.HttpClient).ObtenerAutorizacionClaseFacturadoAsync(codigo, true));
             Assert.Equal(3m, facturado.Single(c => c.StockClaseId == 1).Cantidad);
+            Assert.Equal(2m, facturado.Single(c => c.StockClaseId == 3).Cantidad);
         }
 
         [Fact]
@@ -117,19 +132,15 @@ namespace SollaNix.Tests
             Sesion.AsegurarCufd();
         }
 
-        /// <summary>Types a product code and its quantity in the sale grid, as the grid's events take them.</summary>
+        /// <summary>Types a product code and its quantity in the sale grid's first row, as the cashier does.</summary>
         private static object Cantidad(Form pVenta, string pCodigo, decimal pCantidad)
         {
             Sesion.Esperar(() => Sesion.Control<TextBox>(pVenta, "txtNroDocumento").Text != "");
             var grid = Sesion.Control<DataGridView>(pVenta, "dgwDatos");
-            grid.Rows.Add();
-            grid.CurrentCell = grid.Rows[0].Cells[1];
-            grid.Rows[0].Cells[1].Value = pCodigo;
-            Sesion.Llamar(pVenta, "dgwDatos_CellValidated", grid, new DataGridViewCellEventArgs(1, 0));
-            grid.CurrentCell = grid.Rows[0].Cells[3];
-            grid.Rows[0].Cells[3].Value = pCantidad;
-            Sesion.Llamar(pVenta, "dgwDatos_CellEndEdit", grid, new DataGridViewCellEventArgs(3, 0));
-            return grid.Rows[0].Cells[3].Value;
+            Sesion.Escribir(grid, grid.NewRowIndex, "Codigo", pCodigo);
+            Sesion.Esperar(() => grid.Rows[0].Cells["Nombre"].Value != null);
+            Sesion.Escribir(grid, 0, "Cantidad", pCantidad.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return grid.Rows[0].Cells["Cantidad"].Value;
         }
 
         private static CreacionAutorizacion RegistrarAutorizacion(string pCodigo, decimal pCantidadClase1)
@@ -143,10 +154,15 @@ namespace SollaNix.Tests
             Sesion.Control<TextBox>(f, "txtNit").Text = "1004471029";
             Sesion.Control<TextBox>(f, "txtNombreCliente").Text = "JORGE LIMA";
             Sesion.Control<TextBox>(f, "txtRazonSocial").Text = "FARMACIA CENTRAL";
-            clases.CurrentCell = clases.Rows[0].Cells[1];
-            Sesion.Llamar(f, "dgwDatosSoltenix_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+            // Classes 1 (S001) and 3 (S003); class 3 up to 5.
+            foreach (var fila in new[] { 0, 2 })
+            {
+                clases.CurrentCell = clases.Rows[fila].Cells[1];
+                Sesion.Llamar(f, "dgwDatosSoltenix_CellDoubleClick", null, new DataGridViewCellEventArgs(1, fila));
+            }
             var elegidas = Sesion.Control<DataGridView>(f, "dgwProdSustancias");
             elegidas.Rows[0].Cells["Cantidad"].Value = pCantidadClase1;
+            elegidas.Rows[1].Cells["Cantidad"].Value = 5m;
             Sesion.Llamar(f, "fbtnProcesar_Click", null, EventArgs.Empty);
             return f;
         }

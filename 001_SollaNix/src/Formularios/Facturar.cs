@@ -585,18 +585,8 @@ namespace SollaNix.Formularios
         }
         private void dgwDatos_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            // Under Mono this event comes while the cell is still being edited, before the typed
-            // code reaches the cell (and before a new row is committed): it runs again on that
-            // cell once the edit has ended.
-            if (dgwDatos.IsCurrentCellInEditMode && dgwDatos.CurrentCell.RowIndex == e.RowIndex && dgwDatos.CurrentCell.ColumnIndex == e.ColumnIndex)
-            {
-                BeginInvoke(new Action(() =>
-                {
-                    dgwDatos.CurrentCell = dgwDatos.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    dgwDatos_CellValidated(sender, e);
-                }));
+            if (UtilFunciones.RepetirAlTerminarEdicion(dgwDatos, e, () => dgwDatos_CellValidated(sender, e)))
                 return;
-            }
             if (dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Codigo].Value != null && !string.IsNullOrWhiteSpace(dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Codigo].Value.ToString()))
             {
                 // Acts only when leaving the code cell while no product is pending from the search
@@ -1516,18 +1506,13 @@ namespace SollaNix.Formularios
             {
                 if (_StockProductosPrecioDto != null)
                 {
-                    // The grid's new row keeps no values set from code (the product picker fills
-                    // it): a real row is added in its place first.
-                    if (dgwDatos.CurrentRow.IsNewRow)
-                    {
-                        dgwDatos.Rows.Add();
-                        dgwDatos.CurrentCell = dgwDatos.Rows[dgwDatos.NewRowIndex - 1].Cells[dgwDatos.CurrentCell.ColumnIndex];
-                    }
+                    // The product picker fills the grid's new row.
+                    UtilFunciones.FilaRealEnLugarDeNueva(dgwDatos);
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Codigo"].Value = _StockProductosPrecioDto.Codigo;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Nombre"].Value = _StockProductosPrecioDto.Nombre;
-                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Cantidad"].Value = 0;
+                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Cantidad"].Value = 0m;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Precio"].Value = _StockProductosPrecioDto.PrecioEspecial == 0 ? _StockProductosPrecioDto.PrecioStandard : this._StockProductosPrecioDto.PrecioEspecial;
-                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Descuento"].Value = 0;
+                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Descuento"].Value = 0m;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Total"].Value = 0;
                     dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Cantidad].Selected = true;
                     dgwDatos.CurrentCell = dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells[(int)ColumnsEnum.Cantidad];

@@ -1,6 +1,7 @@
 using SollaNix.FormInterfaces;
 using SollaNix.Repositorio.Interfaces;
 using Herramientas;
+using SollaNix.Herramientas;
 using Models;
 using System;
 using System.Collections.Generic;
@@ -72,6 +73,8 @@ namespace SollaNix.Formularios
 
         private void dgwDatos_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
+            if (UtilFunciones.RepetirAlTerminarEdicion(dgwDatos, e, () => dgwDatos_CellValidated(sender, e)))
+                return;
             // Validation is skipped while the invoice is being printed, so writing to cells at
             // that time does not look up products again.
             if(this.facturandoImprime==false)

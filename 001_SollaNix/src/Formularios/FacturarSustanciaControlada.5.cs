@@ -529,6 +529,8 @@ namespace SollaNix.Formularios
             {
                 if (_StockProductosPrecioDto != null)
                 {
+                    // The product picker fills the grid's new row.
+                    UtilFunciones.FilaRealEnLugarDeNueva(dgwDatos);
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Codigo"].Value = _StockProductosPrecioDto.Codigo;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Nombre"].Value = _StockProductosPrecioDto.Nombre;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Cantidad"].Value = 0;
@@ -715,12 +717,12 @@ namespace SollaNix.Formularios
                     // An empty customer code is sent as "0" so the price query always gets a
                     // customer key.
                     string CodigoCliente = txtCodigoCliente.Text.Trim() == "" ? "0" : txtCodigoCliente.Text.Trim();
-                    datos = await _HomologacionProductosServiciosRepositorio.GetProductosConPreciosClienteAsync(false, pCodigo, CodigoCliente);
+                    datos = await _HomologacionProductosServiciosRepositorio.GetProdSustanciasConPreciosClienteAsync(false, pCodigo, CodigoCliente, false);
                     _StockProductosPrecioDto = datos.FirstOrDefault();
                 }
                 else
                 {
-                    datos = await _HomologacionProductosServiciosRepositorio.GetProductosConPreciosAsync(false, pCodigo);
+                    datos = await _HomologacionProductosServiciosRepositorio.GetProdSustanciasConPreciosAsync(false, pCodigo, false);
                     _StockProductosPrecioDto = datos.FirstOrDefault();
                 }
                 // The duplicate check runs with a threshold of 1 because the item is not yet in

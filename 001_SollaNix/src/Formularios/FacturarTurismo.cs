@@ -503,18 +503,8 @@ namespace SollaNix.Formularios
 
         private void dgwDatos_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Under Mono the new row gets its first typed value only after this event: it runs
-            // again on that cell once the row holds it.
-            if (dgwDatos.Rows[e.RowIndex].IsNewRow)
-            {
-                BeginInvoke(new Action(() =>
-                {
-                    if (dgwDatos.Rows[e.RowIndex].IsNewRow) return;
-                    dgwDatos.CurrentCell = dgwDatos.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    dgwDatos_CellEndEdit(sender, e);
-                }));
+            if (UtilFunciones.RepetirEnFilaNueva(dgwDatos, e, () => dgwDatos_CellEndEdit(sender, e)))
                 return;
-            }
             // Leaving the code cell looks up the service; leaving the price cell recomputes the
             // total.
             if (e.ColumnIndex == 1)
@@ -1207,10 +1197,8 @@ namespace SollaNix.Formularios
         {
             try
             {
-                    // Under Mono the grid's new row keeps no values set from code (the search
-                    // dialog fills it): a real row is added in its place first.
-                    if (dgwDatos.CurrentRow.IsNewRow)
-                        dgwDatos.CurrentCell = dgwDatos.Rows[dgwDatos.Rows.Add()].Cells[dgwDatos.CurrentCell.ColumnIndex];
+                    // The search dialog fills the grid's new row.
+                    UtilFunciones.FilaRealEnLugarDeNueva(dgwDatos);
                     _CurrentRowIndice = dgwDatos.CurrentCell.RowIndex;
                     _AyudaBusquedaDto = null;
                     _AyudaBusquedaDto = _ServiciosBoletajeDtos.Where(x => x.Codigo == pCodigo).FirstOrDefault<AyudaBusquedaDto>();

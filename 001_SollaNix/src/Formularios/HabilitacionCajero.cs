@@ -164,6 +164,8 @@ namespace SollaNix.Formularios
 
         private async void dgwCajeros_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (UtilFunciones.RepetirEnFilaNueva(dgwCajeros, e, () => dgwCajeros_CellEndEdit(sender, e)))
+                return;
             // Column 1 is Codigo.
             if (e.ColumnIndex == 1)
             {

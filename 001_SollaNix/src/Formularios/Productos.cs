@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using SollaNix.Services.Interfaces;
 using SollaNix.Services.WebApi;
+using FontAwesome.Sharp;
+using SollaNix.Herramientas;
 using Models;
 
 namespace SollaNix.Formularios
@@ -24,6 +26,9 @@ namespace SollaNix.Formularios
         private DataGridViewTextBoxColumn StockProductoId;
         private DataGridViewTextBoxColumn Nombre;
         private DataGridViewCheckBoxColumn Activo;
+        private IconButton fbtnNuevo;
+        private IconButton fbtnModificar;
+        private ComboBox cmbOpcionModificacion;
         #endregion
 
         #region Constructor
@@ -73,6 +78,58 @@ namespace SollaNix.Formularios
             }
         }
 
+        /// <summary>
+        /// Como Paises.fbtnNuevo_Click: abre el editor para un producto nuevo y oculta la lista, que
+        /// el editor vuelve a cargar y mostrar al cerrarse.
+        /// </summary>
+        private void fbtnNuevo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CrearModificarProducto FrmCrearModificarProducto = new CrearModificarProducto() { Modificar = false };
+                UtilFunciones.EjecutarFormHijo(MdiParent, FrmCrearModificarProducto, false);
+                this.Hide();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 3);
+            }
+        }
+
+        /// <summary>
+        /// Como Paises.fbtnModificar_Click: entrega al editor el producto elegido y el dato que se
+        /// modifica (1 unidad, 2 activo, 3 precio, en el orden de cmbOpcionModificacion).
+        /// </summary>
+        private void fbtnModificar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgwDatos.Rows.Count > 0 && dgwDatos.CurrentRow != null)
+                {
+                    string Codigo = dgwDatos.Rows[dgwDatos.CurrentRow.Index].Cells[0].Value.ToString();
+                    CrearModificarProducto FrmCrearModificarProducto = new CrearModificarProducto()
+                    {
+                        Modificar = true,
+                        _ProductoDto = _ProductoServices.ObtenerProductoPorId(Codigo),
+                        OpcionesModificacion = (byte)(cmbOpcionModificacion.SelectedIndex + 1)
+                    };
+                    UtilFunciones.EjecutarFormHijo(MdiParent, FrmCrearModificarProducto, false);
+                    this.Hide();
+                }
+                else
+                {
+                    if (dgwDatos.CurrentRow == null)
+                        MostrarMensajes("Debe selecionar un regsitro, por favor revise.", 3);
+                    else
+                        MostrarMensajes("No existen datos para modificar, por favor revise.", 3);
+                }
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 1);
+            }
+        }
+
         #endregion
 
         private void InitializeComponent()
@@ -81,19 +138,22 @@ namespace SollaNix.Formularios
             this.StockProductoId = new DataGridViewTextBoxColumn();
             this.Nombre = new DataGridViewTextBoxColumn();
             this.Activo = new DataGridViewCheckBoxColumn();
+            this.fbtnNuevo = new IconButton();
+            this.fbtnModificar = new IconButton();
+            this.cmbOpcionModificacion = new ComboBox();
             this.pnlTitulo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgwDatos)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlInferior
             // 
-            this.pnlInferior.Location = new Point(0, 405);
+            this.pnlInferior.Location = new Point(0, 443);
             this.pnlInferior.Size = new Size(493, 2);
             // 
             // pnlLateralDerecha
             // 
             this.pnlLateralDerecha.Location = new Point(493, 0);
-            this.pnlLateralDerecha.Size = new Size(2, 407);
+            this.pnlLateralDerecha.Size = new Size(2, 445);
             // 
             // mLblTitulo
             // 
@@ -149,11 +209,60 @@ namespace SollaNix.Formularios
             this.Activo.ReadOnly = true;
             this.Activo.Width = 60;
             // 
+            // fbtnNuevo
+            // 
+            this.fbtnNuevo.BackColor = SystemColors.Window;
+            this.fbtnNuevo.Cursor = Cursors.Hand;
+            this.fbtnNuevo.FlatStyle = FlatStyle.Flat;
+            this.fbtnNuevo.ForeColor = Color.FromArgb(45, 60, 100);
+            this.fbtnNuevo.IconChar = IconChar.PlusSquare;
+            this.fbtnNuevo.IconColor = Color.FromArgb(45, 60, 100);
+            this.fbtnNuevo.IconSize = 22;
+            this.fbtnNuevo.Location = new Point(404, 402);
+            this.fbtnNuevo.Name = "fbtnNuevo";
+            this.fbtnNuevo.Size = new Size(75, 26);
+            this.fbtnNuevo.TabIndex = 3;
+            this.fbtnNuevo.Text = "&Nuevo";
+            this.fbtnNuevo.TextImageRelation = TextImageRelation.ImageBeforeText;
+            this.fbtnNuevo.UseVisualStyleBackColor = false;
+            this.fbtnNuevo.Click += new EventHandler(this.fbtnNuevo_Click);
+            // 
+            // fbtnModificar
+            // 
+            this.fbtnModificar.BackColor = SystemColors.Window;
+            this.fbtnModificar.Cursor = Cursors.Hand;
+            this.fbtnModificar.FlatStyle = FlatStyle.Flat;
+            this.fbtnModificar.ForeColor = Color.FromArgb(45, 60, 100);
+            this.fbtnModificar.IconChar = IconChar.Edit;
+            this.fbtnModificar.IconColor = Color.FromArgb(45, 60, 100);
+            this.fbtnModificar.IconSize = 22;
+            this.fbtnModificar.Location = new Point(15, 402);
+            this.fbtnModificar.Name = "fbtnModificar";
+            this.fbtnModificar.Size = new Size(91, 26);
+            this.fbtnModificar.TabIndex = 1;
+            this.fbtnModificar.Text = "&Modificar";
+            this.fbtnModificar.TextImageRelation = TextImageRelation.ImageBeforeText;
+            this.fbtnModificar.UseVisualStyleBackColor = false;
+            this.fbtnModificar.Click += new EventHandler(this.fbtnModificar_Click);
+            // 
+            // cmbOpcionModificacion
+            // 
+            this.cmbOpcionModificacion.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbOpcionModificacion.Items.AddRange(new object[] { "Unidad", "Activo", "Precio" });
+            this.cmbOpcionModificacion.Location = new Point(112, 405);
+            this.cmbOpcionModificacion.Name = "cmbOpcionModificacion";
+            this.cmbOpcionModificacion.Size = new Size(100, 21);
+            this.cmbOpcionModificacion.TabIndex = 2;
+            this.cmbOpcionModificacion.SelectedIndex = 0;
+            // 
             // Productos
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(495, 407);
+            this.ClientSize = new Size(495, 445);
+            this.Controls.Add(this.fbtnNuevo);
+            this.Controls.Add(this.fbtnModificar);
+            this.Controls.Add(this.cmbOpcionModificacion);
             this.Controls.Add(this.dgwDatos);
             this.Name = "Productos";
             this.Text = "Productos";

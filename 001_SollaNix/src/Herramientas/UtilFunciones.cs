@@ -425,6 +425,55 @@ namespace SollaNix.Herramientas
 
         #endregion
 
+        #region Grillas
+
+        /// <summary>
+        /// Under Mono a grid raises CellValidated while the cell is still being edited, before the
+        /// typed value reaches the cell (and before a new row is committed). Returns true in that
+        /// case, and runs pEvento again on that cell once the edit has ended.
+        /// </summary>
+        public static bool RepetirAlTerminarEdicion(DataGridView pGrid, DataGridViewCellEventArgs e, Action pEvento)
+        {
+            if (!pGrid.IsCurrentCellInEditMode || pGrid.CurrentCell.RowIndex != e.RowIndex || pGrid.CurrentCell.ColumnIndex != e.ColumnIndex)
+                return false;
+            pGrid.BeginInvoke(new Action(() =>
+            {
+                pGrid.CurrentCell = pGrid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                pEvento();
+            }));
+            return true;
+        }
+
+        /// <summary>
+        /// Under Mono the grid's new row gets its first typed value only after CellEndEdit. Returns
+        /// true while the edited row is still the new row, and runs pEvento again on that cell once
+        /// the row holds the value.
+        /// </summary>
+        public static bool RepetirEnFilaNueva(DataGridView pGrid, DataGridViewCellEventArgs e, Action pEvento)
+        {
+            if (!pGrid.Rows[e.RowIndex].IsNewRow)
+                return false;
+            pGrid.BeginInvoke(new Action(() =>
+            {
+                if (pGrid.Rows[e.RowIndex].IsNewRow) return;
+                pGrid.CurrentCell = pGrid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                pEvento();
+            }));
+            return true;
+        }
+
+        /// <summary>
+        /// Under Mono the grid's new row keeps no values set from code: when the current row is the
+        /// new row, a real row is added in its place and made current.
+        /// </summary>
+        public static void FilaRealEnLugarDeNueva(DataGridView pGrid)
+        {
+            if (pGrid.CurrentRow.IsNewRow)
+                pGrid.CurrentCell = pGrid.Rows[pGrid.Rows.Add()].Cells[pGrid.CurrentCell.ColumnIndex];
+        }
+
+        #endregion
+
         #region Validaciones de Teclado
 
         /// <summary>
