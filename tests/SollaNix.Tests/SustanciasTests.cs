@@ -78,7 +78,7 @@ namespace SollaNix.Tests
             {
                 venta = v;
                 Sesion.Control<TextBox>(v, "txtEmail").Text = "compras@farmacia.bo";
-                Cantidad(v, "S001", 3m);
+                Cantidad(v, "S001", 1.5m);
                 // The other product through the picker, as the grid's button column opens it.
                 var grid = Sesion.Control<DataGridView>(v, "dgwDatos");
                 Sesion.AlAbrir<FormObtenerListaProductos>(p =>
@@ -92,7 +92,7 @@ namespace SollaNix.Tests
                 Sesion.Esperar(() => grid.Rows.Count == 3);
                 Sesion.Escribir(grid, 1, "Cantidad", "2");
                 Assert.Equal("S003", grid.Rows[1].Cells["Codigo"].Value);
-                Assert.Equal("145.00", Sesion.Control<TextBox>(v, "txtTotal").Text);
+                Assert.Equal("107.50", Sesion.Control<TextBox>(v, "txtTotal").Text);
                 Sesion.Llamar(v, "fbtnGrabar_Click", null, EventArgs.Empty);
                 Sesion.Esperar(() => !v.Visible, 60000);
             });
@@ -105,7 +105,7 @@ namespace SollaNix.Tests
             Assert.True(emitida.EnviadoSin);
             Assert.NotEmpty(emitida.CodigoRecepcion);
             var facturado = Sesion.Ejecutar(() => new AutorizacionVentaRepositorio(Principal.HttpClient).ObtenerAutorizacionClaseFacturadoAsync(codigo, true));
-            Assert.Equal(3m, facturado.Single(c => c.StockClaseId == 1).Cantidad);
+            Assert.Equal(1.5m, facturado.Single(c => c.StockClaseId == 1).Cantidad);
             Assert.Equal(2m, facturado.Single(c => c.StockClaseId == 3).Cantidad);
         }
 

@@ -533,10 +533,10 @@ namespace SollaNix.Formularios
                     UtilFunciones.FilaRealEnLugarDeNueva(dgwDatos);
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Codigo"].Value = _StockProductosPrecioDto.Codigo;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Nombre"].Value = _StockProductosPrecioDto.Nombre;
-                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Cantidad"].Value = 0;
+                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Cantidad"].Value = 0m;
                     // A special price of zero means none is set, so the standard price is used.
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Precio"].Value = _StockProductosPrecioDto.PrecioEspecial == 0 ? _StockProductosPrecioDto.PrecioStandard : _StockProductosPrecioDto.PrecioEspecial;
-                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Descuento"].Value = 0;
+                    dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Descuento"].Value = 0m;
                     dgwDatos.Rows[dgwDatos.CurrentCell.RowIndex].Cells["Total"].Value = 0;
                     dgwDatos.CurrentRow.Cells["Cantidad"].Selected = true;
                     // The cursor moves to Cantidad so the quantity is typed next. The selected
