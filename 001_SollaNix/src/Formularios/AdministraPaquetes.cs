@@ -44,8 +44,15 @@ namespace SollaNix.Formularios
         private async void fbtnGrabar_Click(object sender, EventArgs e)
         {
             ShowLoading();
+            try
+            {
             // SelectedValue holds the PaqueteId of the chosen item, as bound in
             // CargaDatosPaquetes.
+            if (cmbPaquetes.SelectedValue == null)
+            {
+                MostrarMensajes("Seleccione un paquete!!", 1);
+                return;
+            }
             string IdPaquete = cmbPaquetes.SelectedValue.ToString();
 
             ResultadoDto respuesta = await _PerfilesRepositorio.EjecutaPaqueteAsync(IdPaquete);
@@ -59,8 +66,15 @@ namespace SollaNix.Formularios
             {
                 MostrarMensajes("Hubo Problemas en la ejecución del paquete!!", 1);
             }
-
-            CloseLoading();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 1);
+            }
+            finally
+            {
+                CloseLoading();
+            }
         }
 
         private void fbtnSalir_Click(object sender, EventArgs e)
