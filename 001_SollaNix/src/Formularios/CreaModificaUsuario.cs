@@ -150,7 +150,7 @@ namespace SollaNix.Formularios
             {
                 lblConfirmaPass.Visible = false;
                 txtConfirmarPassword.Visible = false;
-                txtPassword.Text = UsuarioDto.Password;
+                txtPassword.Text = UsuarioDto?.Password ?? "";
                 txtConfirmarPassword.Text = "";
             }
         }
