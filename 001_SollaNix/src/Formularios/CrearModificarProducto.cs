@@ -494,7 +494,7 @@ namespace SollaNix.Formularios
             this.txtPrecio.Name = "txtPrecio";
             this.txtPrecio.Size = new Size(148, 22);
             this.txtPrecio.TabIndex = 39;
-            this.txtPrecio.UseSystemPasswordChar = true;
+            this.txtPrecio.UseSystemPasswordChar = false;
             // 
             // lblSucursal
             // 
