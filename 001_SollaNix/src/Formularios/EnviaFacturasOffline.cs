@@ -56,7 +56,7 @@ namespace SollaNix.Formularios
         private int _SucursalId;
         private string _CodigoCafc;
         /// <summary>
-        /// Replaced only when a package send ends with code 901 and no messages.
+        /// Cleared when a package send starts and set only when it ends with code 901 and no messages.
         /// ProcesoVerificacion does nothing while this is null.
         /// </summary>
         private string _CodigoRecepcion;
@@ -373,8 +373,8 @@ namespace SollaNix.Formularios
                 txtFechaFinal.Text = _ListaFacturaOfflineGlobalDtos.Max(x => Convert.ToDateTime(x.FechaEmision)).AddSeconds(2).ToString("yyyy-MM-ddTHH:mm:ss.fff");
                 btnEnviaRegistro.Enabled = true;
 
-                // In contingency mode the CAFC shown in the combo is taken for the send. Offline
-                // mode passes an empty string, which LlenarGridDatos turns into null.
+                // The combo only lists the CAFCs; each contingency invoice is sent with its own.
+                // Offline mode passes an empty string, which LlenarGridDatos turns into null.
                 if (contingencia == true)
                     LlenarGridDatos(cmbCafc.Text);
                 else
@@ -391,7 +391,7 @@ namespace SollaNix.Formularios
         {
             dgwDatos.DataSource = null;
             // The grid shows every pending invoice whatever CAFC is passed. pCafc only sets
-            // _CodigoCafc for ProcesoEnvio.
+            // _CodigoCafc, which ProcesoEnvio sends in offline mode.
             List<ListaFacturaOfflineDto> _listaFacturaOfflineDtos = _ListaFacturaOfflineGlobalDtos;
             dgwDatos.DataSource = _listaFacturaOfflineDtos;
             dgwDatos.Refresh();
@@ -467,7 +467,7 @@ namespace SollaNix.Formularios
                     }
                     else
                     {
-                        List<MensajesListDto> mensaje = _RegistroEventoResponseDto.mensajesList;
+                        List<MensajesListDto> mensaje = _RegistroEventoResponseDto?.mensajesList;
 
                         string msgLError = "";
                         long numerror = 0;
@@ -868,6 +868,7 @@ namespace SollaNix.Formularios
         {
             try
             {
+                _CodigoRecepcion = null;
                 responsefechaSFE = await _ApiSincronizacionRepositorio.ObtenerFechaHora(Principal.ListaRequestDto, true);
                 fechaServidorSQL = await _ConfigRepositorio.GetFechaServidorAsync(true);
 
@@ -890,7 +891,7 @@ namespace SollaNix.Formularios
                         nit = Principal.SistemasImpuestosInternosDto.NitEmpresa,
                         tipoFacturaDocumento = 1,
                         fechaEnvio = fechaEnvio,
-                        cafc = _CodigoCafc,
+                        cafc = contingencia ? _ListaFacturaOfflineDtos.First().Cafc : _CodigoCafc,
                         cantidadFacturas = 1,
                         codigoEvento = Principal.CodigoRegistroEvento
                     };
