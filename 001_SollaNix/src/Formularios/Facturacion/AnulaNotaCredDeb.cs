@@ -21,6 +21,7 @@ namespace SollaNix.Formularios.Facturacion
         private List<Sfe_DetalleProductosAnulacionDto> _Sfe_DetalleProductosAnulacionDtos;
         private List<NotasCredDebDetalleDto> _NotaDetalleDtos;
         private AnularNotaCredDebDto _AnularNotaDto;
+        private Sfe_NotaCredDebEmitidaAnulacionDto _NotaSeleccionada;
         public AnulaNotaCredDeb()
         {
             InitializeComponent();
@@ -165,8 +166,8 @@ namespace SollaNix.Formularios.Facturacion
                     var fila = dgwCabecera.Rows[index];
                     fila.Cells["Fecha"].Value = item.Fecha;
                     fila.Cells["Cuf"].Value = item.Cuf;
-                    // This hidden column holds NotaCabeceraId; LlenarDatosGridViewDatos and
-                    // LlenaFacturaEmitida read it back as the note ID.
+                    // This hidden column holds NotaCabeceraId; LlenarDatosGridViewDatos reads
+                    // it back as the note ID.
                     fila.Cells["FacturaCabeceraId"].Value = item.NotaCabeceraId.ToString();
                     fila.Cells["FechaEmision"].Value = item.FechaEmision;
                     fila.Cells["MontoTotalOriginal"].Value = item.MontoTotalOriginal.ToString();
@@ -196,8 +197,9 @@ namespace SollaNix.Formularios.Facturacion
             try
             {
                 dgwDatos.Rows.Clear();
+                txtCuf.Text = "";
                 var grid = dgwCabecera.CurrentRow;
-                txtCuf.Text = grid.Cells["Cuf"].Value.ToString();
+                var cuf = grid.Cells["Cuf"].Value.ToString();
                 var sucursalId = Convert.ToInt32(grid.Cells["SucursalId"].Value);
                 var facturaCabeceraId = Convert.ToInt32(grid.Cells["FacturaCabeceraId"].Value);
                 _Sfe_DetalleProductosAnulacionDtos = await _Sfe_NotaCreditoDebitoRepositorio.GetDetalleProductosAnulacionAsync(sucursalId, facturaCabeceraId, true);
@@ -216,6 +218,8 @@ namespace SollaNix.Formularios.Facturacion
                 }
 
                 dgwDatos.Refresh();
+                _NotaSeleccionada = _Sfe_NotaEmitidaAnulacionDtos.Find(n => n.Cuf == cuf);
+                txtCuf.Text = cuf;
                 return true;
             }
             catch (Exception ex)
@@ -226,8 +230,8 @@ namespace SollaNix.Formularios.Facturacion
         }
 
         /// <summary>
-        /// Builds the local voiding record from the current header row and the items last loaded
-        /// for it. CodigoRecepcion comes from the service response, so this runs only after
+        /// Builds the local voiding record from the header row last double-clicked and the items
+        /// loaded for it. CodigoRecepcion comes from the service response, so this runs only after
         /// AnularNotaCredDebApiAsync has returned.
         /// </summary>
         private void LlenaFacturaEmitida()
@@ -235,17 +239,18 @@ namespace SollaNix.Formularios.Facturacion
             _Sfe_NotaCredDebEmitidaDto = new Sfe_NotaCredDebEmitidaDtos
             {
                 CodigoRecepcion = _AnulaNotaResponseDto.codigoRecepcion,
-                Cuf = dgwCabecera.CurrentRow.Cells["Cuf"].Value.ToString(),
+                Cuf = _NotaSeleccionada.Cuf,
                 EnviadoSin = true,
-                NotaCabeceraId = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["FacturaCabeceraId"].Value),
+                NotaCabeceraId = Convert.ToInt32(_NotaSeleccionada.NotaCabeceraId),
                 FacturaPorContingencia = false,
                 Fecha = Funciones.FechaToStringIso2(dtmFecha.Value),
-                FechaEmision = Funciones.FechaToStringIso3(Convert.ToDateTime(dgwCabecera.CurrentRow.Cells["FechaEmision"].Value)),
-                NumeroNotaCreditoDebito = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["NumeroFactura"].Value),
-                SucursalId = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["SucursalId"].Value),
+                FechaEmision = Funciones.FechaToStringIso3(Convert.ToDateTime(_NotaSeleccionada.FechaEmision)),
+                NumeroNotaCreditoDebito = Convert.ToInt32(_NotaSeleccionada.NumeroNotaCreditoDebito),
+                SucursalId = Convert.ToInt32(_NotaSeleccionada.SucursalId),
                 TipoEmision = (byte)TipoEmision.EnLinea,
                 xml = "",
             };
+            _NotaDetalleDtos = new List<NotasCredDebDetalleDto>();
             foreach (var item in _Sfe_DetalleProductosAnulacionDtos)
             {
                 // Worked example: Cantidad 3, PrecioUnitario 10.00 and MontoDescuento 2.00 give
@@ -257,8 +262,8 @@ namespace SollaNix.Formularios.Facturacion
                     Cobrado = (item.Cantidad * item.PrecioUnitario) - item.MontoDescuento,
                     Descuento = item.MontoDescuento,
                     StockProductoId = item.CodigoProducto,
-                    SucursalId = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["SucursalId"].Value),
-                    NotaId = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["FacturaCabeceraId"].Value)
+                    SucursalId = Convert.ToInt32(_NotaSeleccionada.SucursalId),
+                    NotaId = Convert.ToInt32(_NotaSeleccionada.NotaCabeceraId)
 
 
                 };
