@@ -21,6 +21,7 @@ namespace SollaNix.Formularios.Facturacion
         AnulaFacturaResponseDto _AnulaFacturaResponseDto;
         private List<Sfe_FacturaEmitidaAnulacionDto> _Sfe_FacturaEmitidaAnulacionDtos;
         private Sfe_FacturaEmitidaDto _Sfe_FacturaEmitidaDto;
+        private Sfe_FacturaEmitidaAnulacionDto _FacturaSeleccionada;
         private List<Sfe_DetalleProductosAnulacionDto> _Sfe_DetalleProductosAnulacionDtos;
         private List<VentaDetalleDto> _VentaDetalleDtos;
         private AnularFacturaDto _AnularFacturaDto;
@@ -228,7 +229,7 @@ namespace SollaNix.Formularios.Facturacion
                     fila.Cells["Fecha"].Value = item.Fecha;
                     fila.Cells["Cuf"].Value = item.Cuf;
                     // Numeric keys are stored as strings in hidden columns and read back with
-                    // Convert.ToInt32 when an invoice is chosen or voided.
+                    // Convert.ToInt32 when an invoice is chosen.
                     fila.Cells["FacturaCabeceraId"].Value = item.FacturaCabeceraId.ToString();
                     fila.Cells["FechaEmision"].Value = item.FechaEmision;
                     fila.Cells["MontoTotal"].Value = item.MontoTotal.ToString();
@@ -260,8 +261,10 @@ namespace SollaNix.Formularios.Facturacion
             try
             {
                 dgwDatos.Rows.Clear();
+                txtCuf.Text = "";
                 DataGridViewRow grid = dgwCabecera.CurrentRow;
-                txtCuf.Text = grid.Cells["Cuf"].Value.ToString();
+                string cuf = grid.Cells["Cuf"].Value.ToString();
+                Sfe_FacturaEmitidaAnulacionDto factura = _Sfe_FacturaEmitidaAnulacionDtos[grid.Index];
                 int sucursalId = Convert.ToInt32(grid.Cells["SucursalId"].Value);
                 int facturaCabeceraId = Convert.ToInt32(grid.Cells["FacturaCabeceraId"].Value);
                 _Sfe_DetalleProductosAnulacionDtos = await _Sfe_FacturaStandardRepositorio.GetDetalleProductosAnulacionAsync(sucursalId, facturaCabeceraId, true);
@@ -277,6 +280,8 @@ namespace SollaNix.Formularios.Facturacion
                     fila.Cells["SubTotal"].Value = item.SubTotal.ToString();
                 }
                 dgwDatos.Refresh();
+                _FacturaSeleccionada = factura;
+                txtCuf.Text = cuf;
                 return true;
             }
             catch (Exception ex)
@@ -287,22 +292,22 @@ namespace SollaNix.Formularios.Facturacion
         }
 
         /// <summary>
-        /// Builds _AnularFacturaDto from the grid's current row and from the items loaded by the
-        /// last double-click. The current row must still be the invoice whose CUF is in txtCuf.
+        /// Builds _AnularFacturaDto from the invoice and the items loaded by the last successful
+        /// double-click, which is the invoice whose CUF is in txtCuf.
         /// </summary>
         private void LlenaFacturaEmitida()
         {
             _Sfe_FacturaEmitidaDto = new Sfe_FacturaEmitidaDto
             {
                 CodigoRecepcion = _AnulaFacturaResponseDto.codigoRecepcion,
-                Cuf = dgwCabecera.CurrentRow.Cells["Cuf"].Value.ToString(),
+                Cuf = Convert.ToString(_FacturaSeleccionada.Cuf),
                 EnviadoSin = true,
-                FacturaCabeceraId = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["FacturaCabeceraId"].Value),
+                FacturaCabeceraId = Convert.ToInt32(_FacturaSeleccionada.FacturaCabeceraId),
                 FacturaPorContingencia = false,
                 Fecha = Funciones.FechaToStringIso2(dtmFecha.Value),
-                FechaEmision = Funciones.FechaToStringIso3(Convert.ToDateTime(dgwCabecera.CurrentRow.Cells["FechaEmision"].Value)),
-                NumeroFactura = Convert.ToInt32(dgwCabecera.CurrentRow.Cells["NumeroFactura"].Value),
-                SucursalId = Convert.ToInt32( dgwCabecera.CurrentRow.Cells["SucursalId"].Value),
+                FechaEmision = Funciones.FechaToStringIso3(Convert.ToDateTime(_FacturaSeleccionada.FechaEmision)),
+                NumeroFactura = Convert.ToInt32(_FacturaSeleccionada.NumeroFactura),
+                SucursalId = Convert.ToInt32( _FacturaSeleccionada.SucursalId),
                 TipoEmision = 1,
                 xml = ""
             };
@@ -317,8 +322,8 @@ namespace SollaNix.Formularios.Facturacion
                     Cobrado = (item.Cantidad * item.PrecioUnitario) - item.MontoDescuento,
                     Descuento = item.MontoDescuento,
                     StockProductoId = item.CodigoProducto,
-                    SucursalId = Convert.ToInt32( dgwCabecera.CurrentRow.Cells["SucursalId"].Value),
-                    VentaId = Convert.ToInt32( dgwCabecera.CurrentRow.Cells["FacturaCabeceraId"].Value)
+                    SucursalId = Convert.ToInt32( _FacturaSeleccionada.SucursalId),
+                    VentaId = Convert.ToInt32( _FacturaSeleccionada.FacturaCabeceraId)
                 };
                 _VentaDetalleDtos.Add(venta);
             }
