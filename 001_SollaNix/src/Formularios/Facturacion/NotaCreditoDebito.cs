@@ -353,7 +353,7 @@ namespace SollaNix.Formularios.Facturacion
                         }
                         else
                         {
-                            MostrarMensajes(_NotaCreditoDebitoResponseDto.datoAdicional.ToString(), 1);
+                            MostrarMensajes(_NotaCreditoDebitoResponseDto != null ? _NotaCreditoDebitoResponseDto.datoAdicional.ToString() : "El servidor de Impuestos Nacionales no respondio", 1);
                         }
                     }
                     else
@@ -894,7 +894,8 @@ namespace SollaNix.Formularios.Facturacion
                     Descuento = montodescuento,
                     StockProductoId = item.codigoProducto,
                     SucursalId = Principal.WSUCURSALID,
-                    NotaId = _GuardadoSfe_NotaCredDebCabeceraDto.notaCabeceraId
+                    NotaId = _GuardadoSfe_NotaCredDebCabeceraDto.notaCabeceraId,
+                    CodigoDetalleTransaccion = item.codigoDetalleTransaccion
                 };
                 montoDescuento += montodescuento;
                 dets.Add(det);
