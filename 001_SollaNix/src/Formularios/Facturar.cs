@@ -482,7 +482,11 @@ namespace SollaNix.Formularios
                     }
                     else
                     {
-                        if (!_FacturaResponseDto.correcto)
+                        if (_FacturaResponseDto == null)
+                        {
+                            MostrarMensajes("El servidor de Impuestos Nacionales no respondio \n Verifique que la factura este en Impuestos Nacionales\nNro. de Factura " + _NroFactura, 3);
+                        }
+                        else if (!_FacturaResponseDto.correcto)
                         {
                             MostrarMensajes(_FacturaResponseDto.datoAdicional.ToString(), 1);
                             if (_FacturaResponseDto.datoAdicional != null)
@@ -646,7 +650,7 @@ namespace SollaNix.Formularios
                     // 2) / 4 = 3.00.
                     if (subtotal < 0)
                     {
-                        precio = Math.Round((total + descuento) / caantidad, 2);
+                        precio = caantidad != 0 ? Math.Round((total + descuento) / caantidad, 2) : precio;
                         MostrarMensajes("El precio no es el correcto, por favor revise.", 3);
                     }
                     dgwDatos.CurrentRow.Cells[(int)ColumnsEnum.Precio].Value = precio;
