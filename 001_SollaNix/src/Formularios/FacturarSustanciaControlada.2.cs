@@ -199,8 +199,7 @@ namespace SollaNix.Formularios
                                 }
                             }
 
-                            // A null response reaches the else branch below, where .correcto is
-                            // read again.
+                            // A null response reaches the else branch below.
                             if (_FacturaResponseDto != null && _FacturaResponseDto.correcto )
                             {
                                 // datoAdicional carries JSON; for a success it must deserialize to
@@ -380,7 +379,11 @@ namespace SollaNix.Formularios
                               // A failed send shows datoAdicional and assumes it starts with a
                               // three-digit code. Codes 914 and 953 fetch a new CUFD, and the user
                               // must enter the invoice again.
-                              if (!_FacturaResponseDto.correcto )
+                              if (_FacturaResponseDto == null)
+                              {
+                                MostrarMensajes("El servidor de Impuestos Nacionales no respondio \nNro. de Factura " + _NroFactura, 3);
+                              }
+                              else if (!_FacturaResponseDto.correcto )
                               {
                                 MostrarMensajes(_FacturaResponseDto.datoAdicional.ToString(), 1);
                                 if (_FacturaResponseDto.datoAdicional != null) {
