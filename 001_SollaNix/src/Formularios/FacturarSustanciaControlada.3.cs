@@ -100,8 +100,8 @@ namespace SollaNix.Formularios
                             {
                                 this._StockProductosPrecioDto = ProductoPrecio.First();
                                 // A rejected duplicate or service check clears the code cell and
-                                // returns early. This leaves the selected product set, so later
-                                // code edits are skipped until something else clears it.
+                                // the selected product, then returns early, so later code edits
+                                // are looked up again.
                                 if (this.ValidarArticulosDuplicadosDigitado(2))
                                 {
                                     if ((Principal.WL_VERIF_ITMSRV ==true))
@@ -209,9 +209,10 @@ namespace SollaNix.Formularios
                                 var CodigoActual = this.dgwDatos.CurrentRow.Cells["Codigo"].Value.ToString();
                                 var CantidadMaxima = this._AutorizacionSustaConProductoDto.Where(x => x.StockProductoId == CodigoActual).ToList();
                                 var AutorizacionSustancia = CantidadMaxima.FirstOrDefault();
-                                // This assumes every product entered under an authorisation has an
-                                // entry in the authorisation list. With no entry, FirstOrDefault
-                                // returns null and reading StockClaseId throws.
+                                // A product with no entry in the authorisation list has no class
+                                // limit, so the check below is skipped for it.
+                                if (AutorizacionSustancia != null)
+                                {
                                 var ClaseId = AutorizacionSustancia.StockClaseId;
                                 var CantidadMaxProdXCaja = AutorizacionSustancia.Cantidad;
                                 // With no invoiced-by-class data, the earlier authorised amount
@@ -257,13 +258,14 @@ namespace SollaNix.Formularios
                                 var CantidadSum = cantidad + CantidadAutorizada + CantidadActual;
                                 if (CantidadSum > CantidadMaxProdXCaja)
                                 {
-                                    // The replacement quantity subtracts only the earlier invoiced
-                                    // amount, not the other rows in this grid. With a limit of 5
-                                    // and 2 invoiced, the row is set to 3 even if other rows of
-                                    // the same class already hold units.
-                                    var CantidadNueva = CantidadMaxProdXCaja - CantidadAutorizada;
+                                    // The replacement quantity subtracts the earlier invoiced
+                                    // amount and the other rows of the same class in this grid.
+                                    // With a limit of 5, 2 invoiced and 1 in another row, the row
+                                    // is set to 2.
+                                    var CantidadNueva = Math.Max(0m, CantidadMaxProdXCaja - CantidadAutorizada - CantidadActual);
                                     cantidad = Math.Round(CantidadNueva, 2, MidpointRounding.AwayFromZero);
                                     this.MostrarMensajes("La Cantidad Supera al Autorizado!!\n\n CantidadMaxima: " + CantidadMaxProdXCaja + "\nCantidad para Venta: " + CantidadNueva, 3);
+                                }
                                 }
                             }
                             else {
@@ -334,8 +336,8 @@ namespace SollaNix.Formularios
                         // A negative line total means the price left is too low to cover the
                         // discount. The price is then derived back from the previous total, e.g. a
                         // total of 90 plus a discount of 10 over 4 units gives 25.00. If the
-                        // quantity is zero, this division throws.
-                        if (montoTotalProducto < 0)
+                        // quantity is zero, the price is kept as typed.
+                        if ((montoTotalProducto < 0) && (cantidad != 0))
                         {
                             precio = Math.Round(((totalvalidar + descuento) / cantidad), 2);
                             this.MostrarMensajes("El precio no es el correcto, por favor revise.", 3);
