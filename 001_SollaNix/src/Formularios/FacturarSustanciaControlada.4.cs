@@ -73,9 +73,9 @@ namespace SollaNix.Formularios
                 // DividirNroFacturas; fila is 1-based. Example: DividirNroFacturas 5, fila 2 gives
                 // 10.
                 decimal cantidadFactura =  DividirNroFacturas * fila;
-                // Stays 1, so the check below is always true and every source item adds a line,
-                // including items whose quantity was left unchanged by the branches above.
-                decimal cantidadFactura2 = 1;
+                // Quantity left for this invoice after earlier invoices took full shares; items
+                // with nothing left add no line.
+                decimal cantidadFactura2 = cantidad - DividirNroFacturas * (fila - 1);
 
                 // A full share is taken while the running ceiling stays below the item's quantity.
                 // Example: quantity 12, share 5: fila 1 (5 < 12) and fila 2 (10 < 12) each get 5.
@@ -101,7 +101,7 @@ namespace SollaNix.Formularios
                         codigoProducto = item.codigoProducto,
                         codigoProductoSin = item.codigoProductoSin,
                         descripcion = item.descripcion,
-                        montoDescuento = item.montoDescuento,
+                        montoDescuento = decimal.Round(Convert.ToDecimal(item.montoDescuento) * cantidad / item.cantidad, 2, MidpointRounding.AwayFromZero),
                         numeroImei = null,
                         numeroSerie = null,
                         precioUnitario = item.precioUnitario,
@@ -125,6 +125,7 @@ namespace SollaNix.Formularios
             _Sfe_FacturaCabeceraDto.montoTotal = total;
             _Sfe_FacturaCabeceraDto.montoTotalMoneda = total;
             _Sfe_FacturaCabeceraDto.montoTotalSujetoIva = total;
+            _Sfe_FacturaCabeceraDto.montoGiftCard = _TipoMetodoPago == 27 ? total : 0;
 
             _Sfe_FacturaEmitidaDto = new Sfe_FacturaEmitidaDto
             {
@@ -214,9 +215,9 @@ namespace SollaNix.Formularios
         /// </summary>
         private void LLenarDatosFacturaDiv5Request()
         {
-            // This is the form total for the whole sale, not this invoice's share; only
+            // This is this invoice's total, set by LLenarDatosComercialDiv5Sql; only
             // montoGiftCard uses it.
-            decimal total = Convert.ToDecimal(txtTotal.Text);
+            decimal total = Convert.ToDecimal(_Sfe_FacturaCabeceraDto.montoTotal);
             var random = new Random();
             // Random.Next's upper bound is exclusive, so ids run from 1 to Count−1 and the last
             // one is never chosen. First() throws when no catalog entry has that id, and
