@@ -578,7 +578,14 @@ namespace SollaNix.Formularios
             {
                 // Only the per-customer price mode reloads the list, because prices may depend on
                 // the customer who was just cleared.
-                _StockProductosPrecioDtos = await _HomologacionProductosServiciosRepositorio.GetProductosConPreciosClienteAsync(true);
+                _StockProductosPrecioDtos = await _HomologacionProductosServiciosRepositorio.GetProdSustanciasConPreciosClienteAsync(true);
+                if (ConAutorizacionSustancia)
+                {
+                    _StockProductosPrecioDtos = (from Prod in _StockProductosPrecioDtos
+                                                 join Autoriz in _AutorizacionSustaConProductoDto
+                                                 on Prod.Codigo equals Autoriz.StockProductoId
+                                                 select Prod).ToList();
+                }
             }
             dgwDatos.Rows.Clear();
         }
