@@ -176,7 +176,14 @@ namespace SollaNix.Formularios
                 }
                 // With a code present, LlenarDatosUsuario already runs this duplicate check, so it
                 // runs twice here.
-                await UsuariosHabilitados(e.RowIndex);
+                try
+                {
+                    await UsuariosHabilitados(e.RowIndex);
+                }
+                catch (Exception ex)
+                {
+                    MostrarMensajes(ex.Message, Esquemas.Error);
+                }
             }
         }
 
@@ -241,7 +248,7 @@ namespace SollaNix.Formularios
             {
                 // Disabled before any await so a second click cannot post the same rows again.
                 fbtnGrabar.Enabled = false;
-                if (!Validardatos()) return false;
+                if (!Validardatos()) { fbtnGrabar.Enabled = true; return false; }
                 int final = 0;
                 for (int i = 0; i <= dgwCajeros.Rows.Count - 1; i++)
                 {
@@ -311,13 +318,21 @@ namespace SollaNix.Formularios
                 }
                 bool swGrabado = true;
                 // Each cajero is posted on its own. A failure shows its message and the loop goes
-                // on, so earlier successful posts are not undone and the form stays open with all
-                // rows.
+                // on, so earlier successful posts are not undone; their rows leave the grid so a
+                // later save does not post them again.
                 foreach (var item in _CajeroDtos)
                 {
                     try
                     {
                         CajeroDto result = await _CajerosRepositorio.HabilitarCajeroAsync(item, true);
+                        foreach (DataGridViewRow fila in dgwCajeros.Rows)
+                        {
+                            if (!fila.IsNewRow && Convert.ToString(fila.Cells["Codigo"].Value) == item.UsuarioId)
+                            {
+                                dgwCajeros.Rows.Remove(fila);
+                                break;
+                            }
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -368,7 +383,7 @@ namespace SollaNix.Formularios
                 // The last row is the grid's new-entry row and is not validated.
                 if (i < dgwCajeros.Rows.Count - 1)
                 {
-                    if (dgwCajeros.Rows[i].Cells["Codigo"].Value == null)
+                    if (string.IsNullOrEmpty(Convert.ToString(dgwCajeros.Rows[i].Cells["Codigo"].Value)))
                     {
 
                         // Row numbers in these messages are zero-based, so the first row is
