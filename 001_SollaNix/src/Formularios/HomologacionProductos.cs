@@ -17,7 +17,7 @@ namespace SollaNix.Formularios
         ICatalogosRepositorio _CatalogosRepositorio;
         IServiciosBoletajeRepositorio _ServiciosBoletajeRepositorio;
         /// <summary>
-        /// Matches for every activity, as loaded when the form is shown.
+        /// Matches for every activity, as loaded when the form is shown and after each save.
         /// </summary>
         List<HomologacionMostrarDatosDto> _HomologacionMostrarAllDatosDtos;
         /// <summary>
@@ -77,12 +77,19 @@ namespace SollaNix.Formularios
 
         private void txtProductosSoltenix_TextChanged(object sender, EventArgs e)
         {
-            LlenarGrillaProductosSoltenix(txtProductosSoltenix.Text, true);
+            LlenarGrillaProductosSoltenix(txtProductosSoltenix.Text, chkNoAsignado.Checked);
         }
 
         private async void txtBusquedaProductoSin_TextChanged(object sender, EventArgs e)
         {
-            await LlenarGrillaProductosSiat(txtBusquedaProductoSin.Text);
+            try
+            {
+                await LlenarGrillaProductosSiat(txtBusquedaProductoSin.Text);
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 1);
+            }
         }
 
         private async void fbtnGuardarDatos_Click(object sender, EventArgs e)
@@ -111,7 +118,8 @@ namespace SollaNix.Formularios
 
                 Sfe_HomologaProductos resultado = await _HomologacionProductosServiciosRepositorio.InsertAsync(ListHomologa, true);
                 MostrarMensajes("", 2);
-                Principal.HomologacionMostrarDatosDtos = await _HomologacionProductosServiciosRepositorio.GetListaProductosHomologadosAsync(true, false);
+                _HomologacionMostrarAllDatosDtos = await _HomologacionProductosServiciosRepositorio.GetListaProductosHomologadosAsync(true, false);
+                Principal.HomologacionMostrarDatosDtos = _HomologacionMostrarAllDatosDtos;
 
                 // Reload the own-product list so items saved just now leave the "No Asignado"
                 // view.
@@ -150,11 +158,18 @@ namespace SollaNix.Formularios
 
         private async void cmbActividadEconomica_SelectedIndexChanged(object sender, EventArgs e)
         {
-            await LlenarGrillaProductosSiat(txtBusquedaProductoSin.Text.Trim());
-            // ToList builds a new list from the full set, so unsaved adds and removals for the
-            // previous activity are dropped when the activity changes.
-            _HomologacionMostrarDatosDtos = _HomologacionMostrarAllDatosDtos.Where(x => x.CodigoActividad == cmbActividadEconomica.SelectedValue.ToString()).ToList();
-            LlenarGrillaHomologacion();
+            try
+            {
+                await LlenarGrillaProductosSiat(txtBusquedaProductoSin.Text.Trim());
+                // ToList builds a new list from the full set, so unsaved adds and removals for the
+                // previous activity are dropped when the activity changes.
+                _HomologacionMostrarDatosDtos = _HomologacionMostrarAllDatosDtos.Where(x => x.CodigoActividad == cmbActividadEconomica.SelectedValue.ToString()).ToList();
+                LlenarGrillaHomologacion();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 1);
+            }
         }
 
         private void dgwDatosSoltenix_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
