@@ -70,8 +70,15 @@ namespace SollaNix.Formularios
         #region Eventos Botones y Combo box
         private async void cmbSucursales_SelectedIndexChanged(object sender, EventArgs e)
         {
-            LimpiarGrilla();
-            await LlenarComboCajero();
+            try
+            {
+                LimpiarGrilla();
+                await LlenarComboCajero();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, TypeMessage.Error);
+            }
         }
         private void cmbCajeros_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -86,19 +93,41 @@ namespace SollaNix.Formularios
         /// </summary>
         private async void dtpHasta_Leave(object sender, EventArgs e)
         {
-            LimpiarGrilla();
-            await LlenarComboCajero();
+            try
+            {
+                LimpiarGrilla();
+                await LlenarComboCajero();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, TypeMessage.Error);
+            }
         }
         private async void dtpFechaDesde_Leave(object sender, EventArgs e)
         {
-            LimpiarGrilla();
-            await LlenarComboCajero();
+            try
+            {
+                LimpiarGrilla();
+                await LlenarComboCajero();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, TypeMessage.Error);
+            }
         }
         private async void fbtnProcesar_Click(object sender, EventArgs e)
         {
-            ShowLoading();
-            await VerFacturas();
-            CloseLoading();
+            try
+            {
+                ShowLoading();
+                await VerFacturas();
+                CloseLoading();
+            }
+            catch (Exception ex)
+            {
+                CloseLoading();
+                MostrarMensajes(ex.Message, TypeMessage.Error);
+            }
         }
         private void fbtnSalir_Click(object sender, EventArgs e)
         {
@@ -182,8 +211,8 @@ namespace SollaNix.Formularios
             cmbCajeros.SelectedIndexChanged -= cmbCajeros_SelectedIndexChanged;
 
             // A cashier can only be picked when both pickers give the same FechaToStringIso
-            // string. Otherwise the combo stays disabled and empty.
-            if (fec1 == fec2)
+            // string and a branch is chosen. Otherwise the combo stays disabled and empty.
+            if (fec1 == fec2 && cmbSucursales.SelectedValue != null)
             {
                 _CajeroDtos = await _CajerosRepositorio.ObtenerCajeroReporteVentaAsync(Funciones.FechaToStringIso(dtpFechaDesde.Value), Convert.ToInt32(cmbSucursales.SelectedValue.ToString()), false);
                 cmbCajeros.Enabled = true;
@@ -266,7 +295,7 @@ namespace SollaNix.Formularios
                     decimal suma = _ListaFacturaFiltradaDtos.Sum(item => item.MontoTotal);
                     txtMontoTotal.Text = suma.ToString();
 
-                    decimal suma2 = _ListaFacturaFiltradaDtos2 != null ? _ListaFacturaFiltradaDtos2.Sum(item => item.MontoTotal) : 0;
+                    decimal suma2 = _ListaFacturaFiltradaDtos.Where(x => x.Anulada == "ANULADA").Sum(item => item.MontoTotal);
                     txtMontoValida.Text = (suma - suma2).ToString();
                     txtMontoAnulado.Text = suma2.ToString();
 
