@@ -186,7 +186,15 @@ namespace SollaNix.Formularios
         private async void fbtnProcesar_Click(object sender, EventArgs e)
         {
             ShowLoading();
-            await VerFacturas();
+            try
+            {
+                await VerFacturas();
+            }
+            catch (Exception ex)
+            {
+                CloseLoading();
+                MostrarMensajes(ex.Message, 1);
+            }
             CloseLoading();
         }
 
