@@ -78,8 +78,15 @@ namespace SollaNix.Formularios
         }
         private async void cmbSucursales_SelectedIndexChanged(object sender, EventArgs e)
         {
-            LimpiarGrilla();
-            await LlenarComboCajero();
+            try
+            {
+                LimpiarGrilla();
+                await LlenarComboCajero();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes($"{ex.Message}", 1);
+            }
         }
         private void cmbCajeros_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -96,19 +103,41 @@ namespace SollaNix.Formularios
         {
             // Leaving a date picker can turn a single day into a range or back, so the cashier
             // list is rebuilt.
-            LimpiarGrilla();
-            await LlenarComboCajero();
+            try
+            {
+                LimpiarGrilla();
+                await LlenarComboCajero();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes($"{ex.Message}", 1);
+            }
         }
         private async void dtpFechaDesde_Leave(object sender, EventArgs e)
         {
-            LimpiarGrilla();
-            await LlenarComboCajero();
+            try
+            {
+                LimpiarGrilla();
+                await LlenarComboCajero();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes($"{ex.Message}", 1);
+            }
         }
         private async void fbtnProcesar_Click(object sender, EventArgs e)
         {
-            ShowLoading();
-            await VerFacturas();
-            CloseLoading();
+            try
+            {
+                ShowLoading();
+                await VerFacturas();
+                CloseLoading();
+            }
+            catch (Exception ex)
+            {
+                CloseLoading();
+                MostrarMensajes($"{ex.Message}", 1);
+            }
         }
         private void fbtnSalir_Click(object sender, EventArgs e)
         {
@@ -189,8 +218,8 @@ namespace SollaNix.Formularios
             // reattached below, on both branches.
             cmbCajeros.SelectedIndexChanged -= cmbCajeros_SelectedIndexChanged;
             // Cashiers are looked up only when both dates format to the same string, which means a
-            // single day. For a range, the combo stays empty and disabled.
-            if (fec1 == fec2)
+            // single day and a branch is chosen. Otherwise the combo stays empty and disabled.
+            if (fec1 == fec2 && cmbSucursales.SelectedValue != null)
             {
                 _CajeroDtos = await _CajerosRepositorio.ObtenerCajeroReporteVentaAsync(Funciones.FechaToStringIso(dtpFechaDesde.Value), Convert.ToInt32(cmbSucursales.SelectedValue.ToString()), false);
                 cmbCajeros.Enabled = true;
