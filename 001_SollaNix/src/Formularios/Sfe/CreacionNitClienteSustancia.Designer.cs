@@ -62,7 +62,7 @@ namespace SollaNix.Formularios.Sfe
             await LlenarComboSucursales();
             cmbSucursales.SelectedValue = Principal.WSUCURSALID;
             cmbSucursales.Enabled = (Principal.WSUCURSALID == 0);
-            _SucursalId = Convert.ToInt32(cmbSucursales.SelectedValue.ToString());
+            _SucursalId = Convert.ToInt32(cmbSucursales.SelectedValue);
         }
 
         private async void fbtnProcesar_Click(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace SollaNix.Formularios.Sfe
                         Ci = txtCi.Text.Trim(),
                         NombreCliente = txtNombreCliente.Text.Trim(),
                         RazonSocial = txtRazonSocial.Text.Trim(),
-                        SucursalId = Principal.WSUCURSALID,
+                        SucursalId = Principal.WSUCURSALID == 0 ? Convert.ToInt32(cmbSucursales.SelectedValue) : Principal.WSUCURSALID,
                         Activo = true
                 };
 
