@@ -127,7 +127,7 @@ namespace SollaNix.Formularios.Sfe {
                 Sfe_CufdDto cufd = await _Sfe_CufdRepositorio.UpdateAsync(new Sfe_CufdDto(), 3, true);
                 _Sfe_CufdDtos = await _Sfe_CufdRepositorio.GetPorFechaAsync(Principal.WSUCURSALID, Funciones.FechaToStringIso2(dtpFecha.Value), false, false);
                 // A null list gives the red notice and re-enables the button. An empty list takes
-                // the other branch with the "no active" text and leaves the button as it is.
+                // the other branch with the "no active" text and also re-enables the button.
                 if (_Sfe_CufdDtos != null) {
                     bool activo = false;
                     lblNotificacion.ForeColor = Color.FromArgb(45, 60, 100);
@@ -161,8 +161,10 @@ namespace SollaNix.Formularios.Sfe {
                     if (activo) {
                         lblNotificacion.Text = "Cufd Asignado en la fecha elegida.";
                         fbtnObtenerCufd.Enabled = false;
-                    } else
+                    } else {
                         lblNotificacion.Text = "No existe Cufd activo en la fecha elegida, por favor obtenga un nuevo cufd.";
+                        fbtnObtenerCufd.Enabled = true;
+                    }
                     dgwDatos.Refresh();
                 }
                 else {
