@@ -127,10 +127,10 @@ namespace SollaNix.Formularios.Sfe
 
         private void dgwDatos_Click(object sender, EventArgs e)
         {
-            // Any click on the grid clears the code box and enables Modificar.
+            // Any click on the grid clears the code box and enables Modificar when a row is current.
             fbtnModificar.Enabled = false;
             txtCodigoCafc.Text = "";
-            if (dgwDatos != null)
+            if (dgwDatos != null && dgwDatos.CurrentRow != null)
             {
                 fbtnModificar.Enabled = true;
 
