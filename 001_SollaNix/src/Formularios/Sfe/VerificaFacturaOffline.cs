@@ -63,6 +63,8 @@ namespace SollaNix.Formularios.Sfe
 
         private async void cmbSucursales_SelectedIndexChanged(object sender, EventArgs e)
         {
+            try
+            {
             if (cmbSucursales.SelectedValue != null)
             if (cmbSucursales.SelectedValue.ToString() != "System.Data.DataRowView")
             {
@@ -73,6 +75,11 @@ namespace SollaNix.Formularios.Sfe
             // Clears the list after a branch change, so invoices from one branch are never
             // verified with another branch's codes.
             limpiarDatos();
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 1);
+            }
         }
 
         private async void btnBuscar_Click(object sender, EventArgs e)
@@ -204,7 +211,9 @@ namespace SollaNix.Formularios.Sfe
         private void limpiarDatos()
         {
             dgwDatos.DataSource = null;
+            dgwDatos.Rows.Clear();
             dgwListadoFactura.DataSource = null;
+            dgwListadoFactura.Rows.Clear();
         }
 
         private async Task<bool> ObtenerCuis(int CodigoSucursal)
