@@ -83,12 +83,18 @@ namespace SollaNix.Formularios.Sfe
             }
         }
 
-        private async void cmbSucursales_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbSucursales_SelectedIndexChanged(object sender, EventArgs e)
         {
-            await LlenarComboSucursales();
-            _SucursalId = Convert.ToInt32(cmbSucursales.SelectedValue.ToString());
-            // Changing the branch invalidates the listed notes and selected CUF.
-            limpiarDatos();
+            try
+            {
+                _SucursalId = Convert.ToInt32(cmbSucursales.SelectedValue.ToString());
+                // Changing the branch invalidates the listed notes and selected CUF.
+                limpiarDatos();
+            }
+            catch (Exception ex)
+            {
+                this.MostrarMensajes(ex.Message, 1);
+            }
         }
 
         private async void btnBuscar_Click(object sender, EventArgs e)
@@ -155,6 +161,7 @@ namespace SollaNix.Formularios.Sfe
         {
             // Clearing txtCuf makes Verificar reject until a row is picked again.
             dgwDatos.DataSource = null;
+            dgwDatos.Rows.Clear();
             txtCuf.Text = "";
         }
 
@@ -190,7 +197,7 @@ namespace SollaNix.Formularios.Sfe
         private async Task<bool> LlenarComboSucursales()
         {
             // Detached while the list is rebound: setting DataSource or SelectedValue raises
-            // SelectedIndexChanged, whose handler calls this method again and would recurse.
+            // SelectedIndexChanged, whose handler would clear the grid while it loads.
             cmbSucursales.SelectedIndexChanged -= cmbSucursales_SelectedIndexChanged;
             _SucursalDtos = await _SucursalesRepositorio.SucursalListaActivoAsync<SucursalBusquedaDto>(true);
             if (_SucursalDtos != null)
