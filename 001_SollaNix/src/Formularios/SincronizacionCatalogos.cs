@@ -66,7 +66,7 @@ namespace SollaNix.Formularios
                 List<CatalogoSinDto> catalogo = await _CatalogosRepositorio.CatalogosSiatAsync<CatalogoSinDto>(0, true, "", false);
                 // The list is sorted by description, so row order on screen does not follow the
                 // catalog codes.
-                var res = catalogo.OrderBy(x => x.Descripcion).ToList();
+                var res = catalogo?.OrderBy(x => x.Descripcion).ToList();
                 _CatalogoSinDtos = res;
                 if (_CatalogoSinDtos == null)
                     fbtnProcesar.Enabled = false;
@@ -90,6 +90,8 @@ namespace SollaNix.Formularios
         /// </summary>
         private async void dgwCatalogos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            try
+            {
             // Rows are cleared before the await so the previous catalog's rows never mix with the
             // new ones.
             dgwCatalogoSincronizado.Rows.Clear();
@@ -177,6 +179,11 @@ namespace SollaNix.Formularios
                     _ListaDatoCatDtos = await _CatalogosRepositorio.CatalogosSiatAsync<ListaDatoCatDto>(12, true, "", false);
                     resp = MostrarGrillaCatalog(_ListaDatoCatDtos, 18);
                     break;
+            }
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 3);
             }
         }
 
