@@ -79,7 +79,7 @@ namespace SollaNix.Formularios
         {
             // Nodes without a Tag, such as the root added by ArmaArbol, do nothing on
             // double-click.
-            if (tvwMenu.SelectedNode.Tag != null && !string.IsNullOrEmpty(tvwMenu.SelectedNode.Tag.ToString()))
+            if (tvwMenu.SelectedNode != null && tvwMenu.SelectedNode.Tag != null && !string.IsNullOrEmpty(tvwMenu.SelectedNode.Tag.ToString()))
             {
                 string codigoOpcion = tvwMenu.SelectedNode.Name.ToString();
                 AccesosUsuarioDto accesoUsuario = FMain.AccesosUsuarioDtos.FirstOrDefault(x => x.CodigoAcceso == codigoOpcion);
