@@ -784,12 +784,12 @@ namespace SollaNix.Herramientas
                     parte1 = pArticulo;
                 }
 
-                // Short names are followed by newlines instead of spaces, one for each column
-                // under 17. For example, a 12-character name gets 5 line breaks.
+                // Short names are followed by spaces, one for each column under 17. For example, a
+                // 12-character name gets 5 spaces.
                 max = 17 - parte1.Length;
                 for(int c = 0;c<max;c++)
                 {
-                    parte1 += "\n";
+                    parte1 += " ";
                 }
                 
                 ticket += parte1;
@@ -827,7 +827,7 @@ namespace SollaNix.Herramientas
 
                 // The line total is worked out here as price × quantity − discount, in double, and
                 // is not passed in by the caller.
-                string part4 = String.Format("{0:0.00}", decimal.Parse(((pPrecio*pCant)-pDescuento).ToString(), System.Globalization.NumberStyles.Currency));
+                string part4 = String.Format("{0:0.00}", decimal.Parse(((pPrecio*pCant)-pDescuento).ToString(), System.Globalization.NumberStyles.Currency | System.Globalization.NumberStyles.AllowExponent));
 
                 max = 10 - part4.ToString().Length;
                 for (int c = 0; c < max; c++)
