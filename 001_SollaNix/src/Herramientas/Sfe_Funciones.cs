@@ -119,13 +119,13 @@ namespace SollaNix.Herramientas
                 // First throws InvalidOperationException when no homologation entry matches the
                 // product code. The whole PDF is then abandoned before any file is created.
                 var unidad = pDatosCopiaDigitalDto.HomologacionMostrarDatosDtos.Where(x => x.CodigoId == item.codigoProducto).ToList().First().Unidad;
-                // Cell values go into the XHTML without escaping. A description containing markup
-                // characters changes what XMLWorker parses.
+                // The description is escaped before going into the XHTML; other cell values are
+                // inserted as they are.
                 filasHTML += "<tr>";
                 filasHTML += "<td>" + item.codigoProducto + "</td>";
                 filasHTML += "<td>" + item.cantidad + "</td>";
                 filasHTML += "<td>" + unidad + "</td>";
-                filasHTML += "<td>" + item.descripcion + "</td>";
+                filasHTML += "<td>" + WebUtility.HtmlEncode(item.descripcion) + "</td>";
                 filasHTML += "<td align='right' !important>" + ubnitario + "</td>";
                 filasHTML += "<td align='right' !important>" + montoDescuento + "</td>";
                 filasHTML += "<td align='right' !important>" + subTotal + "</td>";
@@ -139,12 +139,12 @@ namespace SollaNix.Herramientas
             var montoDescuento2 = FormatoNumeroDecimalString(pFacturaDto.cabecera.descuentoAdicional.ToString());
             var subTotal2 = FormatoNumeroDecimalString(lSubTotal.ToString());
             // Total is subtotal minus descuentoAdicional. Amount to pay and fiscal credit are
-            // subtotal minus montoGiftCard only. For example, subtotal 100, discount 10 and gift
-            // card 20 give Total 90.00, MontoPagar 80.00 and CreditoFiscal 80.00.
+            // that total minus montoGiftCard. For example, subtotal 100, discount 10 and gift
+            // card 20 give Total 90.00, MontoPagar 70.00 and CreditoFiscal 70.00.
             var total = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.descuentoAdicional).ToString());
             var totalMontoGiftCard = FormatoNumeroDecimalString(pFacturaDto.cabecera.montoGiftCard.ToString());
-            var montoPagar = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.montoGiftCard).ToString());
-            var creditoFiscal = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.montoGiftCard).ToString());
+            var montoPagar = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.descuentoAdicional - pFacturaDto.cabecera.montoGiftCard).ToString());
+            var creditoFiscal = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.descuentoAdicional - pFacturaDto.cabecera.montoGiftCard).ToString());
             // The amount in words is built from the already formatted two-decimal string, so it
             // matches the printed MontoPagar.
             var numeroLiteral = NumeroLiteral.ToCardinal(montoPagar);
@@ -274,7 +274,7 @@ namespace SollaNix.Herramientas
                     filasHTMLOriginal += "<td>" + item.codigoProducto + "</td>";
                     filasHTMLOriginal += "<td>" + item.cantidad.ToString() + "</td>";
                     filasHTMLOriginal += "<td>" + unidad + "</td>";
-                    filasHTMLOriginal += "<td>" + item.descripcion + "</td>";
+                    filasHTMLOriginal += "<td>" + WebUtility.HtmlEncode(item.descripcion) + "</td>";
                     filasHTMLOriginal += "<td align='right' !important>" + ubnitario + "</td>";
                     filasHTMLOriginal += "<td align='right' !important>" + montoDescuento + "</td>";
                     filasHTMLOriginal += "<td align='right' !important>" + subTotal + "</td>";
@@ -287,7 +287,7 @@ namespace SollaNix.Herramientas
                     filasHTMLDevuelto += "<td>" + item.codigoProducto + "</td>";
                     filasHTMLDevuelto += "<td>" + item.cantidad.ToString() + "</td>";
                     filasHTMLDevuelto += "<td>" + unidad + "</td>";
-                    filasHTMLDevuelto += "<td>" + item.descripcion + "</td>";
+                    filasHTMLDevuelto += "<td>" + WebUtility.HtmlEncode(item.descripcion) + "</td>";
                     filasHTMLDevuelto += "<td align='right' !important>" + ubnitario + "</td>";
                     filasHTMLDevuelto += "<td align='right' !important>" + montoDescuento + "</td>";
                     filasHTMLDevuelto += "<td align='right' !important>" + subTotal + "</td>";
@@ -403,7 +403,7 @@ namespace SollaNix.Herramientas
                 var unidad = pDatosCopiaDigitalDto.HomologacionMostrarDatosDtos.Where(x => x.CodigoId == item.codigoProducto).ToList().First().Unidad;
                 filasHTML += "<tr>";
                 filasHTML += "<td>" + item.codigoProducto + "</td>";
-                filasHTML += "<td>" + item.descripcion + "</td>";
+                filasHTML += "<td>" + WebUtility.HtmlEncode(item.descripcion) + "</td>";
                 filasHTML += "<td align='center' !important>" + item.cantidad.ToString() + "</td>";
                 filasHTML += "</tr>";
                 lSubTotal += item.subTotal;
@@ -455,6 +455,7 @@ namespace SollaNix.Herramientas
             sb = sb.Replace("@pEmpresa", pDatosCopiaDigitalDto.razonSocialEmisor);
             sb = sb.Replace("@pDireccion", pFacturaDto.cabecera.direccion);
             sb = sb.Replace("@pTelefono", pFacturaDto.cabecera.telefono);
+            sb = sb.Replace("@pSucursal", pDatosCopiaDigitalDto.codigoSucursal.ToString());
             sb = sb.Replace("@pPaisCiudad", pFacturaDto.cabecera.municipio);
             sb = sb.Replace("@pNitEmpresa", "Nit: " + pDatosCopiaDigitalDto.nitEmisor.ToString());
             sb = sb.Replace("@pNroFactura", "Factura Nº: " + pFacturaDto.cabecera.numeroFactura.ToString());
@@ -478,7 +479,7 @@ namespace SollaNix.Herramientas
                 filasHTML += "<td>" + item.codigoProducto + "</td>";
                 filasHTML += "<td>" + item.cantidad + "</td>";
                 filasHTML += "<td>" + unidad + "</td>";
-                filasHTML += "<td>" + item.descripcion + "</td>";
+                filasHTML += "<td>" + WebUtility.HtmlEncode(item.descripcion) + "</td>";
                 filasHTML += "<td align='right' !important>" + ubnitario + "</td>";
                 filasHTML += "<td align='right' !important>" + montoDescuento + "</td>";
                 filasHTML += "<td align='right' !important>" + subTotal + "</td>";
@@ -491,8 +492,8 @@ namespace SollaNix.Herramientas
             var subTotal2 = FormatoNumeroDecimalString(lSubTotal.ToString());
             var total = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.descuentoAdicional).ToString());
             var totalMontoGiftCard = FormatoNumeroDecimalString(pFacturaDto.cabecera.montoGiftCard.ToString());
-            var montoPagar = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.montoGiftCard).ToString());
-            var creditoFiscal = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.montoGiftCard).ToString());
+            var montoPagar = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.descuentoAdicional - pFacturaDto.cabecera.montoGiftCard).ToString());
+            var creditoFiscal = FormatoNumeroDecimalString((lSubTotal - pFacturaDto.cabecera.descuentoAdicional - pFacturaDto.cabecera.montoGiftCard).ToString());
             var numeroLiteral = NumeroLiteral.ToCardinal(montoPagar);
 
             sb = sb.Replace("@pNitCliente", pFacturaDto.cabecera.numeroDocumento.ToString());
@@ -713,7 +714,8 @@ namespace SollaNix.Herramientas
                 sb.Append("</body>");
 
 
-                MailMessage mailMessage = new MailMessage();
+                using (MailMessage mailMessage = new MailMessage())
+                {
 
                 mailMessage.From = new MailAddress(pDatosEnvioEmailDto.DeEmail);
                 mailMessage.To.Add(pDatosEnvioEmailDto.ParaEmail);
@@ -745,6 +747,7 @@ namespace SollaNix.Herramientas
                 // not work with this class.
                 smtpClient.EnableSsl = true;
                 smtpClient.Send(mailMessage);
+                }
 
                 lMensaje = "Correo Electronico enviado satisfactoriamente!";
             }
