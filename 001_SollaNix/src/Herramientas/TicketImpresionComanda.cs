@@ -161,7 +161,7 @@ namespace SollaNix.Herramientas
         public void AddItem(string cantidad, string item, string price, string unit, bool pNegrita = false)
         {
             var itemOrder = new OrderItem('?');
-            headerLines.Add(centrarTexto(line));
+            headerLines.Add(centrarTexto(line ?? string.Empty));
 
             Lines datoCabecera = new Lines();
             datoCabecera.Linea = itemOrder.GenerateItem(cantidad, item, price, unit);
@@ -179,7 +179,7 @@ namespace SollaNix.Herramientas
         public void AddTotal(string name, string price, bool pNegrita = false)
         {
             var totalOrder = new OrderTotal('?');
-            headerLines.Add(centrarTexto(line));
+            headerLines.Add(centrarTexto(line ?? string.Empty));
 
             Lines datoCabecera = new Lines();
             datoCabecera.Linea = totalOrder.GenerateTotal(name, price);
@@ -299,6 +299,8 @@ namespace SollaNix.Herramientas
             // 15/58 image scale all assume this unit.
             e.Graphics.PageUnit = GraphicsUnit.Millimeter;
             gfx = e.Graphics;
+            count = 0;
+            imageHeight = 10;
             DrawHeader();
             DrawSubHeader();
             if (items.Count > 0)
