@@ -13,8 +13,8 @@ using System.Threading.Tasks;
 namespace SollaNix.Repositorio
 {
     /// <summary>
-    /// Repository for contingency authorization codes. Only the HttpClient-only and parameterless
-    /// constructors set the web API service that all the methods shown here use.
+    /// Repository for contingency authorization codes. Every constructor sets the web API
+    /// service that all the methods shown here use.
     /// </summary>
     public class Sfe_FacturaStandardContingenciaRepositorio : ISfe_FacturaStandardContingenciaRepositorio
     {
@@ -34,11 +34,11 @@ namespace SollaNix.Repositorio
         }
 
         /// <summary>
-        /// This overload leaves the contingency service null, so every method below fails on an
-        /// instance built with it.
+        /// This overload also sets the contingency service from the given HttpClient.
         /// </summary>
         public Sfe_FacturaStandardContingenciaRepositorio(HttpClient httpClient, String pToken)
         {
+            _Sfe_FacturaStandardContingenciaServices = new Sfe_FacturaStandardContingenciaServices(httpClient);
             _ApiOperacionesServices = new ApiOperacionesServices(httpClient);
             _ApiFacturacionStandardServices = new ApiFacturacionStandardServices(httpClient, pToken);
         }
