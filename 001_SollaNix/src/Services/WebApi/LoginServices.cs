@@ -27,7 +27,7 @@ namespace SollaNix.Services.WebApi
 
         public void Dispose()
         {
-            this.WebApi.Dispose();
+            this.WebApi?.Dispose();
         }
 
         /// <summary>
