@@ -32,9 +32,8 @@ namespace SollaNix.Services.WebApi
             string ruta = this.InicioUrl + pId;
             var personal = this.Get<PersonalDto>(ruta);
 
-            // FirstOrDefault is called on the Get result with no null check, unlike
-            // StockProductoServices.
-            return personal.FirstOrDefault();
+            // A null Get result yields no person, as in StockProductoServices.
+            return personal == null ? null : personal.FirstOrDefault();
         }
 
         public List<AyudaBusquedaDto> ObtenerAyudaBusqueda(bool pActivo, string pNombre)
