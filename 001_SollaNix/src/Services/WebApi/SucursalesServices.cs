@@ -42,7 +42,7 @@ namespace SollaNix.Services.WebApi
             // Returns null for an empty body and an empty list on a 404, so FirstOrDefault gives
             // null in both "not found" cases.
             var list = Get<SucursalBusquedaDto>(url);
-            return list.FirstOrDefault();
+            return list?.FirstOrDefault();
         }
 
         public List<SucursalBusquedaDto> ObtenerBusqueda(bool pActivo, string pNombre = "")
