@@ -31,8 +31,8 @@ namespace SollaNix.Services.WebApi
         {
             // Always asks with active = false, whatever the unit's state.
             string rutaWebApi = $"{this.InicioUrl}Busqueda/false/{pId}";
-            // Same null-list issue as the other direct FirstOrDefault calls.
-            UnidadBusquedaDto resultado = this.Get<UnidadBusquedaDto>(rutaWebApi).FirstOrDefault();
+            // A null list gives null.
+            UnidadBusquedaDto resultado = this.Get<UnidadBusquedaDto>(rutaWebApi)?.FirstOrDefault();
             return resultado;
         }
 
@@ -82,7 +82,7 @@ namespace SollaNix.Services.WebApi
                 string url = $"{this.InicioUrl}Busqueda/false/{pId}";
                 List<UnidadBusquedaDto> res = await this.GetAsync<UnidadBusquedaDto>(url, false);
 
-                // Unlike the sync UnidadBusquedaPorId, a null list is handled and gives null.
+                // As in the sync UnidadBusquedaPorId, a null list is handled and gives null.
                 if (res == null)
                 {
                     return null;
