@@ -38,8 +38,7 @@ namespace SollaNix.Services.WebApi
                 // The prefix already ends in "/", so this URL contains a double slash, e.g.
                 // "api/Usuarios//1/True/".
                 var url = $"{InicioUrl}/{pOpciones}/{pActivo}/{pNombre}";
-                var list = Get<ResultadoDto>(url);
-                return null;
+                return Get(url);
             }
             catch (Exception e)
             {
