@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using SollaNix.FormInterfaces;
@@ -66,7 +67,14 @@ namespace SollaNix.Formularios
                     // A blank code becomes "0", so when the customer is not found the prices are
                     // still loaded, for code "0".
                     string CodigoCliente = (txtCodigoCliente.Text.Trim() == "") ? "0" : txtCodigoCliente.Text.Trim();
-                    _StockProductosPrecioDtos = await _HomologacionProductosServiciosRepositorio.GetProductosConPreciosClienteAsync(true, "", CodigoCliente, true, false);
+                    _StockProductosPrecioDtos = await _HomologacionProductosServiciosRepositorio.GetProdSustanciasConPreciosClienteAsync(true, "", CodigoCliente, true, false);
+                    if (ConAutorizacionSustancia)
+                    {
+                        _StockProductosPrecioDtos = (from Prod in _StockProductosPrecioDtos
+                                                     join Autoriz in _AutorizacionSustaConProductoDto
+                                                     on Prod.Codigo equals Autoriz.StockProductoId
+                                                     select Prod).ToList();
+                    }
                 }
             }
 
