@@ -446,9 +446,9 @@ namespace SollaNix.Repositorio
 				}
 				if (pTrycatchActivo)
 					throw new Exception(mensaje);
-				// Returns null on failure when not throwing, but VerificaNotaCredDebApiAsync
-				// returns the failed response so callers can read its mensajesList.
-				return null;
+				// Returns the failed response when not throwing, so callers can read its
+				// mensajesList, as VerificaNotaCredDebApiAsync does.
+				return res;
 			}
 			catch (Exception ex)
 			{
