@@ -105,13 +105,13 @@ namespace SollaNix.Tests
                 .Single(x => x.NumeroFactura == pNumero);
         }
 
-        /// <summary>Finds a note (or invoice) in an annulment form by its number, double-clicks it and presses Anular.</summary>
-        private static Form Anular(string pFormulario, string pCajaNumero, int pNumero)
+        /// <summary>Finds a note (or invoice) in an annulment form by its number or document, double-clicks the first row and presses Anular with row pFilaActual current.</summary>
+        private static Form Anular(string pFormulario, string pCaja, object pValor, int pFilaActual = 0)
         {
             var a = Sesion.Abrir(pFormulario);
             Sesion.Esperar(() => Sesion.Campo(a, pFormulario == "AnulaNotaCredDeb" ? "_AnulaNotaResponseDto" : "_AnulaFacturaResponseDto") != null);
             Sesion.Mensajes.Clear();
-            Sesion.Control<MaskedTextBox>(a, pCajaNumero).Text = pNumero.ToString();
+            Sesion.Control<TextBoxBase>(a, pCaja).Text = pValor.ToString();
             Sesion.Llamar(a, "LlenardatosGridViewCabecera");
             var cab = Sesion.Control<DataGridView>(a, "dgwCabecera");
             if (cab.Rows.Count == 0)
@@ -119,6 +119,7 @@ namespace SollaNix.Tests
             cab.CurrentCell = cab.Rows[0].Cells[0];
             Sesion.Llamar(a, "dgwCabecera_CellDoubleClick", a, new DataGridViewCellEventArgs(0, 0));
             Sesion.Esperar(() => Sesion.Control<DataGridView>(a, "dgwDatos").Rows.Count > 0);
+            cab.CurrentCell = cab.Rows[pFilaActual].Cells[0];
             Sesion.Llamar(a, "fbtnAnular_Click", a, EventArgs.Empty);
             Sesion.Esperar(() => Sesion.Mensajes.Count > 0);
             return a;
@@ -205,6 +206,16 @@ namespace SollaNix.Tests
 
             Anular("AnularFacturaElectronica", "mtxtNroFactura", factura);
             Assert.StartsWith("No existe la factura " + factura + " vigente", Sesion.Mensajes.Single());
+
+            // The invoice voided is the one double-clicked, though another row is current at Anular.
+            int otra = Facturar("4410003", ("P002", 1, 0));
+            int tercera = Facturar("4410003", ("P003", 1, 0));
+            var hoy = Hoy;
+            var elegida = Sesion.Ejecutar(() => new Sfe_FacturaStandardRepositorio(Principal.HttpClient).GetFacturasEmitidasNroDocumnetoAnulacionAsync(hoy, "4410003", true))[0].NumeroFactura;
+            Anular("AnularFacturaElectronica", "txtDocumentoIdentidad", "4410003", 1);
+            Assert.Equal("El proceso se realizó correctamente.", Sesion.Mensajes.Single());
+            Assert.Equal("ANULADA", FacturaDelReporte(elegida).Anulada);
+            Assert.Equal(new[] { "VIGENTE" }, new[] { otra, tercera }.Where(n => n != elegida).Select(n => FacturaDelReporte(n).Anulada));
         }
 
         [Fact]

@@ -68,6 +68,12 @@ namespace SollaNix.Tests
             Assert.Equal(10m, Monto(form, "txtMontoValida"));
             Assert.Equal(25m, Monto(form, "txtMontoAnulado"));
 
+            // Another filter on another day: the cancelled amount is that day's, not the last "Todos" search's.
+            Sesion.Control<RadioButton>(form, "rbtNoSincronizadas").Checked = true;
+            Procesar(form, ayer, ayer);
+            Assert.Equal(0m, Monto(form, "txtMontoAnulado"));
+            Assert.Equal(Monto(form, "txtMontoTotal"), Monto(form, "txtMontoValida"));
+
             Sesion.Control<RadioButton>(form, "rbtAnuladas").Checked = true;
             Procesar(form, dia, dia);
             Assert.Equal(new[] { "ANULADA" }, Filas<ListaFacturaReporteDto>(form).Select(f => f.Anulada).ToArray());
