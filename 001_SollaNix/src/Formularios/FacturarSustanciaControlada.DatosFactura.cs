@@ -217,7 +217,7 @@ namespace SollaNix.Formularios
         {
             // This is this invoice's total, set by LLenarDatosComercialDiv5Sql; only
             // montoGiftCard uses it.
-            decimal total = Convert.ToDecimal(_Sfe_FacturaCabeceraDto.montoTotal);
+            decimal total = _Sfe_FacturaCabeceraDto.montoTotal;
             var random = new Random();
             // Random.Next's upper bound is exclusive, so ids run from 1 to Count−1 and the last
             // one is never chosen. First() throws when no catalog entry has that id, and

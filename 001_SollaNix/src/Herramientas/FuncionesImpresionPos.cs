@@ -385,7 +385,7 @@ namespace SollaNix.Herramientas
 
                 TicketImpresionFactura Imprimir = new TicketImpresionFactura();
                 // FontSizePedido is set to 8 before any lines are added.
-                Imprimir.FontSizePedido = Convert.ToInt32(8);
+                Imprimir.FontSizePedido = 8;
                 Imprimir.AddHeaderLine(pDatosCopiaDigitalDto.razonSocialEmisor);
                 if (pDatosCopiaDigitalDto.codigoSucursal == 0)
                     Imprimir.AddBoldHeaderLine("Casa Matriz");
@@ -597,7 +597,7 @@ namespace SollaNix.Herramientas
                 }
 
                 TicketImpresionFactura Imprimir = new TicketImpresionFactura();
-                Imprimir.FontSizePedido = Convert.ToInt32(8);
+                Imprimir.FontSizePedido = 8;
                 Imprimir.AddHeaderLine(pDatosCopiaDigitalDto.razonSocialEmisor);
                 if (pDatosCopiaDigitalDto.codigoSucursal == 0)
                     Imprimir.AddBoldHeaderLine("Casa Matriz");
@@ -703,7 +703,7 @@ namespace SollaNix.Herramientas
         public static bool ImprimirNotaRemision(FacturaDto pFacturaDto, DatosCopiaDigitalDto pDatosCopiaDigitalDto)
         {
             TicketImpresionFactura Imprimir = new TicketImpresionFactura();
-            Imprimir.FontSizePedido = Convert.ToInt32(8);
+            Imprimir.FontSizePedido = 8;
             Imprimir.AddHeaderLine(pDatosCopiaDigitalDto.razonSocialEmisor);
             Imprimir.AddBoldHeaderLine("Sucursal " + pDatosCopiaDigitalDto.codigoSucursal.ToString());
             Imprimir.AddHeaderLine("Telef. " + pDatosCopiaDigitalDto.telefonoSucursal.Trim() + " " + pDatosCopiaDigitalDto.ciudadSucursal + " - Bolivia");
@@ -762,7 +762,7 @@ namespace SollaNix.Herramientas
         public static bool ImprimirCierreCaja(CierreCajaDto pCierreCajaDto)
         {
             TicketImpresionFactura Imprimir = new TicketImpresionFactura();
-            Imprimir.FontSizePedido = Convert.ToInt32(8);
+            Imprimir.FontSizePedido = 8;
             Imprimir.AddHeaderLine(pCierreCajaDto.empresa);
             Imprimir.AddBoldHeaderLine("Sucursal " + pCierreCajaDto.sucursal);
             Imprimir.AddBoldHeaderLine("Fecha Impresion " + pCierreCajaDto.fechaImpresion);

@@ -241,12 +241,12 @@ namespace SollaNix.Formularios.Facturacion
                 CodigoRecepcion = _AnulaNotaResponseDto.codigoRecepcion,
                 Cuf = _NotaSeleccionada.Cuf,
                 EnviadoSin = true,
-                NotaCabeceraId = Convert.ToInt32(_NotaSeleccionada.NotaCabeceraId),
+                NotaCabeceraId = _NotaSeleccionada.NotaCabeceraId,
                 FacturaPorContingencia = false,
                 Fecha = Funciones.FechaToStringIso2(dtmFecha.Value),
                 FechaEmision = Funciones.FechaToStringIso3(Convert.ToDateTime(_NotaSeleccionada.FechaEmision)),
-                NumeroNotaCreditoDebito = Convert.ToInt32(_NotaSeleccionada.NumeroNotaCreditoDebito),
-                SucursalId = Convert.ToInt32(_NotaSeleccionada.SucursalId),
+                NumeroNotaCreditoDebito = _NotaSeleccionada.NumeroNotaCreditoDebito,
+                SucursalId = _NotaSeleccionada.SucursalId,
                 TipoEmision = (byte)TipoEmision.EnLinea,
                 xml = "",
             };
@@ -262,8 +262,8 @@ namespace SollaNix.Formularios.Facturacion
                     Cobrado = (item.Cantidad * item.PrecioUnitario) - item.MontoDescuento,
                     Descuento = item.MontoDescuento,
                     StockProductoId = item.CodigoProducto,
-                    SucursalId = Convert.ToInt32(_NotaSeleccionada.SucursalId),
-                    NotaId = Convert.ToInt32(_NotaSeleccionada.NotaCabeceraId)
+                    SucursalId = _NotaSeleccionada.SucursalId,
+                    NotaId = _NotaSeleccionada.NotaCabeceraId
 
 
                 };

@@ -300,14 +300,14 @@ namespace SollaNix.Formularios.Facturacion
             _Sfe_FacturaEmitidaDto = new Sfe_FacturaEmitidaDto
             {
                 CodigoRecepcion = _AnulaFacturaResponseDto.codigoRecepcion,
-                Cuf = Convert.ToString(_FacturaSeleccionada.Cuf),
+                Cuf = _FacturaSeleccionada.Cuf,
                 EnviadoSin = true,
-                FacturaCabeceraId = Convert.ToInt32(_FacturaSeleccionada.FacturaCabeceraId),
+                FacturaCabeceraId = _FacturaSeleccionada.FacturaCabeceraId,
                 FacturaPorContingencia = false,
                 Fecha = Funciones.FechaToStringIso2(dtmFecha.Value),
                 FechaEmision = Funciones.FechaToStringIso3(Convert.ToDateTime(_FacturaSeleccionada.FechaEmision)),
-                NumeroFactura = Convert.ToInt32(_FacturaSeleccionada.NumeroFactura),
-                SucursalId = Convert.ToInt32( _FacturaSeleccionada.SucursalId),
+                NumeroFactura = _FacturaSeleccionada.NumeroFactura,
+                SucursalId = _FacturaSeleccionada.SucursalId,
                 TipoEmision = 1,
                 xml = ""
             };
@@ -322,8 +322,8 @@ namespace SollaNix.Formularios.Facturacion
                     Cobrado = (item.Cantidad * item.PrecioUnitario) - item.MontoDescuento,
                     Descuento = item.MontoDescuento,
                     StockProductoId = item.CodigoProducto,
-                    SucursalId = Convert.ToInt32( _FacturaSeleccionada.SucursalId),
-                    VentaId = Convert.ToInt32( _FacturaSeleccionada.FacturaCabeceraId)
+                    SucursalId = _FacturaSeleccionada.SucursalId,
+                    VentaId = _FacturaSeleccionada.FacturaCabeceraId
                 };
                 _VentaDetalleDtos.Add(venta);
             }
