@@ -135,7 +135,7 @@ namespace SollaNix.Formularios
                 nitEmisor = cab.nitEmisor.ToString(),
                 // The stored header keeps no emission type: an invoice with a CAFC was emitted
                 // out of line, any other gets the online footer.
-                tipoEmision = (byte)(string.IsNullOrEmpty(cab.cafc) ? 1 : 2),
+                tipoEmision = (byte)(string.IsNullOrEmpty(cab.cafc) ? TipoEmision.EnLinea : TipoEmision.Offline),
                 razonSocialEmisor = cab.razonSocialEmisor,
                 HomologacionMostrarDatosDtos = Principal.HomologacionMostrarDatosDtos,
                 cadenaQr = cadenaQr,

@@ -136,7 +136,7 @@ namespace SollaNix.Reportes.Factura
                 fechaEmision = cab.fechaEmision,
                 nitEmisor = cab.nitEmisor.ToString(),
                 // The stored header keeps no emission type: the note gets the online footer.
-                tipoEmision = 1,
+                tipoEmision = (byte)TipoEmision.EnLinea,
                 razonSocialEmisor = cab.razonSocialEmisor,
                 HomologacionMostrarDatosDtos = Principal.HomologacionMostrarDatosDtos,
                 cadenaQr = cadenaQr,
