@@ -91,29 +91,13 @@ namespace SollaNix.Formularios
         /// <summary>
         /// The cashier list depends on the date range, so leaving either picker reloads it.
         /// </summary>
-        private async void dtpHasta_Leave(object sender, EventArgs e)
+        private void dtpHasta_Leave(object sender, EventArgs e)
         {
-            try
-            {
-                LimpiarGrilla();
-                await LlenarComboCajero();
-            }
-            catch (Exception ex)
-            {
-                MostrarMensajes(ex.Message, TypeMessage.Error);
-            }
+            cmbSucursales_SelectedIndexChanged(sender, e);
         }
-        private async void dtpFechaDesde_Leave(object sender, EventArgs e)
+        private void dtpFechaDesde_Leave(object sender, EventArgs e)
         {
-            try
-            {
-                LimpiarGrilla();
-                await LlenarComboCajero();
-            }
-            catch (Exception ex)
-            {
-                MostrarMensajes(ex.Message, TypeMessage.Error);
-            }
+            cmbSucursales_SelectedIndexChanged(sender, e);
         }
         private async void fbtnProcesar_Click(object sender, EventArgs e)
         {

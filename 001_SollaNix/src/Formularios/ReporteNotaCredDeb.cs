@@ -99,31 +99,15 @@ namespace SollaNix.Formularios
         {
             LimpiarGrilla();
         }
-        private async void dtpHasta_Leave(object sender, EventArgs e)
+        private void dtpHasta_Leave(object sender, EventArgs e)
         {
             // Leaving a date picker can turn a single day into a range or back, so the cashier
             // list is rebuilt.
-            try
-            {
-                LimpiarGrilla();
-                await LlenarComboCajero();
-            }
-            catch (Exception ex)
-            {
-                MostrarMensajes($"{ex.Message}", 1);
-            }
+            cmbSucursales_SelectedIndexChanged(sender, e);
         }
-        private async void dtpFechaDesde_Leave(object sender, EventArgs e)
+        private void dtpFechaDesde_Leave(object sender, EventArgs e)
         {
-            try
-            {
-                LimpiarGrilla();
-                await LlenarComboCajero();
-            }
-            catch (Exception ex)
-            {
-                MostrarMensajes($"{ex.Message}", 1);
-            }
+            cmbSucursales_SelectedIndexChanged(sender, e);
         }
         private async void fbtnProcesar_Click(object sender, EventArgs e)
         {
