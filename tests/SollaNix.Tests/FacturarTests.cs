@@ -154,6 +154,15 @@ namespace SollaNix.Tests
             Assert.Equal(30m, factura.MontoTotal);
         }
 
+        [Fact]
+        public void ElTicketPosEscribeEnteroUnImporteDeMasDeOchoCaracteres()
+        {
+            var importe = 125000m.ToString("0.00");
+            var ticket = new SollaNix.Herramientas.CreaTicket(false, "", 40);
+            ticket.AgregaArticuloSinIceSfe("1.00", "P001", "Arroz", importe, "0.00", importe, "Unidad");
+            Assert.EndsWith("Unidad" + importe + "    0.00" + importe + "\n", ticket.ticket);
+        }
+
         #region Ayudas
 
         /// <summary>Signs in as the cashier enabled today, with an active CUFD, and opens Facturar from the menu.</summary>

@@ -104,6 +104,13 @@ namespace SollaNix.Tests
             Linea(f, "T001", "");
             Assert.Equal("El Codigo digitado ya fue registrado, por favor revise.", Sesion.Mensajes.Last());
             Assert.Equal("", grid.Rows[2].Cells["Codigo"].Value);
+
+            // Leaving a code cell that holds no value, as a cancelled edit leaves it, looks nothing up.
+            var mensajes = Sesion.Mensajes.Count;
+            var vacia = grid.Rows.Add();
+            grid.CurrentCell = grid.Rows[vacia].Cells["Codigo"];
+            Sesion.Llamar(f, "dgwDatos_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Codigo"].Index, vacia));
+            Assert.Equal(mensajes, Sesion.Mensajes.Count);
         }
 
         [Fact]
@@ -130,9 +137,11 @@ namespace SollaNix.Tests
             Sesion.Control<TextBox>(f, "txtComplemento").Text = "1A";
             Linea(f, "T002", "900");
             Sesion.Control<RadioButton>(f, "rbtTarjeta").PerformClick();
-            Sesion.Control<MaskedTextBox>(f, "mtxtNroInicial").Text = "4512";
             var correos = Directory.GetDirectories(Sesion.CarpetaCorreo()).Length;
 
+            Grabar(f);
+            Assert.Equal("El número de Tarjeta Inicial no puede estar vacio para el metodo de pago Tarjeta, por favor revise.", Sesion.Mensajes.Last());
+            Sesion.Control<MaskedTextBox>(f, "mtxtNroInicial").Text = "4512";
             Grabar(f);
             Assert.Equal("El número de Tarjeta Final no puede estar vacio para el metodo de pago Tarjeta, por favor revise.", Sesion.Mensajes.Last());
             Sesion.Control<MaskedTextBox>(f, "mtxtNroFinal").Text = "7788";

@@ -505,9 +505,9 @@ namespace SollaNix.Formularios
         {
             if (UtilFunciones.RepetirEnFilaNueva(dgwDatos, e, () => dgwDatos_CellEndEdit(sender, e)))
                 return;
-            // Leaving the code cell looks up the service; leaving the price cell recomputes the
-            // total.
-            if (e.ColumnIndex == 1)
+            // Leaving the code cell with a value looks up the service; leaving the price cell
+            // recomputes the total.
+            if (e.ColumnIndex == 1 && dgwDatos.CurrentRow.Cells[1].Value != null)
             {
                 _CodigoAyudaBusqueda = dgwDatos.CurrentRow.Cells[1].Value.ToString();
                 LLenaDatosServicio(_CodigoAyudaBusqueda);
@@ -598,10 +598,18 @@ namespace SollaNix.Formularios
         private async Task<bool> DarFormatoControlUsuario()
         {
             //Cotizacion del dolar para la conversion en factura facturas SIAT-340
-            var fecha = await _ConfigRepositorio.GetFechaServidorAsync(true);
-            dtpFecha.Value = fecha.FechaHora;
-            txtCotizacionOficial.Text = "6.96";
-            return true;
+            try
+            {
+                var fecha = await _ConfigRepositorio.GetFechaServidorAsync(true);
+                dtpFecha.Value = fecha.FechaHora;
+                txtCotizacionOficial.Text = "6.96";
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MostrarMensajes(ex.Message, 1);
+                return false;
+            }
         }
         //Este metodo cambia el tipo de documento de identidad de acuerdo al radio button seleccionado
         private void EventoChechedChanged()
@@ -675,9 +683,9 @@ namespace SollaNix.Formularios
             }
             else
             {
-                // With card payment, exactly one filled part is rejected. When both parts are
-                // empty this check passes.
-                if (_TipoMetodoPago == (int)CodigoMetodoPago.Tarjeta && !string.IsNullOrEmpty(mtxtNroFinal.Text))
+                // With card payment, an empty first part is reported first, then an empty last
+                // part, so both parts left empty are rejected too.
+                if (_TipoMetodoPago == (int)CodigoMetodoPago.Tarjeta && string.IsNullOrEmpty(mtxtNroInicial.Text))
                 {
                     MostrarMensajes("El número de Tarjeta Inicial no puede estar vacio para el metodo de pago Tarjeta, por favor revise.", 1);
                     return false;

@@ -408,17 +408,17 @@ namespace SollaNix.Herramientas
             // current culture. Text that does not parse throws FormatException and stops the row
             // part-way, after the quantity and detail have already been written.
             string par1 = String.Format("{0:0.00}", decimal.Parse(pPrecioUnitario, System.Globalization.NumberStyles.Currency));
-            // Each amount is right-aligned in 8 columns. Anything longer than 8 characters is cut
-            // from the right, which drops its last digits.
-            ticket += par1.Trim().PadLeft(8).Substring(0, 8);
+            // Each amount is right-aligned in 8 columns. A longer amount is written whole and
+            // pushes the rest of the row to the right.
+            ticket += par1.Trim().PadLeft(8);
 
             string par2 = String.Format("{0:0.00}", decimal.Parse(pDescuento, System.Globalization.NumberStyles.Currency));
-            ticket += par2.Trim().PadLeft(8).Substring(0, 8);
+            ticket += par2.Trim().PadLeft(8);
             string par3 = String.Format("{0:0.00}", decimal.Parse(pIce, System.Globalization.NumberStyles.Currency));
-            ticket += par3.Trim().PadLeft(8).Substring(0, 8);
+            ticket += par3.Trim().PadLeft(8);
 
             string par4 = String.Format("{0:0.00}", decimal.Parse(pSubTotal, System.Globalization.NumberStyles.Currency));
-            ticket += par4.Trim().PadLeft(8).Substring(0, 8) + "\n";
+            ticket += par4.Trim().PadLeft(8) + "\n";
         }
         public void AgregaArticuloSinIceSfe(string pCantidad, string pCodigo, string pDetalle, string pPrecioUnitario, string pDescuento, string pSubTotal, string pUnidad)
         {
@@ -446,13 +446,13 @@ namespace SollaNix.Herramientas
             ticket += pUnidad.Trim().PadLeft(8).Substring(0, 8);
 
             string par1 = String.Format("{0:0.00}", decimal.Parse(pPrecioUnitario, System.Globalization.NumberStyles.Currency));
-            ticket += par1.Trim().PadLeft(8).Substring(0, 8);
+            ticket += par1.Trim().PadLeft(8);
 
             string par2 = String.Format("{0:0.00}", decimal.Parse(pDescuento, System.Globalization.NumberStyles.Currency));
-            ticket += par2.Trim().PadLeft(8).Substring(0, 8);
+            ticket += par2.Trim().PadLeft(8);
 
             string par4 = String.Format("{0:0.00}", decimal.Parse(pSubTotal, System.Globalization.NumberStyles.Currency));
-            ticket += par4.Trim().PadLeft(8).Substring(0, 8) + "\n";
+            ticket += par4.Trim().PadLeft(8) + "\n";
         }
         public void CortaTicket()
         {

@@ -91,6 +91,11 @@ namespace SollaNix.Formularios.Sfe
                 };
 
                 var resultado = await _ClienteSustaConRepositorio.InsertClienteSustaConAsync(ClienteNit, false);
+                if (resultado == null)
+                {
+                    MostrarMensajes($"No se pudo guardar el nit Nro: {ClienteNit.Ci}, por favor revise.", 3);
+                    return;
+                }
                 MostrarMensajes($"Se guardo el nit Nro: {ClienteNit.Ci}, Nombre de Creación: {ClienteNit.NombreCliente}", 2);
                 Close();
             }

@@ -252,14 +252,14 @@ namespace SollaNix.Formularios.Sfe
 
         private void LlenarRequestVerifica(string pCuf)
         {
-            // Branch and point of sale come from Principal, not from the combo. CUFD and CUIS are
-            // read from the text boxes, so every invoice is checked with the codes currently
-            // shown.
+            // The tax branch code is the one of the branch chosen in the combo, whose CUIS and CUFD
+            // the text boxes show; the point of sale comes from Principal. Every invoice is checked
+            // with the codes currently shown.
             _VerificaFacturaRequestDto = new VerificaFacturaRequestDto
             {
                 codigoEmision = 1,
                 codigoPuntoVenta = Principal.WCOD_PUNTO_VENTA,
-                codigoSucursal = Principal.WSUCURSALID_SIN,
+                codigoSucursal = ((SucursalBusquedaDto)cmbSucursales.SelectedItem).ImpuestosSucursalId,
                 nit = Convert.ToInt64(Principal.WNIT_EMPRESA),
                 cufd = txtCodigoCufd.Text,
                 cuis = txtCuis.Text,
